@@ -1,0 +1,15 @@
+#!/usr/bin/env bash
+# Builds everything (native stand-ins, the solution) and runs all the tests under Mono and Xvfb.
+# Usage: ./build.sh          build and test
+#        ./build.sh build    build only
+set -euo pipefail
+cd "$(dirname "$0")"
+dotnet build SwfConverter.slnx -nologo -v q
+[ "${1:-}" = build ] && exit 0
+runner="$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48)/xunit.console.exe"
+cd tests/bin/Debug
+status=0
+MONO_IOMAP=all xvfb-run -a mono "$runner" Tests.dll | tee /tmp/swfconverter-tests.log || status=$?
+# The plain closing line: N passed, N failed.
+sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/echo "Tests: $((\1-\2-\3-\4)) passed, $((\2+\3)) failed, \4 skipped"/p' /tmp/swfconverter-tests.log | sh
+exit $status
