@@ -6,10 +6,12 @@ set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build SwfConverter.slnx -nologo -v q
 [ "${1:-}" = build ] && exit 0
-runner="$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48)/xunit.console.exe"
+# The runner is copied beside the tests, so that Application.StartupPath is their folder, where
+# the program's runtime files are.
+cp "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/* tests/bin/Debug/
 cd tests/bin/Debug
 status=0
-MONO_IOMAP=all xvfb-run -a mono "$runner" Tests.dll | tee /tmp/swfconverter-tests.log || status=$?
+MONO_IOMAP=all xvfb-run -a mono xunit.console.exe Tests.dll -noappdomain -parallel none | tee /tmp/swfconverter-tests.log || status=$?
 # The plain closing line: N passed, N failed.
 sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/echo "Tests: $((\1-\2-\3-\4)) passed, $((\2+\3)) failed, \4 skipped"/p' /tmp/swfconverter-tests.log | sh
 exit $status

@@ -140,7 +140,7 @@ namespace ProFile.Controls
                 }
                 foreach (XmlNode imageNode in imageNodes)
                 {
-                    String filePath = fileDir + "\\" + imageNode.Attributes["Name"].Value;
+                    String filePath = Path.Combine(fileDir, imageNode.Attributes["Name"].Value);
                     if (String.IsNullOrEmpty(filePath) || !File.Exists(filePath))
                     {
                         return false;
@@ -676,7 +676,7 @@ namespace ProFile.Controls
             _profileBox.CustomButtonClick += new EventHandler(_profileBox_CustomButtonClick);
             _profileTool = new ProfileToolStrip(_profileBox);
             _profileTool.Closed += new ToolStripDropDownClosedEventHandler(_profileTool_Closed);           
-            LoadSkinsForProfile(string.Format("{0}\\skins\\{1}\\profile resource", Application.StartupPath, "default"));
+            LoadSkinsForProfile(Path.Combine(Application.StartupPath, "skins", "default", "profile resource"));
             return true;
         }
 
