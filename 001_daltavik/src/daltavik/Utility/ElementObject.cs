@@ -148,11 +148,11 @@ namespace daltavik.Utility
                 tig = Convert.ToInt32(xkPicN.GetAttribute("Id"));
                 if (tig < BtnShowStatCount && tig > 0)
                 {
-                    PicPathStr[i] = FCpath + xkPicN.GetAttribute("path");
+                    PicPathStr[i] = Path.Combine(Application.StartupPath, "skins", FselSkin, xkPicN.GetAttribute("path"));
                     ///如果是中文或者英文
                     if (tig == 2 && CurrLangStr != "")
                     {
-                        PicPathStr[i] = FCpath + LangNameTital + CurrLangStr + "." + xkPicN.GetAttribute("Type");
+                        PicPathStr[i] = Path.Combine(Application.StartupPath, "skins", FselSkin, LangNameTital + CurrLangStr + "." + xkPicN.GetAttribute("Type"));
                     }
                 }
             }

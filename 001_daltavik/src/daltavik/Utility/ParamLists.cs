@@ -211,6 +211,14 @@ namespace daltavik.Utility
         /// 是否注册
         /// </summary>
         public static int IsRegist;
+        /// <summary>
+        /// Values of IsRegist: Success is checkRegCode's REGISTER_STATUS_REGISTERED.
+        /// </summary>
+        public enum RegError
+        {
+            Success = 0,
+            notRegist = 1
+        }
         #endregion
         #region 版权信息
         /// <summary>

@@ -505,7 +505,7 @@ namespace daltavik.Utility
                 // Steps by the marshaled size of T, not the managed size. The native array must
                 // use the same stride, e.g. 12-byte GroupProfile records on 64-bit sit 12 bytes
                 // apart.
-                p = new IntPtr(p.ToInt32() + Marshal.SizeOf(typeof(T)));
+                p = new IntPtr(p.ToInt64() + Marshal.SizeOf(typeof(T)));
             }
             return structList;
         }

@@ -1,4 +1,4 @@
-using LORMETO.Controls;
+using daltavik.Controls;
 using ProFile.Controls;
 using System;
 using System.Windows.Forms;

@@ -14,11 +14,11 @@ namespace daltavik.Utility
     /// TempBmp, so the OnPaint handler it attaches draws whatever bitmap this instance loaded most
     /// recently.
     /// </summary>
-    public class Fun
+    public class LanguageHelper
     {
         public Bitmap TempBmp;
 
-        public Fun()
+        public LanguageHelper()
         {
         }
         /// <summary>
@@ -185,7 +185,7 @@ namespace daltavik.Utility
             // executable, as <Name>.xml for size and shape and <Name>.png for the image. Both must
             // exist.
             string XMLPath = Application.StartupPath + "\\skins\\default\\" + CurrFrmName + ".xml";
-            string ImagePath = Application.StartupPath + "\\skins\\default\\" + CurrFrmName + ".png";
+            string ImagePath = Path.Combine(Application.StartupPath, "skins", "default", CurrFrmName + ".png");
             if (!File.Exists(XMLPath) || !File.Exists(ImagePath))
             {
                 return;
