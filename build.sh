@@ -11,7 +11,7 @@ dotnet build SwfConverter.slnx -nologo -v q
 # the program's runtime files are.
 cp "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/* tests/bin/Debug/
 # The native stand-ins and the browser / file manager stand-ins (see README).
-export LD_LIBRARY_PATH="$PWD/stubs/lib${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}" PATH="$PWD/stubs/bin:$PATH"
+export LD_LIBRARY_PATH="$PWD/stubs/lib${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}" PATH="$PWD/stubs/bin:$PATH" FONTCONFIG_FILE="$PWD/fonts.conf"
 cd tests/bin/Debug
 status=0
 MONO_IOMAP=all xvfb-run -a mono xunit.console.exe Tests.dll -noappdomain -parallel none | tee /tmp/swfconverter-tests.log || status=$?

@@ -8,3 +8,5 @@ gcc -shared -fPIC -O2 -o lib/libshell32.so native/shell32.c -lgdiplus
 gcc -shared -fPIC -O2 -o lib/libuser32.so native/user32.c -lX11
 cp lib/libuser32.so lib/libUser32.so
 gcc -shared -fPIC -O2 -o lib/liburlmon.so native/urlmon.c -lcurl
+gcc -shared -fPIC -O2 -o lib/libreglib.so native/reglib.c
+gcc -shared -fPIC -O2 -o lib/libttsMessageDll.so native/ttsMessageDll.c

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using daltavik.Utility;
 using System.IO;
-using daltavik.Utility.XSwfPlayerforWin;
+using static daltavik.Utility.XSwfPlayerforWin;
 
 namespace daltavik.client
 {

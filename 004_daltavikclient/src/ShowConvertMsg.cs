@@ -6,7 +6,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using daltavik.Controls;
-using daltavik.Utility.XSwfPlayerforWin;
+using static daltavik.Utility.XSwfPlayerforWin;
 
 namespace daltavik.client
 {

@@ -1,0 +1,45 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using daltavik.Utility;
+
+namespace daltavik.client
+{
+    static class Program
+    {
+        /// <summary>
+        /// Sets the values the forms read before anything assigns them, then checks the stored
+        /// registration as Regist does: registered opens the main window, otherwise Regist (whose
+        /// Free Trial opens it).
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            ParamLists.VersionType = "Std";
+            ParamLists.Version = XmlHelper.Read(Application.StartupPath + "\\UpdateList.xml", "AutoUpdater/Application/Version", "");
+            ParamLists.CreateTime = File.GetLastWriteTime(Application.ExecutablePath).ToString("yyyyMMdd");
+            string documents = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), ParamLists.RegistName);
+            ParamLists.ConvertPath = documents + "\\";
+            ParamLists.DownLoadFilePath = Path.Combine(documents, "Download") + "\\";
+
+            RegistryKeys registry = new RegistryKeys("CURRENT_USER");
+            RegistInfo.RegistrationInfo registration = new RegistInfo.RegistrationInfo();
+            registration.companyName = ParamLists.RegistCompanyMD5;
+            registration.productName = ParamLists.RegistProductNameMD5;
+            registration.userName = registry.GetRegVal(ParamLists.KeyPath, ParamLists.KeyName_Regname) ?? string.Empty;
+            registration.md5LicenseCode = registry.GetRegVal(ParamLists.KeyPath, ParamLists.KeyName_License) ?? string.Empty;
+            if (RegistInfo.NativeMethods.checkRegCode(ref registration) == (int)ParamLists.RegError.Success)
+            {
+                ParamLists.IsRegist = (int)ParamLists.RegError.Success;
+                Application.Run(new SWFConverter());
+            }
+            else
+            {
+                ParamLists.IsRegist = (int)ParamLists.RegError.notRegist;
+                Application.Run(new Regist());
+            }
+        }
+    }
+}
