@@ -10,3 +10,4 @@ cp lib/libuser32.so lib/libUser32.so
 gcc -shared -fPIC -O2 -o lib/liburlmon.so native/urlmon.c -lcurl
 gcc -shared -fPIC -O2 -o lib/libreglib.so native/reglib.c
 gcc -shared -fPIC -O2 -o lib/libttsMessageDll.so native/ttsMessageDll.c
+gcc -shared -fPIC -O2 -o lib/libXSwfDec.so native/XSwfDec.c -lX11 -lz -lpthread
