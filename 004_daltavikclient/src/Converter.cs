@@ -161,6 +161,8 @@ namespace daltavik.client
                             this.Height = Convert.ToInt32(str[1]) * 425 / 307;
                         }
                     }
+                    // Mono does not clamp Width and Height to MinimumSize as WinForms does.
+                    this.Size = new Size(Math.Max(this.Width, this.MinimumSize.Width), Math.Max(this.Height, this.MinimumSize.Height));
 
                     this.FlashPlayer_Panel.BackColor = Color.Black;
 
@@ -401,6 +403,13 @@ namespace daltavik.client
                         // before the modal prompt, so end messages that arrive while the prompt is
                         // open return here without base processing. Progress_Timer_Tick re-arms it
                         // when the frame number goes backwards.
+                        // Before the conversion starts the player is paused, so 0x0401 is not the
+                        // decoder's: under Mono it is also its own WM_MOUSE_ENTER.
+                        if (!isConverter)
+                        {
+                            base.WndProc(ref m);
+                            break;
+                        }
                         if (!_isShowEndWindow)
                             return;
                         _isShowEndWindow = false;
@@ -797,8 +806,6 @@ namespace daltavik.client
 
             buttomGra.Dispose();
             buttomMdi.Dispose();
-
-            g.Dispose();
 
         }
 

@@ -63,16 +63,23 @@ namespace daltavik.client
         }
 
         /// <summary>
-        /// Without a button, finds the edge or corner under the mouse and its cursor. A left-button
-        /// press starts a resize on an edge or a move inside; a drag keeps its mode until release.
+        /// Without a button, finds the edge or corner under the mouse and its cursor. When the left
+        /// button is pressed there, the first drag event starts a resize (on an edge) or a move
+        /// (inside); the drag keeps its mode until release.
         /// </summary>
         public void CheckMouseLocation(MouseEventArgs e)
         {
-            bool dragging = e.Button == MouseButtons.Left;
-            if (dragging && (ChangeSizeMode || MoveMode))
+            bool onEdge = mouseOnLeft || mouseOnRight || mouseOnTop || mouseOnBottom;
+            if (e.Button == MouseButtons.Left)
             {
+                if (!ChangeSizeMode && !MoveMode)
+                {
+                    ChangeSizeMode = onEdge;
+                    MoveMode = !onEdge && MyCursor == Cursors.SizeAll;
+                }
                 return;
             }
+            ChangeSizeMode = MoveMode = false;
             bool withinX = e.X >= X - Grip && e.X <= X + Width + Grip;
             bool withinY = e.Y >= Y - Grip && e.Y <= Y + Height + Grip;
             mouseOnLeft = withinY && Math.Abs(e.X - X) <= Grip;
@@ -83,7 +90,6 @@ namespace daltavik.client
             MouseOnLeftBottom = mouseOnLeft && mouseOnBottom;
             MouseOnRightTop = mouseOnRight && mouseOnTop;
             MouseOnRightBottom = mouseOnRight && mouseOnBottom;
-            bool onEdge = mouseOnLeft || mouseOnRight || mouseOnTop || mouseOnBottom;
             if (MouseOnLeftTop || MouseOnRightBottom)
                 MyCursor = Cursors.SizeNWSE;
             else if (MouseOnRightTop || MouseOnLeftBottom)
@@ -94,8 +100,6 @@ namespace daltavik.client
                 MyCursor = Cursors.SizeNS;
             else
                 MyCursor = Contains(e.X, e.Y) ? Cursors.SizeAll : Cursors.Default;
-            ChangeSizeMode = dragging && onEdge;
-            MoveMode = dragging && !onEdge && Contains(e.X, e.Y);
         }
 
         /// <summary>

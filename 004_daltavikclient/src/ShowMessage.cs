@@ -94,7 +94,7 @@ namespace daltavik.client
                 message.Controls[0].Left += 40;
                 message.Controls[0].Width -= 40;
                 message.Controls.Add(new PictureBox { Image = icons[(int)picType].ToBitmap(), Bounds = new Rectangle(12, 12, 32, 32) });
-                CheckBox check = new CheckBox { Text = "Don't show this message again", Checked = IsChecked, Visible = showCheckBox, AutoSize = true, Location = new Point(16, 86) };
+                CheckBox check = new CheckBox { Text = "Don't show this message again", Checked = IsChecked, Visible = showCheckBox, Bounds = new Rectangle(16, 86, 300, 20) };
                 message.Controls.Add(check);
                 message.ShowDialog();
                 IsChecked = check.Checked;
