@@ -1,7 +1,11 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Xunit;
 
 namespace Tests
 {
@@ -37,6 +41,89 @@ namespace Tests
                 Raise(control, "OnPaint", new PaintEventArgs(g, new Rectangle(0, 0, control.Width, control.Height)));
             }
             return b;
+        }
+    
+        /// <summary>Calls a form's private event handler (or one-argument method), as its control would.</summary>
+        public static void Handler(object form, string name, object e = null)
+        {
+            MethodInfo m = form.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            try
+            {
+                int count = m.GetParameters().Length;
+                m.Invoke(form, count == 0 ? null : count == 1 ? new[] { e } : new[] { null, e ?? EventArgs.Empty });
+            }
+            catch (TargetInvocationException ex)
+            {
+                throw ex.InnerException;
+            }
+        }
+
+        public static T Get<T>(object o, string name)
+        {
+            FieldInfo f = o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            return (T)f.GetValue(o);
+        }
+
+        /// <summary>Runs the UI's messages until the condition holds or the time is up.</summary>
+        public static bool PumpUntil(Func<bool> condition, int milliseconds = 5000)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!condition() && watch.ElapsedMilliseconds < milliseconds)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return condition();
+        }
+
+        /// <summary>
+        /// Runs open, which shows dialogs of type T modally; each one that shows is handed to act,
+        /// which closes it. Returns the dialogs handled.
+        /// </summary>
+        public static List<T> WithDialogs<T>(Action open, Action<T> act) where T : Form
+        {
+            List<T> handled = new List<T>();
+            Exception error = null;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (T dialog in Application.OpenForms.OfType<T>().Where(f => f.Visible && !handled.Contains(f)).ToList())
+                {
+                    handled.Add(dialog);
+                    try
+                    {
+                        act(dialog);
+                    }
+                    catch (Exception ex)
+                    {
+                        error = error ?? ex;
+                        dialog.Close();
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                open();
+            }
+            finally
+            {
+                timer.Stop();
+            }
+            if (error != null)
+                throw error;
+            return handled;
+        }
+
+        /// <summary>Answers the program's messages by pressing the named button; returns their texts.</summary>
+        public static List<string> Answer(Action open, string button = "OK")
+        {
+            return WithDialogs<daltavik.client.ShowMessage>(open, m =>
+            {
+                Button b = m.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().FirstOrDefault(x => x.Text == button)
+                    ?? m.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().First();
+                b.PerformClick();
+            }).Select(m => m.MessageBody).ToList();
         }
     }
 }

@@ -71,30 +71,33 @@ namespace Tests
             Assert.Empty(files);
         }
 
-        /// <summary>Serves the given update list at the shipped UpdateList.xml's Url, once.</summary>
+        /// <summary>Serves the given update list at the shipped UpdateList.xml's Url.</summary>
         internal static HttpListener ServeUpdateList(string version)
         {
             string url = new XmlFiles(Path.Combine(Application.StartupPath, "UpdateList.xml")).GetNodeValue("//Url");
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add(url + "/");
             listener.Start();
-            listener.BeginGetContext(ar =>
+            AsyncCallback serve = null;
+            serve = ar =>
             {
-                HttpListenerContext ctx = listener.EndGetContext(ar);
+                HttpListenerContext ctx;
+                try { ctx = listener.EndGetContext(ar); } catch (Exception) { return; }
+                listener.BeginGetContext(serve, null);
                 byte[] body = Encoding.UTF8.GetBytes("<AutoUpdater><Application applicationId='SWFVideoConverter'><Version>" + version
                     + "</Version></Application><Files><Name>setup.exe</Name><MD5>00</MD5></Files></AutoUpdater>");
+                ctx.Response.KeepAlive = false;
                 ctx.Response.ContentLength64 = body.Length;
                 ctx.Response.OutputStream.Write(body, 0, body.Length);
                 ctx.Response.Close();
-            }, null);
+            };
+            listener.BeginGetContext(serve, null);
             return listener;
         }
 
         [Fact]
         public void NeedUpdateComparesTheServersVersionWithTheShippedOne()
         {
-            // Unreachable first: a kept-alive connection to a stopped listener would wait for the
-            // request's time-out.
             SysUp.AutoVersion = "9.9.9";
             Assert.False(SysUp.NeedUpdate());
             using (ServeUpdateList("9.9.9"))
@@ -105,6 +108,10 @@ namespace Tests
             using (ServeUpdateList("0.0.1"))
             {
                 Assert.False(SysUp.NeedUpdate());
+                // A third check in a row still reaches the server: no connection is held open.
+                Assert.True(SysUp.IsPingUpdateUrl);
+                SysUp.NeedUpdate();
+                Assert.True(SysUp.IsPingUpdateUrl);
             }
         }
 

@@ -403,9 +403,9 @@ namespace daltavik.client
                         // before the modal prompt, so end messages that arrive while the prompt is
                         // open return here without base processing. Progress_Timer_Tick re-arms it
                         // when the frame number goes backwards.
-                        // Before the conversion starts the player is paused, so 0x0401 is not the
-                        // decoder's: under Mono it is also its own WM_MOUSE_ENTER.
-                        if (!isConverter)
+                        // Under Mono 0x0401 is also its own WM_MOUSE_ENTER, which has no parameters;
+                        // the decoder's message there carries lParam 1.
+                        if (Type.GetType("Mono.Runtime") != null && m.LParam == IntPtr.Zero)
                         {
                             base.WndProc(ref m);
                             break;

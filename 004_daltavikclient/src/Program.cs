@@ -5,25 +5,36 @@ using daltavik.Utility;
 
 namespace daltavik.client
 {
-    static class Program
+    public static class Program
     {
-        /// <summary>
-        /// Sets the values the forms read before anything assigns them, then checks the stored
-        /// registration as Regist does: registered opens the main window, otherwise Regist (whose
-        /// Free Trial opens it).
-        /// </summary>
         [STAThread]
         static void Main()
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            SetDefaults();
+            Application.Run(FirstForm());
+        }
+
+        /// <summary>
+        /// Sets the values the forms read before anything assigns them.
+        /// </summary>
+        public static void SetDefaults()
+        {
             ParamLists.VersionType = "Std";
             ParamLists.Version = XmlHelper.Read(Application.StartupPath + "\\UpdateList.xml", "AutoUpdater/Application/Version", "");
             ParamLists.CreateTime = File.GetLastWriteTime(Application.ExecutablePath).ToString("yyyyMMdd");
             string documents = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), ParamLists.RegistName);
             ParamLists.ConvertPath = documents + "\\";
             ParamLists.DownLoadFilePath = Path.Combine(documents, "Download") + "\\";
+        }
 
+        /// <summary>
+        /// Checks the stored registration as Regist does: registered opens the main window,
+        /// otherwise Regist (whose Free Trial opens it).
+        /// </summary>
+        public static Form FirstForm()
+        {
             RegistryKeys registry = new RegistryKeys("CURRENT_USER");
             RegistInfo.RegistrationInfo registration = new RegistInfo.RegistrationInfo();
             registration.companyName = ParamLists.RegistCompanyMD5;
@@ -33,13 +44,10 @@ namespace daltavik.client
             if (RegistInfo.NativeMethods.checkRegCode(ref registration) == (int)ParamLists.RegError.Success)
             {
                 ParamLists.IsRegist = (int)ParamLists.RegError.Success;
-                Application.Run(new SWFConverter());
+                return new SWFConverter();
             }
-            else
-            {
-                ParamLists.IsRegist = (int)ParamLists.RegError.notRegist;
-                Application.Run(new Regist());
-            }
+            ParamLists.IsRegist = (int)ParamLists.RegError.notRegist;
+            return new Regist();
         }
     }
 }

@@ -283,6 +283,7 @@ static void *watchConversion(void *unused)
                 ev.xclient.format = 32;
                 ev.xclient.data.l[0] = (long)(uintptr_t)hwnd;
                 ev.xclient.data.l[1] = WM_PLAY_FINISHED;
+                ev.xclient.data.l[3] = 1; /* lParam: tells it from Mono's own 0x0401, WM_MOUSE_ENTER */
                 XSendEvent(d, (Window)(uintptr_t)hwnd, False, NoEventMask, &ev);
                 XCloseDisplay(d);
             }

@@ -334,6 +334,8 @@ namespace PublicUntility
                     // DTD processing and external resolution are off for the downloaded XML, so
                     // the server response cannot pull in external entities.
                     ele = XElement.Load(XmlReader.Create(srd, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null }));
+                    // Closing the response frees its connection; open ones block later checks.
+                    srd.Close();
                     //AutoUpdater的元素
                     var versionList = from ele1 in ele.Elements("Application").Elements("Version") select ele1;
                     foreach (var item2 in versionList)

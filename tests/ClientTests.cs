@@ -1,0 +1,437 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Windows.Forms;
+using daltavik.client;
+using daltavik.Controls;
+using daltavik.Utility;
+using ProFile.Controls;
+using Xunit;
+using static Tests.TestUtil;
+
+namespace Tests
+{
+    /// <summary>The forms' jobs, through the program's own handlers and the stand-ins of stubs/.</summary>
+    public class ClientTests : IDisposable
+    {
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "client-" + Guid.NewGuid().ToString("N"));
+        private readonly string stubLog;
+
+        public ClientTests()
+        {
+            Directory.CreateDirectory(dir);
+            stubLog = Path.Combine(dir, "stubs.log");
+            Environment.SetEnvironmentVariable("SWF_STUB_LOG", stubLog);
+            Program.SetDefaults();
+            ParamLists.ConvertPath = dir + "\\out\\";
+            ParamLists.DownLoadFilePath = dir + "\\";
+            ParamLists.IsRegist = (int)ParamLists.RegError.notRegist;
+            ParamLists.ProfileID = 120;
+            ParamLists.IsShowMessageNext = true;
+        }
+
+        public void Dispose()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                f.Dispose();
+            NativeMethodsRelease();
+        }
+
+        private static void NativeMethodsRelease()
+        {
+            XSwfPlayerforWin.NativeMethods.flashplayer_release();
+        }
+
+        /// <summary>A SWF of the given size and length at 24 fps, with a blue background.</summary>
+        internal static byte[] Swf(int width, int height, int frames, bool compressed)
+        {
+            List<bool> bits = new List<bool>();
+            Action<int, int> put = (value, n) => { for (int i = n - 1; i >= 0; i--) bits.Add(((value >> i) & 1) == 1); };
+            put(16, 5);
+            foreach (int v in new[] { 0, width * 20, 0, height * 20 })
+                put(v, 16);
+            List<byte> body = new List<byte>();
+            for (int i = 0; i < bits.Count; i += 8)
+                body.Add((byte)Enumerable.Range(0, 8).Sum(b => i + b < bits.Count && bits[i + b] ? 1 << (7 - b) : 0));
+            body.AddRange(new byte[] { 0, 24, (byte)frames, (byte)(frames >> 8) });
+            body.AddRange(new byte[] { 0x43, 0x02, 40, 120, 200 });
+            for (int i = 0; i < frames; i++)
+                body.AddRange(new byte[] { 1 << 6, 0 });
+            body.AddRange(new byte[] { 0, 0 });
+            byte[] length = BitConverter.GetBytes(8 + body.Count);
+            List<byte> file = new List<byte> { (byte)(compressed ? 'C' : 'F'), (byte)'W', (byte)'S', 10 };
+            file.AddRange(length);
+            if (!compressed)
+                return file.Concat(body).ToArray();
+            MemoryStream packed = new MemoryStream();
+            packed.WriteByte(0x78);
+            packed.WriteByte(0x9C);
+            using (DeflateStream deflate = new DeflateStream(packed, CompressionMode.Compress, true))
+                deflate.Write(body.ToArray(), 0, body.Count);
+            uint a = 1, b2 = 0;
+            foreach (byte x in body) { a = (a + x) % 65521; b2 = (b2 + a) % 65521; }
+            packed.Write(new[] { (byte)(b2 >> 8), (byte)b2, (byte)(a >> 8), (byte)a }, 0, 4);
+            return file.Concat(packed.ToArray()).ToArray();
+        }
+
+        private string SwfFile(string name, int frames = 24, bool compressed = false)
+        {
+            string path = Path.Combine(dir, name);
+            File.WriteAllBytes(path, Swf(320, 240, frames, compressed));
+            return path;
+        }
+
+        /// <summary>The main window as Free Trial opens it, with the profiles loaded.</summary>
+        private static SWFConverter MainWindow()
+        {
+            SWFConverter main = new SWFConverter();
+            main.Show();
+            Assert.True(PumpUntil(() => ParamLists.Profile.GetProfileInfo(150) != null && ParamLists.Profile.ProfileInfos_Display.Count == 4));
+            Application.DoEvents();
+            return main;
+        }
+
+        [Fact]
+        public void StartOpensRegistWhileTheStoredLicenceIsRefused()
+        {
+            Assert.Equal("1.0.0", ParamLists.Version);
+            RegistryKeys registry = new RegistryKeys("CURRENT_USER");
+            registry.SetRegVal(ParamLists.KeyPath, ParamLists.KeyName_Regname, "user@example.org");
+            registry.SetRegVal(ParamLists.KeyPath, ParamLists.KeyName_License, "0123456789abcdef0123456789abcdef");
+            try
+            {
+                ParamLists.IsRegist = (int)ParamLists.RegError.Success;
+                using (Form first = Program.FirstForm())
+                    Assert.IsType<Regist>(first);
+                Assert.Equal((int)ParamLists.RegError.notRegist, ParamLists.IsRegist);
+            }
+            finally
+            {
+                Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(ParamLists.KeyPath);
+            }
+        }
+
+        [Fact]
+        public void RegisterRefusesEmptyFieldsAndShowsTheLicenceChecksAnswer()
+        {
+            Regist regist = new Regist();
+            Assert.Equal(new[] { "Enter your License Email." }, Answer(() => Handler(regist, "Register_Btn_Click")));
+            Get<TextBox>(regist, "txtLicensedMail").Text = "user@example.org";
+            Assert.Equal(new[] { "Enter your License code." }, Answer(() => Handler(regist, "Register_Btn_Click")));
+            Get<TextBox>(regist, "txtRegistrationCode").Text = " ABCD-1234 ";
+            Assert.Equal(new[] { "Register failure:The license code is not valid." }, Answer(() => Handler(regist, "Register_Btn_Click")));
+            Assert.Equal((int)ParamLists.RegError.notRegist, ParamLists.IsRegist);
+            Assert.Null(new RegistryKeys("CURRENT_USER").GetRegVal(ParamLists.KeyPath, ParamLists.KeyName_License));
+        }
+
+        [Fact]
+        public void FreeTrialOpensTheMainWindowAndBuyOpensTheOrderPage()
+        {
+            Regist regist = new Regist();
+            regist.Show();
+            Handler(regist, "FreeTrail_Btn_Click");
+            Assert.False(regist.Visible);
+            Assert.True(Application.OpenForms.OfType<SWFConverter>().Last().Visible);
+            Assert.Equal((int)ParamLists.RegError.notRegist, ParamLists.IsRegist);
+
+            Handler(regist, "BuyNow_Btn_Click");
+            Assert.True(PumpUntil(() => File.Exists(stubLog)));
+            Assert.Equal("Iexplore.exe " + BuyInfo.getBuyNowUrl(true), File.ReadAllText(stubLog).Trim());
+        }
+
+        [Fact]
+        public void ChoosingAProfileShowsItOnTheButtonAndTakesItsDefaults()
+        {
+            SWFConverter main = MainWindow();
+            Handler(main, "Profile_SelectedItemChanged", new ProfileEventArgs { Info = ParamLists.Profile.GetProfileInfo(130) });
+            ImageButton button = Get<ImageButton>(main, "btn_convertType");
+            Assert.Equal("MP3 Audio(*.mp3)", button.Text);
+            Assert.True(button.ShowIcon);
+            Assert.Same(ParamLists.Profile.GetThumbnails("MP3"), button.ButtonIcon);
+            Assert.Equal(130, ParamLists.ProfileID);
+            Assert.Equal(1, ParamLists.videodisable);
+            Assert.Equal("libmp3lame", ParamLists.AudioEncoder);
+            Assert.Equal("128000", ParamLists.AudioBitRate);
+
+            Handler(main, "Profile_SelectedItemChanged", new ProfileEventArgs());
+            Assert.Equal(130, ParamLists.ProfileID);
+        }
+
+        [Fact]
+        public void CustomizeListsOnlyTheCheckedProfiles()
+        {
+            SWFConverter main = MainWindow();
+            WithDialogs<Customize>(() => Handler(main, "Profile_CustomizeButtonClick"), customize =>
+            {
+                TreeNode video = customize.treeView1.Nodes.Cast<TreeNode>().First(n => n.Text == "Video");
+                TreeNode audio = customize.treeView1.Nodes.Cast<TreeNode>().First(n => n.Text == "Audio");
+                Assert.Equal((int)NodeState.Checked, audio.StateImageIndex);
+                audio.Nodes[0].Checked = false;
+                audio.Nodes[0].StateImageIndex = 0;
+                customize.CheckNodes(audio.Nodes[0]);
+                Assert.Equal((int)NodeState.UnChecked, audio.StateImageIndex);
+                Assert.False(audio.Checked);
+                Assert.Equal((int)NodeState.Checked, video.StateImageIndex);
+                customize.DialogResult = DialogResult.OK;
+            });
+            Assert.DoesNotContain(ParamLists.Profile.ProfileInfos_Display, p => p.Id == 130);
+            Assert.Contains(ParamLists.Profile.ProfileInfos_Display, p => p.Id == 120);
+            Assert.DoesNotContain(ParamLists.Profile.ProfileGroup_Display, g => g.id == 2);
+        }
+
+        [Fact]
+        public void CheckNodesMakesAGroupGrayWhileOnlySomeProfilesAreChecked()
+        {
+            using (Customize customize = new Customize())
+            {
+                TreeNode group = customize.treeView1.Nodes.Add("Group");
+                TreeNode a = group.Nodes.Add("a"), b = group.Nodes.Add("b");
+                a.Checked = true;
+                customize.CheckNodes(a);
+                Assert.Equal((int)NodeState.Gray, group.StateImageIndex);
+                Assert.False(group.Checked);
+                b.Checked = true;
+                customize.CheckNodes(b);
+                Assert.Equal((int)NodeState.Checked, group.StateImageIndex);
+                Assert.True(group.Checked);
+            }
+        }
+
+        [Fact]
+        public void OpeningASwfShowsItsPropertiesAndPlaysIt()
+        {
+            SWFConverter main = MainWindow();
+            main.CreatNewFlash(SwfFile("movie.swf", 48));
+            Assert.Equal("48 frame", main.objFlashMsg.TotalLengthValue_Lable.Text);
+            Assert.Equal("24.0 fps", main.objFlashMsg.FrameRateValue_Lable.Text);
+            Assert.Equal("10", main.objFlashMsg.VersionValue_Lable.Text);
+            Assert.Equal("320 x 240 pixel", main.objFlashMsg.SizeValue_Lable.Text);
+            Assert.True(ParamLists.IsFlash);
+            Assert.Equal("MP4 Video(*.mp4)", Get<ImageButton>(main, "btn_convertType").Text);
+
+            main.CreatNewFlash(SwfFile("packed.swf", 30, true));
+            Assert.Equal("30 frame", main.objFlashMsg.TotalLengthValue_Lable.Text);
+
+            File.WriteAllText(Path.Combine(dir, "not.swf"), "not a movie");
+            Assert.Equal(new[] { "Flash failed to play, try again." }, Answer(() => main.CreatNewFlash(Path.Combine(dir, "not.swf"))));
+        }
+
+        [Fact]
+        public void PauseHoldsTheFrameAndSeekingMovesIt()
+        {
+            SWFConverter main = MainWindow();
+            main.CreatNewFlash(SwfFile("movie.swf", 240));
+            PlayProgressBar bar = Get<PlayProgressBar>(main, "playProgressBar");
+            Assert.Equal(240, bar.MaxValue);
+            Handler(main, "Pause_Btn_Click");
+            Handler(main, "playProgressBar_DragValueChanged", new PlayProgressBar.ProgressDragValueChangedEventArgs(100));
+            System.Threading.Thread.Sleep(300);
+            Handler(main, "Progress_Timer_Tick");
+            Assert.Equal(100, bar.Value);
+            Handler(main, "Play_Btn_Click");
+            System.Threading.Thread.Sleep(300);
+            Handler(main, "Progress_Timer_Tick");
+            Assert.InRange(bar.Value, 102, 120);
+        }
+
+        [Fact]
+        public void CropBoxResizesMovesKeepsItsAspectAndReachesThePlayer()
+        {
+            SWFConverter main = MainWindow();
+            main.CreatNewFlash(SwfFile("movie.swf", 240));
+            WithDialogs<Crop>(() => Handler(main, "Crop_Btn_Click"), crop =>
+            {
+                PictureBox picture = Get<PictureBox>(crop, "PicShow");
+                NumericUpDown width = Get<NumericUpDown>(crop, "txtAreaWidth"), height = Get<NumericUpDown>(crop, "txtAreaHeight");
+                NumericUpDown left = Get<NumericUpDown>(crop, "txtAreaX");
+                Rectangle image = new Rectangle(crop.imageX, crop.imageY, crop.imageWidth, crop.imageHeight);
+                Action<int, int, MouseButtons> move = (x, y, b) => Raise(picture, "OnMouseMove", new MouseEventArgs(b, 0, x, y, 0));
+                // Drag the bottom-right corner 60 x 30 inwards: the first drag event arrives away from it.
+                move(image.Right, image.Bottom, MouseButtons.None);
+                Raise(picture, "OnMouseDown", Mouse(image.Right, image.Bottom));
+                move(image.Right - 20, image.Bottom - 20, MouseButtons.Left);
+                move(image.Right - 60, image.Bottom - 30, MouseButtons.Left);
+                Raise(picture, "OnMouseUp", Mouse(image.Right - 60, image.Bottom - 30));
+                picture.Refresh();
+                Assert.Equal(image.Width - 60, (int)width.Value);
+                Assert.Equal(image.Height - 30, (int)height.Value);
+                // Drag from inside: the box moves by the mouse's offset.
+                move(image.X + 50, image.Y + 50, MouseButtons.None);
+                Raise(picture, "OnMouseDown", Mouse(image.X + 50, image.Y + 50));
+                move(image.X + 60, image.Y + 55, MouseButtons.Left);
+                Raise(picture, "OnMouseUp", Mouse(image.X + 60, image.Y + 55));
+                picture.Refresh();
+                Assert.Equal(10, (int)left.Value);
+                // Locked aspect: a typed width brings its height.
+                Handler(crop, "SuoDing_Btn_Click");
+                double ratio = (double)width.Value / (double)height.Value;
+                width.Value = 100;
+                Assert.Equal(Convert.ToInt32(100 / ratio), (int)height.Value);
+                // A width past the image's right edge is refused.
+                width.Value = image.Width + 50;
+                Assert.Equal(100, (int)width.Value);
+                Handler(crop, "OK_Btn_Click");
+            });
+            Assert.Equal(10 * 320 / Get<Crop>(main, "objcrop").imageWidth, ParamLists.flashplayerParams.crop_x);
+            Assert.Equal(100 * 320 / Get<Crop>(main, "objcrop").imageWidth, ParamLists.flashplayerParams.crop_width);
+            Assert.True(PumpUntil(() => File.ReadAllText("/tmp/swfconverter-decoder.log").TrimEnd().EndsWith(
+                "crop " + ParamLists.flashplayerParams.crop_x + "," + ParamLists.flashplayerParams.crop_y + "," + ParamLists.flashplayerParams.crop_width
+                + "x" + ParamLists.flashplayerParams.crop_height + " logo 0 unregistered 0")));
+        }
+
+        [Fact]
+        public void OptionsRefuseACustomResolutionThatIsNotAMultipleOf4()
+        {
+            SWFConverter main = MainWindow();
+            main.CreatNewFlash(SwfFile("movie.swf", 240));
+            List<string> messages = null;
+            WithDialogs<Option>(() => Handler(main, "btn_option_Click"), option =>
+            {
+                Get<ComboBox>(option, "cbVideoResolution").SelectedValue = "Custom";
+                Get<TextBox>(option, "txt_Resolution_x").Text = "642";
+                Get<TextBox>(option, "txt_Resolution_y").Text = "480";
+                messages = Answer(() => Handler(option, "Next_Btn_Click"));
+                Assert.True(option.Visible);
+                Get<TextBox>(option, "txt_Resolution_x").Text = "640";
+                Handler(option, "Next_Btn_Click");
+            });
+            Assert.Single(messages);
+            Assert.StartsWith("Please input an appropriate resolution", messages[0]);
+            Assert.Equal("Custom", ParamLists.VideoResolution);
+            Assert.Equal(640, ParamLists.VideoResolution_custom_w);
+        }
+
+        private Converter ConverterFor(int profileId, string swf)
+        {
+            SWFConverter main = MainWindow();
+            Handler(main, "Profile_SelectedItemChanged", new ProfileEventArgs { Info = ParamLists.Profile.GetProfileInfo(profileId) });
+            main.CreatNewFlash(swf);
+            Converter converter = new Converter();
+            Assert.Single(Answer(() => converter.Show()));
+            return converter;
+        }
+
+        [Fact]
+        public void ConvertParamBuildsTheOptionsAndOutputFolderOfEachKindOfProfile()
+        {
+            XSwfConvert.SwfConvertOpts video = Get<XSwfConvert.SwfConvertOpts>(ConverterFor(120, SwfFile("movie.swf")), "FlashConvert");
+            Assert.Equal(new object[] { "mp4", "libx264", "aac", 320, 240, 24, 1, 1024000, 128000, 2, 44100, 0, 0 },
+                new object[] { video.format, video.vcodec, video.acodec, video.width, video.height, video.frame_den, video.frame_num,
+                    video.video_bitrate, video.audio_bitrate, video.audio_channels, video.audio_sample_rate, video.video_disable, video.audio_disable });
+            Assert.StartsWith(dir + "\\out\\Video\\movie_", video.outfile);
+            Assert.EndsWith(".mp4", video.outfile);
+            Assert.True(Directory.Exists(Path.Combine(dir, "out", "Video")));
+
+            XSwfConvert.SwfConvertOpts audio = Get<XSwfConvert.SwfConvertOpts>(ConverterFor(130, SwfFile("song.swf")), "FlashConvert");
+            Assert.Equal(1, audio.video_disable);
+            Assert.Equal("libmp3lame", audio.acodec);
+            Assert.EndsWith(".mp3", audio.outfile);
+
+            XSwfConvert.SwfConvertOpts picture = Get<XSwfConvert.SwfConvertOpts>(ConverterFor(140, SwfFile("anim.swf")), "FlashConvert");
+            Assert.Equal(new object[] { "gif", "gif", 1, 24000, 1001 },
+                new object[] { picture.format, picture.vcodec, picture.audio_disable, picture.frame_den, picture.frame_num });
+            Assert.StartsWith(dir + "\\out\\image\\Gif\\anim_", picture.outfile);
+        }
+
+        [Fact]
+        public void ConversionEndsWhenTheMoviePlayedThroughAndWritesTheOutput()
+        {
+            Converter converter = ConverterFor(120, SwfFile("movie.swf", 12));
+            string outfile = Get<XSwfConvert.SwfConvertOpts>(converter, "FlashConvert").outfile.Replace('\\', '/');
+            List<string> messages = Answer(() =>
+            {
+                Handler(converter, "StartConverter_Btn_Click");
+                PumpUntil(() => converter.DialogResult == DialogResult.OK, 10000);
+            });
+            Assert.Equal(new[] { "\r\n  Flash playing will be finished\r\ncomplete encoding?", "Conversion is completed!" }, messages);
+            string record = File.ReadAllText(outfile);
+            Assert.Contains("size=320x240", record);
+            Assert.Contains("vcodec=libx264", record);
+            Assert.Contains("frames=12 of 12", record);
+            Assert.Contains("is_unregistered=1", record);
+        }
+
+        [Fact]
+        public void GrabListsTheSwfLinksOfAPageAndDownloadsTheChosenOne()
+        {
+            byte[] movie = Swf(320, 240, 24, false);
+            HttpListener server = new HttpListener();
+            server.Prefixes.Add("http://127.0.0.1:80/");
+            server.Start();
+            server.BeginGetContext(Serve, null);
+            void Serve(IAsyncResult ar)
+            {
+                HttpListenerContext ctx;
+                try { ctx = server.EndGetContext(ar); } catch (Exception) { return; }
+                server.BeginGetContext(Serve, null);
+                byte[] body = ctx.Request.Url.AbsolutePath.EndsWith(".swf") ? movie
+                    : Encoding.UTF8.GetBytes("<a href='http://127.0.0.1/a.swf'>a</a> <embed src=\"http://127.0.0.1/films/b.swf\">");
+                ctx.Response.OutputStream.Write(body, 0, body.Length);
+                ctx.Response.Close();
+            }
+            try
+            {
+                SWFConverter main = MainWindow();
+                WithDialogs<Grab>(() => Handler(main, "CrapFile_Btn_Click"), grab =>
+                {
+                    TreeView list = Get<TreeView>(grab, "Swf_TreeView");
+                    Get<TextBox>(grab, "txtURL").Text = "127.0.0.1/page.html";
+                    Handler(grab, "Grap_Btn_Click");
+                    Assert.True(PumpUntil(() => Get<ImageButton>(grab, "DownLoad_Btn").Enabled));
+                    Assert.Equal(new[] { "http://127.0.0.1/a.swf", "http://127.0.0.1/films/b.swf" }, list.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                    list.Nodes[1].Checked = true;
+                    Handler(grab, "DownLoad_Btn_Click");
+                    Assert.True(PumpUntil(() => list.Nodes[1].ForeColor == Color.Blue));
+                    Handler(grab, "Swf_TreeView_NodeMouseDoubleClick", new TreeNodeMouseClickEventArgs(list.Nodes[0], MouseButtons.Left, 2, 0, 0));
+                    Handler(grab, "OK_Btn_Click");
+                });
+                Assert.Equal(2, Directory.GetFiles(dir, "*.swf").Length);
+                Assert.Equal(movie, File.ReadAllBytes(ParamLists.FlashFileName.Replace('\\', '/')));
+                Assert.Equal("24 frame", main.objFlashMsg.TotalLengthValue_Lable.Text);
+            }
+            finally
+            {
+                server.Close();
+            }
+        }
+
+        [Fact]
+        public void UpdateStartsTheUpdaterForANewerVersionAndSaysWhenCurrent()
+        {
+            SWFConverter main = MainWindow();
+            using (UtilityTests.ServeUpdateList("1.0.0"))
+            {
+                Assert.Equal(new[] { "\r\n\t  Your current version is already the latest." }, Answer(() => Handler(main, "FillDataTable", false)));
+            }
+            using (UtilityTests.ServeUpdateList("9.0.0"))
+            {
+                Handler(main, "FillDataTable", true);
+            }
+            Assert.True(PumpUntil(() => File.Exists(stubLog)));
+            Assert.StartsWith("LORMETO.Update.exe " + ParamLists.ReleaseURL, File.ReadAllLines(stubLog)[0]);
+        }
+
+        [Fact]
+        public void AboutShowsTheVersionAndBuild()
+        {
+            WithDialogs<About>(() => Handler(MainWindow(), "aboutToolStripMenuItem1_Click"), about =>
+            {
+                Assert.Equal("Version:1.0.0        Build " + ParamLists.CreateTime, Get<Control>(about, "Version_Lable").Text);
+                about.Close();
+            });
+        }
+
+        [Fact]
+        public void MessagesAnswerWithTheButtonPressed()
+        {
+            Assert.Equal(new[] { "Quit?" }, Answer(() => Assert.False(MsgBox.Show("Information", "Quit?", (int)MsgButtonState.Ok_Cancel)), "Cancel"));
+            Answer(() => Assert.True(MsgBox.Show("Information", "Quit?", MsgBox.Buttons.OKAndCancel)));
+            Answer(() => Assert.Equal("Close", MessageBoxWithResult.QuXiaoShow("Information", "Done", (int)MsgBox.Buttons.Close)), "Close");
+        }
+    }
+}
