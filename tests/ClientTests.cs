@@ -145,6 +145,42 @@ namespace Tests
         }
 
         [Fact]
+        public void WebLinksAndTheOutputFolderOpenInTheirPrograms()
+        {
+            SWFConverter main = MainWindow();
+            foreach (string item in new[] { "helpToolStripMenuItem1_Click", "supportToolStripMenuItem1_Click", "homepageToolStripMenuItem_Click", "toolStripMenuItem1_Click", "btn_openOutPath_Click" })
+                Handler(main, item);
+            Assert.True(PumpUntil(() => File.Exists(stubLog) && File.ReadAllLines(stubLog).Length == 5));
+            Assert.Equal(new[]
+            {
+                "Iexplore.exe " + ParamLists.ProductHelpURL + "#from=" + ParamLists.LinkID,
+                "Iexplore.exe " + ParamLists.SupportURL + "#from=" + ParamLists.LinkID,
+                "Iexplore.exe " + ParamLists.ProductURL + "#from=" + ParamLists.LinkID,
+                "Iexplore.exe " + BuyInfo.getBuyNowUrl(ParamLists.IsRegnow),
+                "explorer.exe " + ParamLists.ConvertPath.TrimEnd('\\'),
+            }.OrderBy(l => l), File.ReadAllLines(stubLog).OrderBy(l => l));
+        }
+
+        [Fact]
+        public void ExitAsksFirstAndTheSidePanelFoldsWithItsChangeSkin()
+        {
+            SWFConverter main = MainWindow();
+            Assert.Equal(new[] { "\r\n\t  Do you want to quit the program?" }, Answer(() => Handler(main, "Exit_Btn_Click"), "Cancel"));
+            Assert.True(main.Visible);
+
+            main.CreatNewFlash(SwfFile("movie.swf", 240));
+            ImageButton split = main.objFlashMsg.Split_Btn;
+            Color folded = ((Bitmap)split.NormalImage).GetPixel(5, 5);
+            Handler(main, "Split_Btn_Click");
+            Assert.Equal("Change", split.ButtonState);
+            Assert.NotEqual(folded, ((Bitmap)split.NormalImage).GetPixel(5, 5));
+            Assert.True(PumpUntil(() => !main.objFlashMsg.Split_timer.Enabled));
+            Handler(main, "Split_Btn_Click");
+            Assert.Equal("Normal", split.ButtonState);
+            Assert.Equal(folded, ((Bitmap)split.NormalImage).GetPixel(5, 5));
+        }
+
+        [Fact]
         public void ChoosingAProfileShowsItOnTheButtonAndTakesItsDefaults()
         {
             SWFConverter main = MainWindow();
@@ -417,13 +453,39 @@ namespace Tests
         }
 
         [Fact]
-        public void AboutShowsTheVersionAndBuild()
+        public void MenuOpensAboutWithTheVersionAndRegister()
         {
-            WithDialogs<About>(() => Handler(MainWindow(), "aboutToolStripMenuItem1_Click"), about =>
+            SWFConverter main = MainWindow();
+            WithDialogs<About>(() => Handler(main, "aboutToolStripMenuItem1_Click"), about =>
             {
                 Assert.Equal("Version:1.0.0        Build " + ParamLists.CreateTime, Get<Control>(about, "Version_Lable").Text);
                 about.Close();
             });
+            Assert.Single(WithDialogs<Regist>(() => Handler(main, "registToolStripMenuItem_Click"), regist => regist.Close()));
+        }
+
+        [Fact]
+        public void ConvertGoesThroughTheOptionsAndTheNoticeToTheConverter()
+        {
+            SWFConverter main = MainWindow();
+            main.CreatNewFlash(SwfFile("movie.swf", 240));
+            List<string> shown = new List<string>();
+            WithDialogs<Form>(() => Handler(main, "Next_Btn_Click"), dialog =>
+            {
+                shown.Add(dialog.GetType().Name);
+                if (dialog is Option)
+                    Handler(dialog, "Next_Btn_Click");
+                else if (dialog is ShowConvertMsg)
+                    Handler(dialog, "OK_Btn_Click");
+                else if (dialog is ShowMessage)
+                    dialog.Close();
+                else if (dialog is Converter)
+                    dialog.DialogResult = DialogResult.OK;
+            });
+            Assert.Equal(new[] { "Option", "ShowConvertMsg" }, shown.Where(n => n != "SWFConverter" && n != "FlashMsg").Take(2));
+            Assert.Contains("Converter", shown);
+            Assert.Contains("ShowMessage", shown);
+            Assert.True(main.Visible);
         }
 
         [Fact]

@@ -535,7 +535,8 @@ namespace daltavik.client
         /// <param name="e">事件</param>
         private void btn_openOutPath_Click(object sender, EventArgs e) {
             if (!string.IsNullOrEmpty(ParamLists.ConvertPath)) {
-                System.Diagnostics.Process.Start("explorer.exe", "\"" + ParamLists.ConvertPath.Replace("\"", "") + "\"");//打开顶级目录
+                // A backslash before the closing quote would escape it, so the trailing one is dropped.
+                System.Diagnostics.Process.Start("explorer.exe", "\"" + ParamLists.ConvertPath.Replace("\"", "").TrimEnd('\\') + "\"");//打开顶级目录
             }
         }
 
