@@ -311,13 +311,40 @@ namespace Tests
                 // A width past the image's right edge is refused.
                 width.Value = image.Width + 50;
                 Assert.Equal(100, (int)width.Value);
+                // Locked aspect: dragging a corner keeps the ratio too.
+                int right = crop.imageX + (int)left.Value + 100, bottom = crop.imageY + (int)Get<NumericUpDown>(crop, "txtAreaY").Value + (int)height.Value;
+                move(right, bottom, MouseButtons.None);
+                Raise(picture, "OnMouseDown", Mouse(right, bottom));
+                move(right + 20, bottom + 2, MouseButtons.Left);
+                Raise(picture, "OnMouseUp", Mouse(right + 20, bottom + 2));
+                picture.Refresh();
+                Assert.Equal(120, (int)width.Value);
+                Assert.Equal((int)Math.Round(120 / ratio), (int)height.Value);
                 Handler(crop, "OK_Btn_Click");
             });
             Assert.Equal(10 * 320 / Get<Crop>(main, "objcrop").imageWidth, ParamLists.flashplayerParams.crop_x);
-            Assert.Equal(100 * 320 / Get<Crop>(main, "objcrop").imageWidth, ParamLists.flashplayerParams.crop_width);
+            Assert.Equal(120 * 320 / Get<Crop>(main, "objcrop").imageWidth, ParamLists.flashplayerParams.crop_width);
             Assert.True(PumpUntil(() => File.ReadAllText("/tmp/swfconverter-decoder.log").TrimEnd().EndsWith(
                 "crop " + ParamLists.flashplayerParams.crop_x + "," + ParamLists.flashplayerParams.crop_y + "," + ParamLists.flashplayerParams.crop_width
                 + "x" + ParamLists.flashplayerParams.crop_height + " logo 0 unregistered 0")));
+        }
+
+        [Fact]
+        public void WatermarkImportTakesOnlyJpegGifBmpAndPngFiles()
+        {
+            using (Crop crop = new Crop())
+            {
+                System.Reflection.MethodInfo isPicture = typeof(Crop).GetMethod("IsPicture", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                foreach (byte[] head in new[] { new byte[] { 255, 216, 255 }, new byte[] { 71, 73, 70 }, new byte[] { 66, 77 }, new byte[] { 137, 80, 78 } })
+                {
+                    File.WriteAllBytes(Path.Combine(dir, "logo"), head);
+                    Assert.True((bool)isPicture.Invoke(crop, new object[] { Path.Combine(dir, "logo") }));
+                }
+                File.WriteAllBytes(Path.Combine(dir, "logo"), Swf(10, 10, 1, false));
+                Assert.False((bool)isPicture.Invoke(crop, new object[] { Path.Combine(dir, "logo") }));
+                File.WriteAllBytes(Path.Combine(dir, "logo"), new byte[] { 255 });
+                Assert.False((bool)isPicture.Invoke(crop, new object[] { Path.Combine(dir, "logo") }));
+            }
         }
 
         [Fact]
