@@ -39,11 +39,6 @@ namespace Tests
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 f.Dispose();
-            NativeMethodsRelease();
-        }
-
-        private static void NativeMethodsRelease()
-        {
             XSwfPlayerforWin.NativeMethods.flashplayer_release();
         }
 

@@ -120,9 +120,8 @@ namespace Tests
         {
             return WithDialogs<daltavik.client.ShowMessage>(open, m =>
             {
-                Button b = m.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().FirstOrDefault(x => x.Text == button)
-                    ?? m.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().First();
-                b.PerformClick();
+                List<Button> buttons = m.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().ToList();
+                (buttons.FirstOrDefault(x => x.Text == button) ?? buttons.First()).PerformClick();
             }).Select(m => m.MessageBody).ToList();
         }
     }

@@ -128,8 +128,9 @@ namespace daltavik.Controls
             if (ShowIcon && buttonIcon != null)
             {
                 int size = Math.Min(buttonIcon.Height, Height);
-                pe.Graphics.DrawImage(buttonIcon, 4, (Height - size) / 2, size * buttonIcon.Width / buttonIcon.Height, size);
-                left = 4 + size * buttonIcon.Width / buttonIcon.Height;
+                int width = size * buttonIcon.Width / buttonIcon.Height;
+                pe.Graphics.DrawImage(buttonIcon, 4, (Height - size) / 2, width, size);
+                left = 4 + width;
             }
             if (!string.IsNullOrEmpty(Text))
             {
