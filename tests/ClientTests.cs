@@ -500,7 +500,11 @@ namespace Tests
                 else if (dialog is ShowConvertMsg)
                     Handler(dialog, "OK_Btn_Click");
                 else if (dialog is ShowMessage)
+                {
+                    // The "don't show again" box is not covered by the message.
+                    Assert.False(dialog.Controls[0].Bounds.IntersectsWith(dialog.Controls.OfType<CheckBox>().Single().Bounds));
                     dialog.Close();
+                }
                 else if (dialog is Converter)
                     dialog.DialogResult = DialogResult.OK;
             });

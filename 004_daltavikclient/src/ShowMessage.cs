@@ -91,8 +91,8 @@ namespace daltavik.client
                 message.MessageTitle = title;
                 message.MessageBody = text;
                 message.MessageButton = (int)(buttons == MessageBoxButtons.OK ? MsgBox.Buttons.OK : MsgBox.Buttons.OKAndCancel);
-                message.Controls[0].Left += 40;
-                message.Controls[0].Width -= 40;
+                // The picture takes the body's left and the check box its bottom.
+                message.Controls[0].Bounds = new Rectangle(56, 12, 288, 70);
                 message.Controls.Add(new PictureBox { Image = icons[(int)picType].ToBitmap(), Bounds = new Rectangle(12, 12, 32, 32) });
                 CheckBox check = new CheckBox { Text = "Don't show this message again", Checked = IsChecked, Visible = showCheckBox, Bounds = new Rectangle(16, 86, 300, 20) };
                 message.Controls.Add(check);
