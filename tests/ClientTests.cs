@@ -404,6 +404,8 @@ namespace Tests
             List<string> messages = Answer(() =>
             {
                 Handler(converter, "StartConverter_Btn_Click");
+                // Mono's own 0x0401 (WM_MOUSE_ENTER) with the pointer's position is not the end.
+                Handler(converter, "WndProc", Message.Create(converter.Handle, 0x0401, IntPtr.Zero, (IntPtr)0x000A0024));
                 PumpUntil(() => converter.DialogResult == DialogResult.OK, 10000);
             });
             Assert.Equal(new[] { "\r\n  Flash playing will be finished\r\ncomplete encoding?", "Conversion is completed!" }, messages);

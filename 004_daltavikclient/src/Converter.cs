@@ -403,9 +403,9 @@ namespace daltavik.client
                         // before the modal prompt, so end messages that arrive while the prompt is
                         // open return here without base processing. Progress_Timer_Tick re-arms it
                         // when the frame number goes backwards.
-                        // Under Mono 0x0401 is also its own WM_MOUSE_ENTER, which has no parameters;
-                        // the decoder's message there carries lParam 1.
-                        if (Type.GetType("Mono.Runtime") != null && m.LParam == IntPtr.Zero)
+                        // Under Mono 0x0401 is also its own WM_MOUSE_ENTER, whose lParam is 0 or the
+                        // pointer's position; the decoder's message there carries lParam 1.
+                        if (Type.GetType("Mono.Runtime") != null && m.LParam != (IntPtr)1)
                         {
                             base.WndProc(ref m);
                             break;
