@@ -437,7 +437,7 @@ namespace Tests
             try
             {
                 SWFConverter main = MainWindow();
-                WithDialogs<Grab>(() => Handler(main, "CrapFile_Btn_Click"), grab =>
+                List<Grab> grabs = WithDialogs<Grab>(() => Handler(main, "CrapFile_Btn_Click"), grab =>
                 {
                     TreeView list = Get<TreeView>(grab, "Swf_TreeView");
                     Get<TextBox>(grab, "txtURL").Text = "127.0.0.1/page.html";
@@ -451,6 +451,8 @@ namespace Tests
                     Handler(grab, "OK_Btn_Click");
                 });
                 Assert.Equal(2, Directory.GetFiles(dir, "*.swf").Length);
+                Handler(grabs.Single(), "Browse_Btn_Click");
+                Assert.True(PumpUntil(() => File.Exists(stubLog) && File.ReadAllText(stubLog).Contains("explorer.exe " + dir + "\n")));
                 Assert.Equal(movie, File.ReadAllBytes(ParamLists.FlashFileName.Replace('\\', '/')));
                 Assert.Equal("24 frame", main.objFlashMsg.TotalLengthValue_Lable.Text);
             }

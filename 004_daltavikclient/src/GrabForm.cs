@@ -451,7 +451,9 @@ namespace daltavik.client
 
         private void Browse_Btn_Click(object sender, EventArgs e)
         {
-            Process.Start("explorer.exe", txtPath.Text);
+            // Quoted, as the path may hold spaces; a backslash before the closing quote would escape
+            // it, so the trailing one is dropped.
+            Process.Start("explorer.exe", "\"" + txtPath.Text.TrimEnd('\\') + "\"");
         }
 
         /// <summary>

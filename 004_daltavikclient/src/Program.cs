@@ -27,6 +27,8 @@ namespace daltavik.client
             string documents = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), ParamLists.RegistName);
             ParamLists.ConvertPath = documents + "\\";
             ParamLists.DownLoadFilePath = Path.Combine(documents, "Download") + "\\";
+            // Grab downloads into it and opens it, and nothing else makes it.
+            Directory.CreateDirectory(ParamLists.DownLoadFilePath);
         }
 
         /// <summary>
