@@ -519,6 +519,26 @@ namespace Tests
         }
 
         [Fact]
+        public void BackInOptionsShownAgainAfterAnEarlierNextReturnsToTheMainWindow()
+        {
+            SWFConverter main = MainWindow();
+            main.CreatNewFlash(SwfFile("movie.swf"));
+            WithDialogs<Option>(() => Handler(main, "btn_option_Click"), option => Handler(option, "Next_Btn_Click"));
+            List<string> shown = new List<string>();
+            WithDialogs<Form>(() => Handler(main, "Next_Btn_Click"), dialog =>
+            {
+                if (dialog is Option)
+                    Handler(dialog, "Back_Btn_Click");
+                else if (!(dialog is SWFConverter) && !(dialog is FlashMsg))
+                {
+                    shown.Add(dialog.GetType().Name);
+                    dialog.DialogResult = DialogResult.OK;
+                }
+            });
+            Assert.Empty(shown);
+        }
+
+        [Fact]
         public void MessagesAnswerWithTheButtonPressed()
         {
             Assert.Equal(new[] { "Quit?" }, Answer(() => Assert.False(MsgBox.Show("Information", "Quit?", (int)MsgButtonState.Ok_Cancel)), "Cancel"));

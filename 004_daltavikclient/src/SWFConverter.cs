@@ -420,6 +420,8 @@ namespace daltavik.client
             objcrop.CropImage = bitmap;
             BeforeShowSubWindow();
             objcrop.timerOpacity.Start();
+            // Mono keeps the last DialogResult at ShowDialog (WinForms resets it), so Close() would repeat it.
+            objcrop.DialogResult = DialogResult.None;
             DialogResult dr=objcrop.ShowDialog();
             AfterShowSubWindow(dr);
         }
@@ -433,6 +435,7 @@ namespace daltavik.client
         {
             BeforeShowSubWindow();
             objGrab.timerOpacity.Start();
+            objGrab.DialogResult = DialogResult.None; // as for objcrop
             DialogResult dr = objGrab.ShowDialog();
             this.Opacity = 0;
             AfterShowSubWindow(dr,true);
@@ -444,6 +447,7 @@ namespace daltavik.client
         /// <returns></returns>
         private bool ShowOption()
         {
+            objOption.DialogResult = DialogResult.None; // as for objcrop
             DialogResult dr = objOption.ShowDialog();
             this.Opacity = 0;
             return dr == DialogResult.OK;
