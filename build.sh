@@ -14,7 +14,8 @@ cp "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/n
 export LD_LIBRARY_PATH="$PWD/stubs/lib${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}" PATH="$PWD/stubs/bin:$PATH" FONTCONFIG_FILE="$PWD/fonts.conf"
 cd tests/bin/Debug
 status=0
-MONO_IOMAP=all xvfb-run -a mono xunit.console.exe Tests.dll -noappdomain -parallel none | tee /tmp/swfconverter-tests.log || status=$?
+# A fresh home, as a new user's: the program makes its default folders in the documents folder.
+HOME="$(mktemp -d)" MONO_IOMAP=all xvfb-run -a mono xunit.console.exe Tests.dll -noappdomain -parallel none | tee /tmp/swfconverter-tests.log || status=$?
 # The plain closing line: N passed, N failed.
 sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/echo "Tests: $((\1-\2-\3-\4)) passed, $((\2+\3)) failed, \4 skipped"/p' /tmp/swfconverter-tests.log | sh
 exit $status

@@ -436,7 +436,12 @@ namespace Tests
             }
             try
             {
+                // The default download folder, which a new user has not made.
+                Program.SetDefaults();
+                string folder = ParamLists.DownLoadFilePath.TrimEnd('\\');
                 SWFConverter main = MainWindow();
+                // With a movie playing, a failure that closes Grab asks nothing on return.
+                main.CreatNewFlash(SwfFile("movie.swf"));
                 List<Grab> grabs = WithDialogs<Grab>(() => Handler(main, "CrapFile_Btn_Click"), grab =>
                 {
                     TreeView list = Get<TreeView>(grab, "Swf_TreeView");
@@ -450,9 +455,9 @@ namespace Tests
                     Handler(grab, "Swf_TreeView_NodeMouseDoubleClick", new TreeNodeMouseClickEventArgs(list.Nodes[0], MouseButtons.Left, 2, 0, 0));
                     Handler(grab, "OK_Btn_Click");
                 });
-                Assert.Equal(2, Directory.GetFiles(dir, "*.swf").Length);
+                Assert.Equal(2, Directory.GetFiles(folder, "*.swf").Length);
                 Handler(grabs.Single(), "Browse_Btn_Click");
-                Assert.True(PumpUntil(() => File.Exists(stubLog) && File.ReadAllText(stubLog).Contains("explorer.exe " + dir + "\n")));
+                Assert.True(PumpUntil(() => File.Exists(stubLog) && File.ReadAllText(stubLog).Contains("explorer.exe " + folder + "\n")));
                 Assert.Equal(movie, File.ReadAllBytes(ParamLists.FlashFileName.Replace('\\', '/')));
                 Assert.Equal("24 frame", main.objFlashMsg.TotalLengthValue_Lable.Text);
             }

@@ -27,7 +27,7 @@ namespace daltavik.client
             string documents = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), ParamLists.RegistName);
             ParamLists.ConvertPath = documents + "\\";
             ParamLists.DownLoadFilePath = Path.Combine(documents, "Download") + "\\";
-            // Grab downloads into it and opens it, and nothing else makes it.
+            // Grab downloads into it and opens it, and nothing else makes it or ConvertPath above it.
             Directory.CreateDirectory(ParamLists.DownLoadFilePath);
         }
 
