@@ -62,11 +62,11 @@ namespace Tests
         [Fact]
         public void CheckForUpdateListsNewAndNewerServerFiles()
         {
-            string local = TempFile("<AutoUpdater><Files><F Name='a.dll' Ver='1.0'/><F Name='b.dll' Ver='2.0'/></Files></AutoUpdater>");
-            string server = TempFile("<AutoUpdater><Files><F Name='a.dll' Ver='1.1'/><F Name='b.dll' Ver='2.0'/><F Name='c.dll' Ver='1.0'/></Files></AutoUpdater>");
+            string local = TempFile("<AutoUpdater><Files><F Name='a.dll' Ver='1.0'/><F Name='b.dll' Ver='2.0'/><F Name='d.dll' Ver='1.9'/></Files></AutoUpdater>");
+            string server = TempFile("<AutoUpdater><Files><F Name='a.dll' Ver='1.1'/><F Name='b.dll' Ver='2.0'/><F Name='c.dll' Ver='1.0'/><F Name='d.dll' Ver='1.10'/></Files></AutoUpdater>");
             List<string> files;
-            Assert.Equal(2, SysUp.CheckForUpdate(server, local, out files));
-            Assert.Equal(new[] { "a.dll", "c.dll" }, files);
+            Assert.Equal(3, SysUp.CheckForUpdate(server, local, out files));
+            Assert.Equal(new[] { "a.dll", "c.dll", "d.dll" }, files);
             Assert.Equal(-1, SysUp.CheckForUpdate(server + ".none", local, out files));
             Assert.Empty(files);
         }
@@ -112,6 +112,19 @@ namespace Tests
                 Assert.True(SysUp.IsPingUpdateUrl);
                 SysUp.NeedUpdate();
                 Assert.True(SysUp.IsPingUpdateUrl);
+            }
+            // Versions are numbers: 1.10 is newer than 1.9.
+            string shipped = Path.Combine(Application.StartupPath, "UpdateList.xml");
+            string text = File.ReadAllText(shipped);
+            try
+            {
+                File.WriteAllText(shipped, text.Replace("<Version>1.0.0</Version>", "<Version>1.9.0</Version>"));
+                using (ServeUpdateList("1.10.0"))
+                    Assert.True(SysUp.NeedUpdate());
+            }
+            finally
+            {
+                File.WriteAllText(shipped, text);
             }
         }
 
@@ -181,11 +194,13 @@ namespace Tests
             Solid(Color.Purple, 300, 200).Save(Path.Combine(dir, "SkinTestForm.png"));
             File.WriteAllText(Path.Combine(dir, "SkinTestForm.xml"),
                 "<Skin><Item FrmWidth='300' FrmHeight='200' RangFrm='False'>"
-                + "<PicPath><P Id='1' path='SkinTestSheet.png' Type='png'/><P Id='3' path='SkinTestSheet.png' Type='png'/><P Id='3' path='SkinTestSheet.png' Type='png'/></PicPath>"
+                + "<PicPath><P Id='1' path='SkinTestSheet.png' Type='png'/><P Id='2' path='SkinTestSheet.png' Type='png'/><P Id='3' path='SkinTestSheet.png' Type='png'/></PicPath>"
                 + "<FileS><C Name='Btn'><E Name='Enabled'>True</E><E Name='Visible'>True</E><E Name='Left'>10</E><E Name='Top'>20</E><E Name='Width'>40</E><E Name='Height'>10</E>"
                 + "<E Name='PicName'>1</E><E Name='PicPosLeft'>0</E><E Name='PicPosTop'>0</E><E Name='PicPosWidth'>160</E><E Name='PicPosHeight'>10</E></C>"
                 + "<C Name='Lab'><E Name='Enabled'>True</E><E Name='Visible'>True</E><E Name='Left'>5</E><E Name='Top'>60</E><E Name='Width'>100</E><E Name='Height'>20</E><E Name='FontColor'>#FF0000</E></C>"
-                + "<C Name='Hidden'><E Name='Left'>1</E></C></FileS></Item></Skin>");
+                + "<C Name='Hidden'><E Name='Left'>1</E></C>"
+                + "<C Name='Pan'><E Name='Enabled'>True</E><E Name='Visible'>True</E><E Name='Left'>150</E><E Name='Top'>60</E><E Name='Width'>120</E><E Name='Height'>100</E>"
+                + "<E Name='PicName'>2</E><E Name='PicPosLeft'>40</E><E Name='PicPosTop'>0</E><E Name='PicPosWidth'>40</E><E Name='PicPosHeight'>10</E></C></FileS></Item></Skin>");
             File.WriteAllText(Path.Combine(Application.StartupPath, "Lang", "xx_test.lan"),
                 "SkinTestForm.Lab.Caption=Translated\nSkinTestForm.Inner.Caption=Inner text\nSkinTestForm.Deepest.Caption=never\nno separator line\n");
         }
@@ -197,7 +212,8 @@ namespace Tests
             SkinTestForm form = new SkinTestForm();
             LanguageHelper fun = new LanguageHelper();
             fun.SetRangFrm(form);
-            new ElementObject { CurrLangStr = "en_us" }.ActiveFrm = form;
+            // No language is set, as for the Converter's re-skinned buttons: sheet 2 is its own file.
+            new ElementObject().ActiveFrm = form;
             fun.ChangLang(form, "xx_test");
 
             Assert.Equal(new Size(300, 200), form.Size);
@@ -213,6 +229,7 @@ namespace Tests
             Assert.Equal(new Rectangle(5, 60, 100, 20), form.Lab.Bounds);
             Assert.Equal(Color.FromArgb(255, 0, 0).ToArgb(), form.Lab.ForeColor.ToArgb());
             Assert.False(form.Hidden.Enabled);
+            Assert.Equal(Color.Green.ToArgb(), ((Bitmap)form.Pan.BackgroundImage).GetPixel(5, 5).ToArgb());
             form.Show();
             Assert.True(form.Lab.Visible);
             Assert.False(form.Hidden.Visible);
@@ -220,6 +237,10 @@ namespace Tests
             Assert.Equal("Translated", form.Lab.Text);
             Assert.Equal("Inner text", form.Inner.Text);
             Assert.Equal("deep", form.Deepest.Text);
+
+            // The same helper on a form with no skin leaves the skinned form's paint as it was.
+            fun.SetRangFrm(new Form { Name = "NoSkinForm" });
+            Assert.Equal(Color.Purple.ToArgb(), Paint(form).GetPixel(150, 30).ToArgb());
         }
 
         [Fact]

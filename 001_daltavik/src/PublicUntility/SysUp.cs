@@ -163,8 +163,8 @@ namespace PublicUntility
                 return;
             }
             downupdateUrl = tempUpdatePath + "UpdateList.xml";
-            // A failed or empty download leaves no file, so isUpdate keeps its previous value. A
-            // list left over from an earlier run would still be compared.
+            // A failed or empty download leaves no file, so isUpdate keeps its previous value. The
+            // download first removes a list left over from an earlier run.
             if (!File.Exists(downupdateUrl))
             {
                 return;
@@ -223,15 +223,27 @@ namespace PublicUntility
                     num++;
                     continue;
                 }
-                // Versions are compared as ordinal culture strings, not numbers: "1.10" sorts
-                // before "1.9", so such an update is missed.
-                if (index > -1 && ver.CompareTo(arrLocal[index + 1].ToString()) > 0)
+                // Versions are compared as numbers, part by part: "1.10" is newer than "1.9".
+                if (index > -1 && CompareVersion(ver, arrLocal[index + 1].ToString()) > 0)
                 {
                     listFile.Add(name);
                     num++;
                 }
             }
             return num;
+        }
+        /// <summary>
+        /// Compares two versions such as 1.9 and 1.10 part by part as numbers. Text that is not
+        /// such a version is compared as a string.
+        /// </summary>
+        private static int CompareVersion(string version, string other)
+        {
+            Version a, b;
+            if (Version.TryParse(version, out a) && Version.TryParse(other, out b))
+            {
+                return a.CompareTo(b);
+            }
+            return version.CompareTo(other);
         }
         /// <summary>
         /// 按远程Url获取版本文件，下载到指定目录downpath
@@ -244,26 +256,32 @@ namespace PublicUntility
                 Directory.CreateDirectory(downpath);
             }
             string jsonpfile = downpath + "/UpdateList.xml";
+            File.Delete(jsonpfile);
             WebRequest wReq;
             WebResponse wResp;
 
             try
             {
                 wReq = WebRequest.Create(UpdateXMLUrl);
-                wResp = wReq.GetResponse();
-                // The file is fetched only when the server reports a positive length. A response
-                // with unknown length (-1) is skipped. All errors are swallowed, so callers detect
-                // failure only by the missing file.
-                if (wResp.ContentLength > 0)
+                // Closing the response frees its connection; open ones block later checks.
+                using (wResp = wReq.GetResponse())
                 {
-                    try
+                    // The file is fetched unless the server reports it empty. A response with
+                    // unknown length (-1), such as a chunked one, is fetched too. All errors are
+                    // swallowed, so callers detect failure only by the missing file.
+                    if (wResp.ContentLength != 0)
                     {
-                        WebClient wcDownload = new WebClient();
-                        wcDownload.DownloadFile(UpdateXMLUrl, jsonpfile);
-                    }
-                    catch
-                    {
-                        return;
+                        try
+                        {
+                            using (WebClient wcDownload = new WebClient())
+                            {
+                                wcDownload.DownloadFile(UpdateXMLUrl, jsonpfile);
+                            }
+                        }
+                        catch
+                        {
+                            return;
+                        }
                     }
                 }
             }
@@ -317,45 +335,47 @@ namespace PublicUntility
 
             try
             {
-                WebClient downClient = new WebClient();
-                Stream stream = downClient.OpenRead(UpdateXMLUrl);
-
-                if (stream == null)
+                // Closing the response frees its connection; open ones block later checks. The
+                // client and the stream are closed however the reading ends.
+                using (WebClient downClient = new WebClient())
+                using (Stream stream = downClient.OpenRead(UpdateXMLUrl))
                 {
-                    IsPingUpdateUrl = false;
-                    return;
-                }
-                #region 远程XML
-                if (stream.CanRead)
-                {
-                    IsPingUpdateUrl = true;
-                    StreamReader srd = new StreamReader(stream);
+                    if (stream == null)
+                    {
+                        IsPingUpdateUrl = false;
+                        return;
+                    }
+                    #region 远程XML
+                    if (stream.CanRead)
+                    {
+                        IsPingUpdateUrl = true;
+                        StreamReader srd = new StreamReader(stream);
 
-                    // DTD processing and external resolution are off for the downloaded XML, so
-                    // the server response cannot pull in external entities.
-                    ele = XElement.Load(XmlReader.Create(srd, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null }));
-                    // Closing the response frees its connection; open ones block later checks.
-                    srd.Close();
-                    //AutoUpdater的元素
-                    var versionList = from ele1 in ele.Elements("Application").Elements("Version") select ele1;
-                    foreach (var item2 in versionList)
-                    {
-                        AutoVersion = item2.Value;
+                        // DTD processing and external resolution are off for the downloaded XML, so
+                        // the server response cannot pull in external entities.
+                        ele = XElement.Load(XmlReader.Create(srd, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null }));
+                        srd.Close();
+                        //AutoUpdater的元素
+                        var versionList = from ele1 in ele.Elements("Application").Elements("Version") select ele1;
+                        foreach (var item2 in versionList)
+                        {
+                            AutoVersion = item2.Value;
+                        }
+                        //AutoUpdater的元素
+                        var vList1 = from ele1 in ele.Elements("Files").Elements("Name") select ele1;
+                        foreach (var item1 in vList1)
+                        {
+                            UpdateFile = item1.Value;
+                        }
+                        //Files的元素
+                        var vList2 = from ele1 in ele.Elements("Files").Elements("MD5") select ele1;
+                        foreach (var item2 in vList2)
+                        {
+                            UpdateMD5 = item2.Value;
+                        }
                     }
-                    //AutoUpdater的元素
-                    var vList1 = from ele1 in ele.Elements("Files").Elements("Name") select ele1;
-                    foreach (var item1 in vList1)
-                    {
-                        UpdateFile = item1.Value;
-                    }
-                    //Files的元素
-                    var vList2 = from ele1 in ele.Elements("Files").Elements("MD5") select ele1;
-                    foreach (var item2 in vList2)
-                    {
-                        UpdateMD5 = item2.Value;
-                    }
+                    #endregion
                 }
-                #endregion
             }
             catch
             {
@@ -371,9 +391,9 @@ namespace PublicUntility
         public static bool NeedUpdate()
         {
 
-            // Returns true only when the server was reached and its Application/Version sorts
-            // after the local one. An empty or unreachable server version gives false. A missing
-            // local Version makes UpdateVersion null and throws.
+            // Returns true only when the server was reached and its Application/Version is newer
+            // than the local one, compared as numbers. An empty or unreachable server version
+            // gives false. A missing local Version makes UpdateVersion null and throws.
             LoadUpdateXML();
             bool jsonp = false;
             if (!IsPingUpdateUrl)
@@ -382,7 +402,7 @@ namespace PublicUntility
             }
             if (!string.IsNullOrEmpty(AutoVersion))
             {
-                if (AutoVersion.Trim().CompareTo(UpdateVersion.Trim()) > 0 && IsPingUpdateUrl)
+                if (CompareVersion(AutoVersion.Trim(), UpdateVersion.Trim()) > 0 && IsPingUpdateUrl)
                 {
                     jsonp = true;
                 }

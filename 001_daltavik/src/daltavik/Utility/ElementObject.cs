@@ -150,7 +150,7 @@ namespace daltavik.Utility
                 {
                     PicPathStr[i] = Path.Combine(Application.StartupPath, "skins", FselSkin, xkPicN.GetAttribute("path"));
                     ///如果是中文或者英文
-                    if (tig == 2 && CurrLangStr != "")
+                    if (tig == 2 && !string.IsNullOrEmpty(CurrLangStr))
                     {
                         PicPathStr[i] = Path.Combine(Application.StartupPath, "skins", FselSkin, LangNameTital + CurrLangStr + "." + xkPicN.GetAttribute("Type"));
                     }
@@ -168,7 +168,11 @@ namespace daltavik.Utility
                 if (File.Exists(PicPathStr[i]))
                 {
                     // A Bitmap built from a path keeps that file locked until the bitmap is
-                    // disposed.
+                    // disposed, so the one it replaces is disposed first.
+                    if (PicArray[i] != null)
+                    {
+                        PicArray[i].Dispose();
+                    }
                     PicArray[i] = new Bitmap(PicPathStr[i]);
                 }
             }
@@ -514,8 +518,11 @@ namespace daltavik.Utility
             {
                 EImage.Width = EImage.Width + ScollWidth;
             }
-            Bitmap BB = new Bitmap(GetPicBmpT(EImage));
-            PicBoxBtn.Image = BB;
+            using (System.Drawing.Image cut = GetPicBmpT(EImage))
+            {
+                Bitmap BB = new Bitmap(cut);
+                PicBoxBtn.Image = BB;
+            }
         }
         /// <summary>
         /// 取得图片 -- 进度条图像
@@ -544,7 +551,10 @@ namespace daltavik.Utility
                 {
                     tag = ElementPos.Width;
                 }
-                return (new Bitmap((KiCut(currentPic, Eimage.left + ENormal * tag, Eimage.Top, tag, Eimage.Height))));
+                using (Bitmap cut = KiCut(currentPic, Eimage.left + ENormal * tag, Eimage.Top, tag, Eimage.Height))
+                {
+                    return new Bitmap(cut);
+                }
             }
             else
             {
@@ -556,17 +566,23 @@ namespace daltavik.Utility
                 {
                     tag = ElementPos.Height;
                 }
-                return (new Bitmap(KiCut(currentPic, Eimage.left, Eimage.Top + ENormal * tag, Eimage.Width, tag)));
+                using (Bitmap cut = KiCut(currentPic, Eimage.left, Eimage.Top + ENormal * tag, Eimage.Width, tag))
+                {
+                    return new Bitmap(cut);
+                }
             }
         }
         private System.Drawing.Image GetPicBmpT(RElement EImage)
         {
             Bitmap RPic;
-            Bitmap EPic = new Bitmap(PicArray[ElementPicType - 1]);
             // Cuts the whole rectangle as a single image, with no state frames. KiCut returns null
             // when the rectangle starts outside the sheet, and wrapping null in a new Bitmap
             // throws. So every picture rectangle must start inside its sheet.
-            RPic = new Bitmap(KiCut(EPic, EImage.left, EImage.Top, EImage.Width, EImage.Height));
+            using (Bitmap EPic = new Bitmap(PicArray[ElementPicType - 1]))
+            using (Bitmap cut = KiCut(EPic, EImage.left, EImage.Top, EImage.Width, EImage.Height))
+            {
+                RPic = new Bitmap(cut);
+            }
             return RPic;
         }
         /// <summary>
@@ -592,7 +608,12 @@ namespace daltavik.Utility
                 {
                     tag = ElementPos.Height;
                 }
-                return (new Bitmap(KiCut(currentPic, EImage.left, EImage.Top + ENormal * tag, EImage.Width, tag)));
+                // The sheet's copy and the cut are only needed until the frame is copied out.
+                using (currentPic)
+                using (Bitmap cut = KiCut(currentPic, EImage.left, EImage.Top + ENormal * tag, EImage.Width, tag))
+                {
+                    return new Bitmap(cut);
+                }
             }
             else
             {
@@ -604,7 +625,11 @@ namespace daltavik.Utility
                 {
                     tag = ElementPos.Width;
                 }
-                return (new Bitmap(KiCut(currentPic, EImage.left + ENormal * tag, EImage.Top, tag, EImage.Height)));
+                using (currentPic)
+                using (Bitmap cut = KiCut(currentPic, EImage.left + ENormal * tag, EImage.Top, tag, EImage.Height))
+                {
+                    return new Bitmap(cut);
+                }
             }
         }
         //对图片按给出范围进行目标切图并返回目标图像(用法：Bitmap picb=KiCut(bmp,150, 30, 120, 30)"将该图片切割后返回")
@@ -613,8 +638,7 @@ namespace daltavik.Utility
             // The requested size is clipped to the sheet edges: cutting (150, 30, 120, 30) from a
             // 200-pixel-wide sheet yields an image 50 pixels wide. Returns null for a null sheet,
             // or when the origin is at or beyond the right or bottom edge. Also returns null on
-            // any GDI+ failure, such as a requested size of zero or less, or a sheet with an
-            // indexed pixel format, which Graphics.FromImage rejects.
+            // any GDI+ failure, such as a requested size of zero or less.
             if (b == null)
             {
                 return null;
@@ -636,12 +660,14 @@ namespace daltavik.Utility
             try
             {
                 // Keeps the sheet's pixel format, so alpha in the sheet carries over to the cut
-                // image.
-                Bitmap bmpOut = new Bitmap(iWidth, iHeight, b.PixelFormat);
-                Graphics g = Graphics.FromImage(bmpOut);
-                g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
-                g.DrawImage(b, new Rectangle(0, 0, iWidth, iHeight), new Rectangle(StartX, StartY, iWidth, iHeight), GraphicsUnit.Pixel);
-                g.Dispose();
+                // image. An indexed sheet, such as an 8-bit PNG, is cut into 32-bit ARGB, since
+                // Graphics.FromImage rejects indexed formats.
+                Bitmap bmpOut = new Bitmap(iWidth, iHeight, (b.PixelFormat & System.Drawing.Imaging.PixelFormat.Indexed) != 0 ? System.Drawing.Imaging.PixelFormat.Format32bppArgb : b.PixelFormat);
+                using (Graphics g = Graphics.FromImage(bmpOut))
+                {
+                    g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
+                    g.DrawImage(b, new Rectangle(0, 0, iWidth, iHeight), new Rectangle(StartX, StartY, iWidth, iHeight), GraphicsUnit.Pixel);
+                }
                 return bmpOut;
             }
             catch

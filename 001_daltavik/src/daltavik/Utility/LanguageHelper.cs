@@ -10,8 +10,8 @@ using daltavik.Controls;
 namespace daltavik.Utility
 {
     /// <summary>
-    /// Skin and language helper for forms. One instance keeps the last loaded skin bitmap in
-    /// TempBmp, so the OnPaint handler it attaches draws whatever bitmap this instance loaded most
+    /// Skin and language helper for forms. One instance keeps the last applied skin bitmap in
+    /// TempBmp, so the OnPaint handler it attaches draws whatever bitmap this instance applied most
     /// recently.
     /// </summary>
     public class LanguageHelper
@@ -30,13 +30,15 @@ namespace daltavik.Utility
             bool isRang;
             int iWidth;
             int iHeight;
+            Bitmap skin;
             //确定窗体大小
-            GetFrmSize(out iWidth, out iHeight, sender.Name, out TempBmp, out isRang);
+            GetFrmSize(out iWidth, out iHeight, sender.Name, out skin, out isRang);
             // The skin is applied only when both skin files exist and parse to a size between 1
             // and 1999 pixels in each direction; otherwise the form keeps its designer size, paint
-            // handler and region.
-            if (iWidth != 0 && iHeight != 0 && iWidth < 2000 && iHeight < 2000 && TempBmp != null)
+            // handler and region, and TempBmp keeps the bitmap of the last skinned form.
+            if (iWidth != 0 && iHeight != 0 && iWidth < 2000 && iHeight < 2000 && skin != null)
             {
+                TempBmp = skin;
                 sender.Width = iWidth;
                 sender.Height = iHeight;
                 sender.StartPosition = FormStartPosition.CenterScreen;
@@ -204,8 +206,13 @@ namespace daltavik.Utility
             isRang = Convert.ToBoolean(xe.GetAttribute("RangFrm"));
             // The image is cropped from its top-left to the form size. If the png is smaller,
             // KiCut clamps the crop, so TempBmp can be smaller than the form. A null crop makes
-            // the Bitmap constructor throw.
-            TempBmp = new Bitmap(KiCut(new Bitmap(ImagePath), 0, 0, FrmWidth, FrmHeight));
+            // the Bitmap constructor throw. The loaded image and the crop are disposed once
+            // copied, which also releases the png file.
+            using (Bitmap image = new Bitmap(ImagePath))
+            using (Bitmap cut = KiCut(image, 0, 0, FrmWidth, FrmHeight))
+            {
+                TempBmp = new Bitmap(cut);
+            }
         }
         /// <summary>
         /// 截图
@@ -244,12 +251,14 @@ namespace daltavik.Utility
             }
             try
             {
-                // The copy keeps the source pixel format. Creating a Graphics from an indexed
-                // format throws, and the catch turns that into null.
-                Bitmap bmpOut = new Bitmap(iWidth, iHeight, b.PixelFormat);
-                Graphics g = Graphics.FromImage(bmpOut);
-                g.DrawImage(b, new Rectangle(0, 0, iWidth, iHeight), new Rectangle(StartX, StartY, iWidth, iHeight), GraphicsUnit.Pixel);
-                g.Dispose();
+                // The copy keeps the source pixel format. An indexed source, such as an 8-bit PNG,
+                // is copied into 32-bit ARGB, since creating a Graphics from an indexed format
+                // throws.
+                Bitmap bmpOut = new Bitmap(iWidth, iHeight, (b.PixelFormat & System.Drawing.Imaging.PixelFormat.Indexed) != 0 ? System.Drawing.Imaging.PixelFormat.Format32bppArgb : b.PixelFormat);
+                using (Graphics g = Graphics.FromImage(bmpOut))
+                {
+                    g.DrawImage(b, new Rectangle(0, 0, iWidth, iHeight), new Rectangle(StartX, StartY, iWidth, iHeight), GraphicsUnit.Pixel);
+                }
                 return bmpOut;
             }
             catch

@@ -521,11 +521,17 @@ namespace daltavik.Utility
             IntPtr structPtr = Marshal.AllocHGlobal(size);//指针
             //创建非托管代码变量
 
-            Marshal.StructureToPtr(structObj, structPtr, false);//将结构体的内容复制到地址
-            Marshal.Copy(structPtr, bytes, 0, size);//将非托管的变量值复制到托管变量
-            // The temporary block is freed once the bytes are copied. The returned array depends
-            // on no native memory.
-            Marshal.FreeHGlobal(structPtr);
+            try
+            {
+                Marshal.StructureToPtr(structObj, structPtr, false);//将结构体的内容复制到地址
+                Marshal.Copy(structPtr, bytes, 0, size);//将非托管的变量值复制到托管变量
+            }
+            finally
+            {
+                // The temporary block is freed once the bytes are copied, or when the struct
+                // cannot be converted. The returned array depends on no native memory.
+                Marshal.FreeHGlobal(structPtr);
+            }
             return bytes;
 
         }

@@ -56,9 +56,10 @@ namespace daltavik.Utility
         /// <param name="element"></param>
         /// <param name="attribute"></param>
         /// <param name="value"></param>
-        public static void Insert(string path, string node, string element, string attribute, string value)
+        /// <returns>false when it failed, e.g. for a missing node or an unwritable file; the file is then left untouched</returns>
+        public static bool Insert(string path, string node, string element, string attribute, string value)
         {
-            // Every failure, including a missing node or an unwritable file, is swallowed and the
+            // Every failure, including a missing node or an unwritable file, is caught and the
             // file is left untouched.
             try
             {
@@ -102,8 +103,12 @@ namespace daltavik.Utility
 
                 // Saving rewrites the file in full.
                 doc.Save(path);
+                return true;
             }
-            catch { }
+            catch
+            {
+                return false;
+            }
         }
 
         /// <summary>
@@ -113,7 +118,8 @@ namespace daltavik.Utility
         /// <param name="node"></param>
         /// <param name="attribute"></param>
         /// <param name="value"></param>
-        public static void Update(string path, string node, string attribute, string value)
+        /// <returns>false when the node is missing or the file could not be saved</returns>
+        public static bool Update(string path, string node, string attribute, string value)
         {
             try
             {
@@ -138,8 +144,12 @@ namespace daltavik.Utility
                 }
 
                 doc.Save(path);
+                return true;
             }
-            catch { }
+            catch
+            {
+                return false;
+            }
         }
 
         /// <summary>
@@ -148,7 +158,8 @@ namespace daltavik.Utility
         /// <param name="path"></param>
         /// <param name="node"></param>
         /// <param name="attribute"></param>
-        public static void Delete(string path, string node, string attribute)
+        /// <returns>false when the node is missing or not an element, or the file could not be saved</returns>
+        public static bool Delete(string path, string node, string attribute)
         {
             try
             {
@@ -175,8 +186,12 @@ namespace daltavik.Utility
                 }
 
                 doc.Save(path);
+                return true;
             }
-            catch { }
+            catch
+            {
+                return false;
+            }
         }
     }
 }
