@@ -98,9 +98,13 @@ namespace Tests
                 "<Item id='5' title='Late' type='2' sort='9' icon='GroupVideo'/><Item id='6' title='Early' type='1' sort='1' icon='GroupAudio'/>"
                 + "<Item id='7' title='No icon' type='1' sort='2' icon='Missing'/><Item id='8' title='No sort' type='1' icon='GroupAudio'/>",
                 Profile(1, "MP4", 5), Profile(2, "Missing", 5), "<Profile><Main>", Profile(3, "MP3", 6, "a,b,c", "1,2"));
+            // A palette sheet (a GIF) is cut as well as a full-colour one.
+            using (Bitmap sheet = Solid(Color.Black, 128, 32))
+                sheet.Save(Path.Combine(dir, "ProfileIcons.png"), System.Drawing.Imaging.ImageFormat.Gif);
             ProfileManager pm = new ProfileManager();
             Assert.False(pm.InitGroup(Path.Combine(dir, "Group.xml")) && pm.AllGroups.Count > 0);
             Assert.True(pm.InitImage(Path.Combine(dir, "ProfileIcons.xml")));
+            Assert.Equal(Color.Black.ToArgb(), ((Bitmap)pm.GetThumbnails("MP3")).GetPixel(5, 5).ToArgb());
             Assert.True(pm.InitGroup(Path.Combine(dir, "Group.xml")));
             Assert.Equal(new[] { 6, 5 }, pm.AllGroups.Select(g => g.id));
             Assert.True(pm.InitInfo(Path.Combine(dir, "profile")));
@@ -116,7 +120,8 @@ namespace Tests
         {
             ProfileManager pm = LoadShipped();
             ProfileBox box = Box(pm);
-            Field<TextBox>(box, "txt_input").Text = "phone mp4";
+            // Two spaces between the words are one gap.
+            Field<TextBox>(box, "txt_input").Text = "phone  mp4";
             box.GetType().GetMethod("btn_search_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { null, EventArgs.Empty });
             List<int> found = Field<Panel>(box, "pan_sub").Controls.Cast<ProfileBoxItem>().Select(i => i.ID).ToList();
             Assert.Equal(new[] { 150, 120 }, found);

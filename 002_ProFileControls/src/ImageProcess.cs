@@ -19,8 +19,9 @@ namespace ProFile.Controls
         public static Image CutImage(Image src, int x, int y, int w, int h)
         {
             // The result keeps the source pixel format and is owned by the caller. The source can
-            // be disposed afterwards.
-            Bitmap dst = new Bitmap(w, h, src.PixelFormat);
+            // be disposed afterwards. An indexed source, such as a GIF or an 8-bit PNG, is cut into
+            // 32-bit ARGB, since Graphics.FromImage rejects indexed formats.
+            Bitmap dst = new Bitmap(w, h, (src.PixelFormat & System.Drawing.Imaging.PixelFormat.Indexed) != 0 ? System.Drawing.Imaging.PixelFormat.Format32bppArgb : src.PixelFormat);
             Graphics g = Graphics.FromImage(dst);
             g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
             g.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;

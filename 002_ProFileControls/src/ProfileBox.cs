@@ -352,7 +352,7 @@ namespace ProFile.Controls
             // If the selected item is below the valibe area,set the scroll position to it's bottomost.
             else if (SelectedSubItem.Top + SelectedSubItem.Height > Height)
             {
-                value = SelectedSubItem.Top + SelectedSubItem.Height - DisplayRectangle.Top - Height;
+                value = pan_sub.VerticalScroll.Value + SelectedSubItem.Top + SelectedSubItem.Height - DisplayRectangle.Top - Height;
             }
             else
             {
@@ -487,8 +487,9 @@ namespace ProFile.Controls
             // Store all items (and it's state, matching type) satisfy the searching condition.
             List<SearchItem> items_all = new List<SearchItem>();
 
-            // An array which stor all search words.
-            string[] texts = text.ToLower().Split(' ');
+            // An array which stor all search words. Repeated spaces give no empty word, which
+            // would match every title.
+            string[] texts = text.ToLower().Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 
             // Get search results.
             GetSearchResult(texts, pan_format.Controls, ref items_all);
@@ -819,7 +820,10 @@ namespace ProFile.Controls
 
         private void pan_format_Paint(object sender, PaintEventArgs e)
         {
-            e.Graphics.FillRectangle(new SolidBrush(FormatLeftColor), new Rectangle(0, 0, Group_pan_left, pan_format.Height));
+            using (SolidBrush brush = new SolidBrush(FormatLeftColor))
+            {
+                e.Graphics.FillRectangle(brush, new Rectangle(0, 0, Group_pan_left, pan_format.Height));
+            }
             int x = 0;
             int y = 0;
             Image img =GetFBmp("Format", ref x, ref y);
@@ -831,13 +835,17 @@ namespace ProFile.Controls
                 // height 100 is drawn at (3, 20).
                 e.Graphics.DrawImage(img, new Point((Group_pan_left - y) >> 1, (pan_format.Height - x) >> 1));
             }
+            img.Dispose();
             e.Graphics.DrawLine(_pen_line, new Point(0, 0), new Point(pan_format.Width, 0));
             e.Graphics.DrawLine(_pen_line, new Point(Group_pan_left, 0), new Point(Group_pan_left, pan_format.Height));
         }
 
         private void pan_device_Paint(object sender, PaintEventArgs e)
         {
-            e.Graphics.FillRectangle(new SolidBrush(DeviceLeftColor), new Rectangle(0, 0, Group_pan_left, pan_device.Height));
+            using (SolidBrush brush = new SolidBrush(DeviceLeftColor))
+            {
+                e.Graphics.FillRectangle(brush, new Rectangle(0, 0, Group_pan_left, pan_device.Height));
+            }
             int x = 0;
             int y = 0;
           
@@ -846,6 +854,7 @@ namespace ProFile.Controls
          {
              e.Graphics.DrawImage(img, new Point((Group_pan_left - y) >> 1, (pan_device.Height - x) >> 1));
          }
+         img.Dispose();
             
             e.Graphics.DrawLine(_pen_line, new Point(0, 0), new Point(pan_device.Width, 0));
             e.Graphics.DrawLine(_pen_line, new Point(Group_pan_left, 0), new Point(Group_pan_left, pan_device.Height));
@@ -864,6 +873,7 @@ namespace ProFile.Controls
             Font font = new Font("Microsoft Sans Serif", 10, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
             Brush fbrush = new SolidBrush(Color.White);
             SizeF FStringSize = gg.MeasureString(p, font);
+            gg.Dispose();
             FWeight = (int)FStringSize.Width;
             FHeight = (int)FStringSize.Height;
             // The bitmap is a square of the text width, so the text still fits after a quarter
@@ -879,11 +889,14 @@ namespace ProFile.Controls
             g.RotateTransform(270);
             g.TranslateTransform(-(int)FStringSize.Width / 2, -(int)FStringSize.Width / 2);
             //绘制图像
+            fbrush.Dispose();
             fbrush = new SolidBrush(System.Drawing.Color.Black);
             g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
             g.DrawString(p, font, fbrush, new PointF(0, 0));
             g.ResetTransform();
             g.Dispose();
+            fbrush.Dispose();
+            font.Dispose();
             //图像为转换后图像
             return bt;
 

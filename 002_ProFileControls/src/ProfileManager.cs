@@ -145,63 +145,64 @@ namespace ProFile.Controls
                     {
                         return false;
                     }
-                    Image image = Image.FromFile(filePath);
-                    XmlNode itemNode = imageNode.SelectSingleNode("Item");
-                    if (itemNode == null)
+                    // The sheet is disposed once the slices are cut, because CutImage draws each slice
+                    // into a new bitmap, and also when a bad entry ends the load early.
+                    using (Image image = Image.FromFile(filePath))
                     {
-                        return false;
-                    }
-                    XmlAttribute attrWidth = itemNode.Attributes["Width"];
-                    XmlAttribute attrHeight = itemNode.Attributes["Height"];
-                    XmlAttribute attrName = itemNode.Attributes["Name"];
-                    if (attrWidth == null || attrHeight == null || attrName == null)
-                    {
-                        return false;
-                    }
-                    // Every slice on a sheet has this one size. For example, Width 32 and Height
-                    // 32 with Left 64 and Top 0 cut the 32 by 32 block that starts 64 pixels from
-                    // the left edge.
-                    Size itemSize = new Size(Convert.ToInt32(attrWidth.Value), Convert.ToInt32(attrHeight.Value));
-                    Dictionary<String, ImageInfo> dictInfo = null;
-                    if (attrName.Value == "ProfileMenuIcons")
-                    {
-                        dictInfo = _groupImages;
-                    }
-                    else if (attrName.Value == "ProfileIcons")
-                    {
-                        dictInfo = _itemImages;
-                    }
-                    else
-                    {
-                        return false;
-                    }
-
-                    XmlNodeList sliceNodes = imageNode.SelectNodes("Item/Slice");
-                    if (sliceNodes == null || sliceNodes.Count < 1)
-                    {
-                        return false;
-                    }
-                    foreach (XmlNode slice in sliceNodes)
-                    {
-                        XmlAttribute attrId = slice.Attributes["Id"];
-                        XmlAttribute attrLeft = slice.Attributes["Left"];
-                        XmlAttribute attrTop = slice.Attributes["Top"];
-                        // A slice that lacks Id, Left or Top is skipped silently, not treated as
-                        // an error.
-                        if (attrId != null && attrLeft != null && attrTop != null)
+                        XmlNode itemNode = imageNode.SelectSingleNode("Item");
+                        if (itemNode == null)
                         {
-                            ImageInfo info = new ImageInfo();
-                            info.ID = attrId.Value;
-                            Point point = new Point(Convert.ToInt32(attrLeft.Value), Convert.ToInt32(attrTop.Value));
-                            info.Image = ImageProcess.CutImage(image, point.X, point.Y, itemSize.Width, itemSize.Height);
-                            // Dictionary.Add throws on a repeated slice Id, and the catch below
-                            // turns that into false.
-                            dictInfo.Add(info.ID, info);
+                            return false;
+                        }
+                        XmlAttribute attrWidth = itemNode.Attributes["Width"];
+                        XmlAttribute attrHeight = itemNode.Attributes["Height"];
+                        XmlAttribute attrName = itemNode.Attributes["Name"];
+                        if (attrWidth == null || attrHeight == null || attrName == null)
+                        {
+                            return false;
+                        }
+                        // Every slice on a sheet has this one size. For example, Width 32 and Height
+                        // 32 with Left 64 and Top 0 cut the 32 by 32 block that starts 64 pixels from
+                        // the left edge.
+                        Size itemSize = new Size(Convert.ToInt32(attrWidth.Value), Convert.ToInt32(attrHeight.Value));
+                        Dictionary<String, ImageInfo> dictInfo = null;
+                        if (attrName.Value == "ProfileMenuIcons")
+                        {
+                            dictInfo = _groupImages;
+                        }
+                        else if (attrName.Value == "ProfileIcons")
+                        {
+                            dictInfo = _itemImages;
+                        }
+                        else
+                        {
+                            return false;
+                        }
+
+                        XmlNodeList sliceNodes = imageNode.SelectNodes("Item/Slice");
+                        if (sliceNodes == null || sliceNodes.Count < 1)
+                        {
+                            return false;
+                        }
+                        foreach (XmlNode slice in sliceNodes)
+                        {
+                            XmlAttribute attrId = slice.Attributes["Id"];
+                            XmlAttribute attrLeft = slice.Attributes["Left"];
+                            XmlAttribute attrTop = slice.Attributes["Top"];
+                            // A slice that lacks Id, Left or Top is skipped silently, not treated as
+                            // an error.
+                            if (attrId != null && attrLeft != null && attrTop != null)
+                            {
+                                ImageInfo info = new ImageInfo();
+                                info.ID = attrId.Value;
+                                Point point = new Point(Convert.ToInt32(attrLeft.Value), Convert.ToInt32(attrTop.Value));
+                                info.Image = ImageProcess.CutImage(image, point.X, point.Y, itemSize.Width, itemSize.Height);
+                                // Dictionary.Add throws on a repeated slice Id, and the catch below
+                                // turns that into false.
+                                dictInfo.Add(info.ID, info);
+                            }
                         }
                     }
-                    // The sheet can be disposed once the slices are cut, because CutImage draws
-                    // each slice into a new bitmap.
-                    image.Dispose();
                 }
             }
             catch
@@ -263,7 +264,7 @@ namespace ProFile.Controls
         /// <summary>
         /// Loads one profile per XML file in the top level of the folder. A file that fails to load
         /// or parse is skipped, but a file without Profile/Main stops the whole load with false,
-        /// and any profiles added before it are kept.
+        /// and any profiles added before it are kept and shown.
         /// </summary>
         public bool InitInfo(string path)
         {
@@ -272,6 +273,7 @@ namespace ProFile.Controls
             // The same XmlDocument is reused for each file, and Load replaces its content each
             // time.
             XmlDocument xDoc = new XmlDocument();
+            bool loaded = true;
             foreach (string f in files)
             {
                 try
@@ -279,7 +281,11 @@ namespace ProFile.Controls
                     xDoc.Load(f);
                     ProfileInfo info = new ProfileInfo();
                     XmlNode node = xDoc.SelectSingleNode("Profile/Main");
-                    if (node == null) return false;
+                    if (node == null)
+                    {
+                        loaded = false;
+                        break;
+                    }
                     GetProfileInfo(node.ChildNodes, ref info);
                     XmlNodeList configNodes = xDoc.SelectNodes("Profile/Config/ConfigItem");
                     info.CusConfigList = GetProfileConfigItems(configNodes);
@@ -298,7 +304,7 @@ namespace ProFile.Controls
             {
                 ProfileInfos_Display.Add(pfi);
             }
-            return true;
+            return loaded;
         }
 
         /// <summary>
