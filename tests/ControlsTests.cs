@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using daltavik.Controls;
 using Xunit;
@@ -94,6 +95,10 @@ namespace Tests
             Raise(bar, "OnMouseUp", Mouse(30, 5));
             Assert.Equal(300, dragged);
             Assert.Equal(300, bar.Value);
+
+            // A resize after load refits the track between the insets.
+            bar.Width = 200;
+            Assert.Equal(200 - 2 * bar.ElementOffset_X, bar.ProgressWidth);
         }
 
         [Fact]
@@ -115,6 +120,13 @@ namespace Tests
             Assert.InRange(seekTo, 73, 76);
             Raise(bar, "OnMouseUp", Mouse(0, 5));
             Assert.Equal(1, seeks);
+
+            // A click beside the thumb centres the thumb on it and seeks there.
+            Raise(bar, "OnMouseDown", Mouse(100, 5));
+            Raise(bar, "OnMouseUp", Mouse(100, 5));
+            Assert.Equal(95, bar.BtnRect.Left);
+            Assert.Equal(2, seeks);
+            Assert.Equal(100 * 95 / 131, seekTo);
         }
 
         [Fact]
@@ -134,6 +146,11 @@ namespace Tests
                 d.Checked = true;
                 Assert.Equal(Color.Blue.ToArgb(), Paint(box).GetPixel(2, 10).ToArgb());
             }
+
+            // The radio button's own label shows beside its image.
+            NewRadioButton radio = new NewRadioButton { Size = new Size(80, 20), Text = "Radio", BackColor = Color.White, ForeColor = Color.Black };
+            Bitmap painted = Paint(radio);
+            Assert.Contains(Enumerable.Range(21, 59), x => Enumerable.Range(0, 20).Any(y => painted.GetPixel(x, y).GetBrightness() < 0.5));
         }
 
         [Fact]
@@ -141,13 +158,26 @@ namespace Tests
         {
             Bitmap normal = Solid(Color.Red), down = Solid(Color.Blue), selected = Solid(Color.Green), disabled = Solid(Color.Gray);
             newImageButton btn = new newImageButton { DefaultImage = normal, MouseDownImage = down, SelectedImage = selected, DisabledImage = disabled };
+            int changes = 0;
+            btn.SelectedChanged += (s, e) => changes++;
             Assert.Same(normal, btn.BackgroundImage);
+            // Without UseSelected a press does not select.
+            Raise(btn, "OnMouseDown", Mouse(1, 1));
+            Assert.Same(down, btn.BackgroundImage);
+            Raise(btn, "OnMouseUp", Mouse(1, 1));
+            Assert.Same(normal, btn.BackgroundImage);
+            btn.UseSelected = true;
             Raise(btn, "OnMouseDown", Mouse(1, 1));
             Assert.Same(selected, btn.BackgroundImage);
+            Assert.Equal(1, changes);
             btn.Selected = false;
+            Assert.Equal(2, changes);
             Assert.Same(down, btn.BackgroundImage);
             btn.Enabled = false;
             Assert.Same(disabled, btn.BackgroundImage);
+            // Text set in the designer is written into the form's code.
+            Assert.Equal(System.ComponentModel.DesignerSerializationVisibility.Visible,
+                System.ComponentModel.TypeDescriptor.GetProperties(typeof(newImageButton))["Text"].SerializationVisibility);
         }
 
         [Fact]

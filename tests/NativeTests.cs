@@ -19,6 +19,11 @@ namespace Tests
             PlayProgressBar bar = new PlayProgressBar { Width = 100 };
             bar.MaxValue = 100;
             bar.ProgressWidth = 100;
+            int releases = 0;
+            bar.MouseUp += (s, e) => releases++;
+            // A move with no button down is no release.
+            Raise(bar, "OnMouseMove", Mouse(5, 5));
+            Assert.Equal(0, releases);
             Xdotool("mousedown 1");
             try
             {
@@ -32,6 +37,7 @@ namespace Tests
             }
             Raise(bar, "OnMouseMove", Mouse(60, 5));
             Assert.Equal(50, bar.Value);
+            Assert.Equal(1, releases);
         }
     }
 }

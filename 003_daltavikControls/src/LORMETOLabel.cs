@@ -135,7 +135,8 @@ namespace daltavik.Controls
             if (((base.Font != null) && (this._brush != null)) && !string.IsNullOrEmpty(this.Text))
             {
                 // The brush is rebuilt from ForeColor on every paint, so a colour change shows at
-                // the next repaint.
+                // the next repaint. The one it replaces is disposed.
+                this._brush.Dispose();
                 this._brush = new SolidBrush(this.ForeColor);
                 e.Graphics.DrawString(this.Text, this.Font, this._brush, this._textPoint);
             }

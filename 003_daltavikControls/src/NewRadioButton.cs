@@ -130,6 +130,7 @@ SolidBrush(this.BackColor);
  // Filling the clip area after base.OnPaint covers everything the base radio button drew.
  pe.FillRectangle(BgBrush, 
     pevent.ClipRectangle);
+ BgBrush.Dispose();
  
  // All glyphs share one position, centred on NoBtn.Normal's height plus one: Height 20 with a
  // 13-pixel image gives y = 4. Without that image, y is 5.
@@ -217,6 +218,9 @@ Point(0,(this.Height-NoBtn.Normal.Height)/2+1);
  g.Dispose();
  PointF pf = alphaRect.Location;
  float pfX = alphaRect.X;
+ // The fill above erased the base text, so the (shortened) text is drawn here.
+ pe.DrawString(sss, this.Font, brush, pf);
+ brush.Dispose();
  }
 
 }

@@ -53,9 +53,11 @@ namespace daltavik.Controls
         {
             this.InitializeComponent();
             this.SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint, true);
+            // A new size recomputes the track insets and size, then the thumb rectangle.
+            this.SizeChanged += delegate { this.SetElementOffset(); };
             this.SizeChanged += new EventHandler(this.BtnRectangleChanged);
-            // SizeChanged is already hooked here, so these assignments recompute the thumb
-            // rectangle.
+            // SizeChanged is already hooked here, so these assignments recompute the track and
+            // the thumb rectangle.
             this.Height = 14;
             this.Width = 100;
             this.BackColor = Color.Blue;
@@ -489,9 +491,9 @@ namespace daltavik.Controls
 
         protected override void OnMouseMove(MouseEventArgs e)
         {
-            // A move with the left button already up finishes any drag as if the button had been
-            // released.
-            if (GetKeyState(1) > -1)
+            // A move with the left button already up finishes a drag as if the button had been
+            // released. Without a drag there is nothing to release.
+            if (this._isMouseDown && GetKeyState(1) > -1)
             {
                 this.OnMouseUp(e);
             }
@@ -567,7 +569,10 @@ namespace daltavik.Controls
             }
             else
             {
-                e.Graphics.FillRectangle(new SolidBrush(this.BackColor), this._elementOffset_x, this._elementOffset_y, this.ProgressWidth, this.ProgressHeight);
+                using (SolidBrush brush = new SolidBrush(this.BackColor))
+                {
+                    e.Graphics.FillRectangle(brush, this._elementOffset_x, this._elementOffset_y, this.ProgressWidth, this.ProgressHeight);
+                }
             }
             if (((this.ForeImage != null) && (this.ValueTemp != 0L)) && (this.MaxValue != 0L))
             {
@@ -586,7 +591,10 @@ namespace daltavik.Controls
             {
                 // ForeColor fills the done part when there is no ForeImage. At value 0 the fill
                 // width is 0.
-                e.Graphics.FillRectangle(new SolidBrush(this.ForeColor), (float)this._elementOffset_x, (float)this._elementOffset_y, (float)((this.ProgressWidth * this.ValueTemp) / this.MaxValue), (float)this.ProgressHeight);
+                using (SolidBrush brush = new SolidBrush(this.ForeColor))
+                {
+                    e.Graphics.FillRectangle(brush, (float)this._elementOffset_x, (float)this._elementOffset_y, (float)((this.ProgressWidth * this.ValueTemp) / this.MaxValue), (float)this.ProgressHeight);
+                }
             }
             // The thumb is drawn only while hovered, unless AlwayShowProgressBtn is set.
             if (this.AlwayShowProgressBtn || this._isMouseEnter)
@@ -597,15 +605,17 @@ namespace daltavik.Controls
                 }
                 else
                 {
-                    e.Graphics.FillEllipse(new SolidBrush(this.ValueBtnColor), this.ValueBtnRectangle);
+                    using (SolidBrush brush = new SolidBrush(this.ValueBtnColor))
+                    {
+                        e.Graphics.FillEllipse(brush, this.ValueBtnRectangle);
+                    }
                 }
             }
         }
 
         private void PlayProgressBar_Load(object sender, EventArgs e)
         {
-            // The insets are first computed here. Until then ProgressWidth keeps whatever was
-            // assigned, which is 0 by default.
+            // The insets are computed here and on every size change.
             this.SetElementOffset();
         }
 

@@ -220,6 +220,7 @@ namespace daltavik.Controls
                 Bitmap image = new Bitmap(r.Width, r.Height);
                 Graphics imgg = Graphics.FromImage(image);
                 imgg.FillRectangle(brush, new Rectangle(0, 0, image.Width, image.Height));
+                brush.Dispose();
                 g.DrawImage(image, r, new Rectangle(0, 0, image.Width, image.Height), GraphicsUnit.Pixel);
                 imgg.Dispose();
                 image.Dispose();
@@ -239,6 +240,7 @@ namespace daltavik.Controls
                     Graphics imgg1 = Graphics.FromImage(image1);
                     brush = new TextureBrush(_PlanMidOn);
                     imgg1.FillRectangle(brush, new Rectangle(0, 0, image1.Width, image1.Height));
+                    brush.Dispose();
                     r = new Rectangle(_PlanLeft.Width, 6, image1.Width, image1.Height);
                     e.Graphics.DrawImage(image1, r, new Rectangle(0, 0, image1.Width, image1.Height), GraphicsUnit.Pixel);
                     imgg1.Dispose();
@@ -298,10 +300,9 @@ namespace daltavik.Controls
             }
             else
             {//判断鼠标是否按在两边
-                // A press beside the thumb shifts it by the mouse's offset from the last press
-                // point, clamped to 0 .. Width - thumb width. The value is then set from the new
-                // position.
-                Point p = new Point(TemBtnLeft + (e.X - DownPoint.X), BtnRect.Top);
+                // A press beside the thumb centres it on the pressed point, clamped to
+                // 0 .. Width - thumb width. The value is then set from the new position.
+                Point p = new Point(e.X - BtnRect.Width / 2, BtnRect.Top);
                 if (p.X < 0)
                 {
                     p.X = 0;
@@ -342,9 +343,9 @@ namespace daltavik.Controls
             else
             {
                 //判断是否鼠标在按钮的左右点击
-                Point p = new Point(TemBtnLeft + (e.X - DownPoint.X), BtnRect.Top);
-                // Outside a drag, the thumb is moved here without touching CurrentValue, so the
-                // next paint puts it back at the value's position.
+                Point p = new Point(e.X - BtnRect.Width / 2, BtnRect.Top);
+                // Outside a drag, the thumb is centred on the release point without touching
+                // CurrentValue, so the next paint puts it back at the value's position.
                 if (p.X < 0)
                 {
                     p.X = 0;
@@ -369,9 +370,10 @@ namespace daltavik.Controls
 
         private void TrackBarPic_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            // Left edge before this move. Repainting only when it changes means hover-only moves
-            // don't repaint, so a hover image switch waits for some other paint.
+            // Left edge and thumb image before this move. A change of either repaints, so the
+            // hover image shows as soon as the mouse is over the thumb.
             int i = btnRect.Left;
+            int state = BtnStrar;
             try
             {
                 if (BtnRect.Contains(e.X, e.Y))
@@ -382,6 +384,7 @@ namespace daltavik.Controls
                 else
                 {
                     BtnStrar = 0;//指针没有被激活，图片为激活的图片
+                    this.Cursor = Cursors.Default;
                 }
 
 
@@ -406,7 +409,7 @@ namespace daltavik.Controls
 
                     isMove = true;
                 }
-                if (i != btnRect.Left)
+                if (i != btnRect.Left || state != BtnStrar)
                 {
                     Invalidate();
                 }

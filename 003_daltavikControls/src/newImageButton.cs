@@ -165,9 +165,17 @@ namespace daltavik.Controls
             get { return selected; }
             set
             {
-                // Reapplies the background but does not raise SelectedChanged.
+                // Reapplies the background, and raises SelectedChanged when the value changes.
+                bool changed = selected != value;
                 selected = value;
-                SetBackgroudImage();
+                if (changed)
+                {
+                    OnSelectedChanged(new EventArgs());
+                }
+                else
+                {
+                    SetBackgroudImage();
+                }
             }
         }
         /// <summary>
@@ -186,6 +194,8 @@ namespace daltavik.Controls
         [DefaultValue("")]
         [Category("外观")]
         [Description("将要在控件上显示的文本")]
+        // UserControl hides Text from the designer's generated code; this brings it back.
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public override string Text
         {
             get
@@ -253,11 +263,13 @@ namespace daltavik.Controls
         /// <param name="e"></param>
         protected override void OnMouseDown(MouseEventArgs e)
         {
-            // Every press sets Selected, whatever UseSelected is, and nothing here clears it.
-            // After the first press the selected image shows until the owner sets Selected to
-            // false.
+            // A press sets Selected only when UseSelected is on, and nothing here clears it.
+            // After that press the selected image shows until the owner sets Selected to false.
             IsMouseDown = true;
-            Selected = true;
+            if (UseSelected)
+            {
+                Selected = true;
+            }
             base.OnMouseDown(e);
         }
         /// <summary>
@@ -401,7 +413,10 @@ namespace daltavik.Controls
             if (Y < this.Padding.Top + 3) Y = this.Padding.Top + 3;
 
             //绘制文字
-            e.Graphics.DrawString(this.Text, this.Font, new SolidBrush(this.ForeColor), new PointF(X, Y));
+            using (SolidBrush brush = new SolidBrush(this.ForeColor))
+            {
+                e.Graphics.DrawString(this.Text, this.Font, brush, new PointF(X, Y));
+            }
 
 
         }
