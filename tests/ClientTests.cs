@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.IO.Compression;
@@ -43,7 +44,7 @@ namespace Tests
         }
 
         /// <summary>A SWF of the given size and length at 24 fps, with a blue background.</summary>
-        internal static byte[] Swf(int width, int height, int frames, bool compressed)
+        internal static byte[] Swf(int width, int height, int frames, bool compressed, byte rateFraction = 0)
         {
             List<bool> bits = new List<bool>();
             Action<int, int> put = (value, n) => { for (int i = n - 1; i >= 0; i--) bits.Add(((value >> i) & 1) == 1); };
@@ -53,7 +54,7 @@ namespace Tests
             List<byte> body = new List<byte>();
             for (int i = 0; i < bits.Count; i += 8)
                 body.Add((byte)Enumerable.Range(0, 8).Sum(b => i + b < bits.Count && bits[i + b] ? 1 << (7 - b) : 0));
-            body.AddRange(new byte[] { 0, 24, (byte)frames, (byte)(frames >> 8) });
+            body.AddRange(new byte[] { rateFraction, 24, (byte)frames, (byte)(frames >> 8) });
             body.AddRange(new byte[] { 0x43, 0x02, 40, 120, 200 });
             for (int i = 0; i < frames; i++)
                 body.AddRange(new byte[] { 1 << 6, 0 });
@@ -74,10 +75,10 @@ namespace Tests
             return file.Concat(packed.ToArray()).ToArray();
         }
 
-        private string SwfFile(string name, int frames = 24, bool compressed = false)
+        private string SwfFile(string name, int frames = 24, bool compressed = false, int width = 320, int height = 240, byte rateFraction = 0)
         {
             string path = Path.Combine(dir, name);
-            File.WriteAllBytes(path, Swf(320, 240, frames, compressed));
+            File.WriteAllBytes(path, Swf(width, height, frames, compressed, rateFraction));
             return path;
         }
 
@@ -162,6 +163,11 @@ namespace Tests
             SWFConverter main = MainWindow();
             Assert.Equal(new[] { "\r\n\t  Do you want to quit the program?" }, Answer(() => Handler(main, "Exit_Btn_Click"), "Cancel"));
             Assert.True(main.Visible);
+            // A window message is handled once.
+            int moves = 0;
+            main.MouseMove += (s, e) => moves++;
+            Handler(main, "WndProc", Message.Create(main.Handle, 0x0200, IntPtr.Zero, (IntPtr)0x00140014));
+            Assert.Equal(1, moves);
 
             main.CreatNewFlash(SwfFile("movie.swf", 240));
             ImageButton split = main.objFlashMsg.Split_Btn;
@@ -191,6 +197,11 @@ namespace Tests
 
             Handler(main, "Profile_SelectedItemChanged", new ProfileEventArgs());
             Assert.Equal(130, ParamLists.ProfileID);
+
+            // A picture profile takes its size from the movie being opened.
+            Handler(main, "Profile_SelectedItemChanged", new ProfileEventArgs { Info = ParamLists.Profile.GetProfileInfo(140) });
+            main.CreatNewFlash(SwfFile("small.swf", width: 200, height: 100));
+            Assert.Equal(new[] { 200, 100 }, new[] { ParamLists.PicWidth, ParamLists.PicHeight });
         }
 
         [Fact]
@@ -242,6 +253,11 @@ namespace Tests
             Assert.Equal("24.0 fps", main.objFlashMsg.FrameRateValue_Lable.Text);
             Assert.Equal("10", main.objFlashMsg.VersionValue_Lable.Text);
             Assert.Equal("320 x 240 pixel", main.objFlashMsg.SizeValue_Lable.Text);
+            // The values lie inside the side panel's picture, and nothing covers it.
+            PictureBox picture = Get<PictureBox>(main.objFlashMsg, "MainImg");
+            Assert.Same(picture, main.objFlashMsg.SizeValue_Lable.Parent);
+            Assert.True(picture.ClientRectangle.Contains(main.objFlashMsg.SizeValue_Lable.Bounds));
+            Assert.True(main.objFlashMsg.Controls.GetChildIndex(picture) < main.objFlashMsg.Controls.GetChildIndex(main.objFlashMsg.PanelMsg));
             Assert.True(ParamLists.IsFlash);
             Assert.Equal("MP4 Video(*.mp4)", Get<ImageButton>(main, "btn_convertType").Text);
 
@@ -281,16 +297,19 @@ namespace Tests
                 NumericUpDown width = Get<NumericUpDown>(crop, "txtAreaWidth"), height = Get<NumericUpDown>(crop, "txtAreaHeight");
                 NumericUpDown left = Get<NumericUpDown>(crop, "txtAreaX");
                 Rectangle image = new Rectangle(crop.imageX, crop.imageY, crop.imageWidth, crop.imageHeight);
+                // The movie's picture fits the preview, inside its 10-pixel margin.
+                Assert.InRange(image.Right, image.Width, picture.Width - 10);
+                Assert.InRange(image.Bottom, image.Height, picture.Height - 10);
                 Action<int, int, MouseButtons> move = (x, y, b) => Raise(picture, "OnMouseMove", new MouseEventArgs(b, 0, x, y, 0));
-                // Drag the bottom-right corner 60 x 30 inwards: the first drag event arrives away from it.
+                // Drag the bottom-right corner inwards to make a 120 x 60 box: the first drag event arrives away from it.
                 move(image.Right, image.Bottom, MouseButtons.None);
                 Raise(picture, "OnMouseDown", Mouse(image.Right, image.Bottom));
                 move(image.Right - 20, image.Bottom - 20, MouseButtons.Left);
-                move(image.Right - 60, image.Bottom - 30, MouseButtons.Left);
-                Raise(picture, "OnMouseUp", Mouse(image.Right - 60, image.Bottom - 30));
+                move(image.X + 120, image.Y + 60, MouseButtons.Left);
+                Raise(picture, "OnMouseUp", Mouse(image.X + 120, image.Y + 60));
                 picture.Refresh();
-                Assert.Equal(image.Width - 60, (int)width.Value);
-                Assert.Equal(image.Height - 30, (int)height.Value);
+                Assert.Equal(120, (int)width.Value);
+                Assert.Equal(60, (int)height.Value);
                 // Drag from inside: the box moves by the mouse's offset.
                 move(image.X + 50, image.Y + 50, MouseButtons.None);
                 Raise(picture, "OnMouseDown", Mouse(image.X + 50, image.Y + 50));
@@ -298,6 +317,9 @@ namespace Tests
                 Raise(picture, "OnMouseUp", Mouse(image.X + 60, image.Y + 55));
                 picture.Refresh();
                 Assert.Equal(10, (int)left.Value);
+                // A nudge button keeps the box where its numbers put it.
+                Handler(crop, "CropXUp_Btn_Click");
+                Assert.Equal(image.X + 10, Get<MyRectangle>(crop, "myRectangle").X);
                 // Locked aspect: a typed width brings its height.
                 Handler(crop, "SuoDing_Btn_Click");
                 double ratio = (double)width.Value / (double)height.Value;
@@ -322,6 +344,47 @@ namespace Tests
             Assert.True(PumpUntil(() => File.ReadAllText("/tmp/swfconverter-decoder.log").TrimEnd().EndsWith(
                 "crop " + ParamLists.flashplayerParams.crop_x + "," + ParamLists.flashplayerParams.crop_y + "," + ParamLists.flashplayerParams.crop_width
                 + "x" + ParamLists.flashplayerParams.crop_height + " logo 0 unregistered 0")));
+        }
+
+        [Fact]
+        public void WatermarkBoxesKeepToTheCropBoxAndCancelKeepsTheAcceptedWatermark()
+        {
+            SWFConverter main = MainWindow();
+            main.CreatNewFlash(SwfFile("movie.swf", 240));
+            string logo = Path.Combine(dir, "logo.png");
+            Solid(Color.Red, 20, 40).Save(logo);
+            WithDialogs<Crop>(() => Handler(main, "Crop_Btn_Click"), crop =>
+            {
+                Func<string, NumericUpDown> box = name => Get<NumericUpDown>(crop, name);
+                MyRectangle cropBox = Get<MyRectangle>(crop, "myRectangle");
+                // A 60 x 48 crop box 90 pixels down, and a 20 x 40 watermark in its corner.
+                box("txtAreaHeight").Value = 48;
+                box("txtAreaY").Value = 90;
+                box("txtAreaWidth").Value = 60;
+                Get<CheckBox>(crop, "cbAddWaterMark").Checked = true;
+                ParamLists.ImageWaterMarkPath = logo;
+                Get<MyRectangle>(crop, "myLittleRectangle").Initialize(cropBox.X, cropBox.Y, 0, 0);
+                box("txtWaterMarkWidth").Value = 20;
+                box("txtWaterMarkHeight").Value = 40;
+                // With its aspect locked, a watermark 22 wide and 44 high still fits the crop box.
+                Handler(crop, "SuoDingWater_Btn_Click");
+                box("txtWaterMarkWidth").Value = 22;
+                Assert.Equal(new[] { 22, 44 }, new[] { (int)box("txtWaterMarkWidth").Value, (int)box("txtWaterMarkHeight").Value });
+                // With the crop box's aspect locked, a height of 46 (and so a width of 58) still holds the watermark.
+                Handler(crop, "SuoDing_Btn_Click");
+                box("txtAreaHeight").Value = 46;
+                Assert.Equal(new[] { 58, 46 }, new[] { (int)box("txtAreaWidth").Value, (int)box("txtAreaHeight").Value });
+                Handler(crop, "OK_Btn_Click");
+            });
+            Assert.Equal(1, ParamLists.flashplayerParams.logo_deal);
+            // Unticking the accepted watermark and then pressing Cancel keeps it.
+            WithDialogs<Crop>(() => Handler(main, "Crop_Btn_Click"), crop =>
+            {
+                Get<CheckBox>(crop, "cbAddWaterMark").Checked = false;
+                Handler(crop, "Cancel_Btn_Click");
+            });
+            Assert.Equal(1, ParamLists.flashplayerParams.logo_deal);
+            Assert.Equal(logo, ParamLists.ImageWaterMarkPath);
         }
 
         [Fact]
@@ -364,6 +427,67 @@ namespace Tests
             Assert.Equal(640, ParamLists.VideoResolution_custom_w);
         }
 
+        [Fact]
+        public void OptionsChooseTheProfilesFirstEntryForAStoredValueItDoesNotList()
+        {
+            SWFConverter main = MainWindow();
+            Handler(main, "Profile_SelectedItemChanged", new ProfileEventArgs { Info = ParamLists.Profile.GetProfileInfo(150) });
+            main.CreatNewFlash(SwfFile("movie.swf", 240));
+            // Values saved for another profile: its second encoder, and an audio codec this one lacks.
+            ParamLists.VideoEncoderIndex = 1;
+            ParamLists.AudioEncoder = "libvorbis";
+            WithDialogs<Option>(() => Handler(main, "btn_option_Click"), option =>
+            {
+                Assert.Equal(0, Get<ComboBox>(option, "cbVideoEncoder").SelectedIndex);
+                Handler(option, "Next_Btn_Click");
+            });
+            Assert.Equal("libx264", ParamLists.VideoEncoder);
+            Assert.Equal("aac", ParamLists.AudioEncoder);
+        }
+
+        [Fact]
+        public void PictureOptionsKeepTheChosenRateAndAValidSize()
+        {
+            SWFConverter main = MainWindow();
+            Handler(main, "Profile_SelectedItemChanged", new ProfileEventArgs { Info = ParamLists.Profile.GetProfileInfo(140) });
+            main.CreatNewFlash(SwfFile("movie.swf", 240));
+            WithDialogs<Option>(() => Handler(main, "btn_option_Click"), option =>
+            {
+                Get<ComboBox>(option, "cbFrameRate").SelectedValue = "10";
+                // An emptied size box keeps its last value.
+                Get<NumericUpDown>(option, "txtPictureWidth").Text = "";
+                Handler(option, "Next_Btn_Click");
+            });
+            Assert.Equal("10000", ParamLists.PicFrameRate);
+            Assert.Equal(320, ParamLists.PicWidth);
+            WithDialogs<Option>(() => Handler(main, "btn_option_Click"), option =>
+            {
+                Assert.Equal("10", Get<ComboBox>(option, "cbFrameRate").SelectedValue);
+                Handler(option, "Back_Btn_Click");
+            });
+        }
+
+        [Fact]
+        public void NoticeShowsTheChosenStepAloneForItsFullTime()
+        {
+            using (ShowConvertMsg notice = new ShowConvertMsg())
+            {
+                notice.Show();
+                Application.DoEvents();
+                System.Reflection.FieldInfo count = typeof(ShowConvertMsg).GetField("count", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                // Chosen near the end of step 1's three seconds.
+                count.SetValue(notice, 299);
+                Raise(Get<newImageButton>(notice, "Step3_Button"), "OnClick", EventArgs.Empty);
+                PumpUntil(() => false, 300);
+                Assert.Equal(3, Get<int>(notice, "CurrStep"));
+                Assert.True(Get<newImageButton>(notice, "Step3_Button").Selected);
+                // Step 1's panel is hidden too, not only step 2's.
+                Process xwininfo = Process.Start(new ProcessStartInfo("xwininfo", "-id " + Get<Panel>(notice, "Step1_Pan").Handle) { UseShellExecute = false, RedirectStandardOutput = true });
+                Assert.Contains("IsUnMapped", xwininfo.StandardOutput.ReadToEnd());
+                Handler(notice, "OK_Btn_Click");
+            }
+        }
+
         private Converter ConverterFor(int profileId, string swf)
         {
             SWFConverter main = MainWindow();
@@ -384,6 +508,15 @@ namespace Tests
             Assert.StartsWith(dir + "\\out\\Video\\movie_", video.outfile);
             Assert.EndsWith(".mp4", video.outfile);
             Assert.True(Directory.Exists(Path.Combine(dir, "out", "Video")));
+
+            // With no rate chosen, a source of 24.5 fps keeps its fraction.
+            SWFConverter main = MainWindow();
+            main.CreatNewFlash(SwfFile("half.swf", rateFraction: 128));
+            ParamLists.VideoFrameRate = "0";
+            Converter converter = new Converter();
+            Assert.Single(Answer(() => converter.Show()));
+            XSwfConvert.SwfConvertOpts half = Get<XSwfConvert.SwfConvertOpts>(converter, "FlashConvert");
+            Assert.Equal(new[] { 2450, 100 }, new[] { half.frame_den, half.frame_num });
 
             XSwfConvert.SwfConvertOpts audio = Get<XSwfConvert.SwfConvertOpts>(ConverterFor(130, SwfFile("song.swf")), "FlashConvert");
             Assert.Equal(1, audio.video_disable);
@@ -475,11 +608,22 @@ namespace Tests
             {
                 Assert.Equal(new[] { "\r\n\t  Your current version is already the latest." }, Answer(() => Handler(main, "FillDataTable", false)));
             }
-            using (UtilityTests.ServeUpdateList("9.0.0"))
+            // As at start, the check runs on a pool thread, and it uses the window on the UI thread.
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try
             {
-                Handler(main, "FillDataTable", true);
+                using (UtilityTests.ServeUpdateList("9.0.0"))
+                {
+                    Action<bool> check = (Action<bool>)Delegate.CreateDelegate(typeof(Action<bool>), main,
+                        typeof(SWFConverter).GetMethod("FillDataTable", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic));
+                    check.BeginInvoke(true, null, null);
+                    Assert.True(PumpUntil(() => File.Exists(stubLog)));
+                }
             }
-            Assert.True(PumpUntil(() => File.Exists(stubLog)));
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = false;
+            }
             Assert.StartsWith("LORMETO.Update.exe " + ParamLists.ReleaseURL, File.ReadAllLines(stubLog)[0]);
         }
 

@@ -624,7 +624,9 @@ namespace daltavik.client
             IntPtr flashStatusPtr = Marshal.AllocHGlobal(flashStatusSize);
             Marshal.StructureToPtr(vFlashStatus, flashStatusPtr, true);
             // The pointer is passed by ref and checked afterwards, so the native call may replace
-            // it. The status is read from whatever address it holds after the call.
+            // it. The status is read from whatever address it holds after the call, and the block
+            // allocated here is freed once it is read.
+            IntPtr statusBlock = flashStatusPtr;
             NativeMethods.flashplayer_get_status(ref flashStatusPtr);
             if (flashStatusPtr != IntPtr.Zero)
             {
@@ -650,6 +652,7 @@ namespace daltavik.client
                     Duration_Lable.Text = "Duration: " + ParamLists.returnFullTimes(NativeMethods.flashplayer_get_convert_time() / 1000);
                 }
             }
+            Marshal.FreeHGlobal(statusBlock);
         }
 
         private void Converter_ClientSizeChanged(object sender, EventArgs e)
@@ -788,12 +791,13 @@ namespace daltavik.client
 
             topGra.Dispose();
             topMid.Dispose();
+            myTBrush.Dispose();
 
 
             //绘制下边框
             g.DrawImage(imgBottomLeft, 0, this.Height - imgBottomLeft.Height, imgBottomLeft.Width, imgBottomLeft.Height);
 
-            g.DrawImage(imgBottonRight, this.Width - imgBottomLeft.Width, this.Height - imgBottonRight.Height, imgBottonRight.Width, imgBottonRight.Height);
+            g.DrawImage(imgBottonRight, this.Width - imgBottonRight.Width, this.Height - imgBottonRight.Height, imgBottonRight.Width, imgBottonRight.Height);
 
             TextureBrush myBTbrush = new TextureBrush(imgBottonmMiddle);
             Rectangle rectButtom = new Rectangle(imgBottomLeft.Width, this.Height - imgBottonmMiddle.Height, this.Width - imgBottonRight.Width - imgBottomLeft.Width, imgBottonmMiddle.Height);
@@ -806,6 +810,7 @@ namespace daltavik.client
 
             buttomGra.Dispose();
             buttomMdi.Dispose();
+            myBTbrush.Dispose();
 
         }
 
@@ -1018,11 +1023,11 @@ namespace daltavik.client
                         //帧速率如果没设置帧率，那么以源格式的为准
 
                         string vframerate = ParamLists.VideoFrameRate.Trim();
-                        // A rate of "0", or any rate containing "0.0", means no rate was chosen.
-                        // The source SWF rate is then rebuilt as text: FrameRate 29 with
-                        // FrameRateRemainder 97 gives "29.97", and a zero remainder gives just
+                        // A rate of "0", or a zero written with decimals such as "0.0", means no rate
+                        // was chosen. The source SWF rate is then rebuilt as text: FrameRate 29
+                        // with FrameRateRemainder 97 gives "29.97", and a zero remainder gives just
                         // "29".
-                        if (ParamLists.VideoFrameRate.Trim() == "0" || ParamLists.VideoFrameRate.Trim().Contains("0.0"))
+                        if (ParamLists.VideoFrameRate.Trim() == "0" || Convert.ToDouble(ParamLists.VideoFrameRate.Trim(), System.Globalization.CultureInfo.InvariantCulture) == 0)
                         {                 
                             vframerate = Convert.ToInt32(ParamLists.swfInfo.FrameRate) + "";
                             if (ParamLists.swfInfo.FrameRateRemainder != 0)
@@ -1054,11 +1059,16 @@ namespace daltavik.client
                             FlashConvert.frame_den = 60000;
                             FlashConvert.frame_num = 1001;
                         }                       
+                        else if (vframerate.Contains("."))
+                        {
+                            // Any other fractional rate, such as the source's "12.50", is taken in
+                            // hundredths: 1250/100.
+                            FlashConvert.frame_den = Convert.ToInt32(Convert.ToDouble(vframerate, System.Globalization.CultureInfo.InvariantCulture) * 100);
+                            FlashConvert.frame_num = 100;
+                        }
                         else
                         {
-                            // Any other rate must parse as a whole number. Something like "25.5"
-                            // makes Convert.ToInt32 throw, the catch below shows "Parameter
-                            // error.", and SwfConvert is never reached.
+                            // Any other rate is a whole number.
                             FlashConvert.frame_den = Convert.ToInt32(vframerate);
                             FlashConvert.frame_num = 1;
                         }

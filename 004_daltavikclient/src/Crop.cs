@@ -153,10 +153,10 @@ namespace daltavik.client
                 // down, keeping their aspect; smaller ones stay at native size.
                 if (CropImage.Width > PicShow.Width - 20 || CropImage.Height > PicShow.Height - 20)
                 {
-                    // Both ratios use integer division. Example: an 800x300 image in the 198x173
-                    // area gives 2 > 1, so the width becomes 198 and the height 300 * 198 / 800 =
-                    // 74.
-                    if (CropImage.Width / CropImage.Height > (PicShow.Width - 20) / (PicShow.Height - 20))
+                    // The ratios are compared by cross-multiplying, so no fraction is lost. Example:
+                    // an 800x300 image in the 198x173 area is wider, so the width becomes 198 and
+                    // the height 300 * 198 / 800 = 74.
+                    if (CropImage.Width * (PicShow.Height - 20) > CropImage.Height * (PicShow.Width - 20))
                     {
                         imageWidth = (PicShow.Width - 20);
                         imageHeight = (CropImage.Height * (PicShow.Width - 20) / CropImage.Width);
@@ -252,14 +252,17 @@ namespace daltavik.client
             g.DrawImage(CropImage, this.imageX, this.imageY, this.imageWidth, this.imageHeight);
             myRectangle.Draw(e, Color.Black);
             // The watermark is drawn only while a file is set and the checkbox is ticked; the
-            // image is loaded from disk on each paint.
+            // image is loaded from disk on each paint and released after drawing.
             if (!string.IsNullOrEmpty(ParamLists.ImageWaterMarkPath) && this.IsAddWaterMark)
             {
                 myLittleRectangle.DrawLittle(e, Color.Blue);
                 // Writing the numeric boxes from the box raises their ValueChanged handlers, which
                 // run their own bounds checks.
                 getLittleSelectImagePoint();
-                DrawAlpha(e.Graphics, Image.FromFile(ParamLists.ImageWaterMarkPath), new Rectangle(myLittleRectangle.X, myLittleRectangle.Y, myLittleRectangle.Width, myLittleRectangle.Height), ParamLists.ImageWaterMarkTrans);
+                using (Image mark = Image.FromFile(ParamLists.ImageWaterMarkPath))
+                {
+                    DrawAlpha(e.Graphics, mark, new Rectangle(myLittleRectangle.X, myLittleRectangle.Y, myLittleRectangle.Width, myLittleRectangle.Height), ParamLists.ImageWaterMarkTrans);
+                }
             }
             // After the first paint, MouseDown records drag anchors instead of starting a new box.
             RectReady = true;
@@ -477,7 +480,7 @@ namespace daltavik.client
                 if (myRectangle.Rect.Contains(picWater.Location))
                 {
                     changeSizeMode = false;
-                    picWater.Location = new Point(myLittleRectangle.X + e.X - moveModeDownPoint.X + picWater.Location.X, myLittleRectangle.Y + e.Y - moveModeDownPoint.Y + picWater.Location.Y);
+                    picWater.Location = new Point(e.X - moveModeDownPoint.X + picWater.Location.X, e.Y - moveModeDownPoint.Y + picWater.Location.Y);
                     moveModeDownPoint.X = e.X;
                     moveModeDownPoint.Y = e.Y;
                     picWater.Invalidate();
@@ -654,10 +657,9 @@ namespace daltavik.client
             IsAddWaterMark = cbAddWaterMark.Checked;
             if (!IsAddWaterMark)
             {
-                // Unticking clears the shared settings at once, before OK: logo_deal becomes 0,
-                // the file is dropped, opacity returns to full and the box shrinks to zero size at
-                // the crop corner.
-                ParamLists.flashplayerParams.logo_deal = 0;
+                // Unticking clears the shared settings at once, before OK: the file is dropped,
+                // opacity returns to full and the box shrinks to zero size at the crop corner.
+                // logo_deal is cleared only by OK, so Cancel keeps an accepted watermark.
                 ParamLists.ImageWaterMarkPath = string.Empty;
                 pro_transparency.Value = 255;//修改透明进度为默认值
                 ParamLists.ImageWaterMarkTrans = Math.Abs(pro_transparency.Value) / 255F;
@@ -1104,8 +1106,7 @@ namespace daltavik.client
             ParamLists.flashplayerParams.crop_width = ParamLists.CropAreaWidth;
             ParamLists.flashplayerParams.crop_height = ParamLists.CropAreaHeight;
             // Watermark fields are written only when a file is set and the box is ticked.
-            // Otherwise the earlier logo_* values stay, and logo_deal was already set to 0 when
-            // the box was unticked.
+            // Otherwise the earlier logo_* values stay, and logo_deal becomes 0.
             if (!string.IsNullOrEmpty(ParamLists.ImageWaterMarkPath)&&this.IsAddWaterMark)
             {
                 // logo_alpha keeps the raw 0 to 255 slider value, while ImageWaterMarkTrans holds
@@ -1117,6 +1118,10 @@ namespace daltavik.client
                 ParamLists.flashplayerParams.logo_width = ParamLists.ImageWaterMarkWidth;
                 ParamLists.flashplayerParams.logo_x = ParamLists.ImageWaterMarkX;
                 ParamLists.flashplayerParams.logo_y = ParamLists.ImageWaterMarkY;
+            }
+            else
+            {
+                ParamLists.flashplayerParams.logo_deal = 0;
             }
             // Setting DialogResult on a form shown with ShowDialog closes it.
             DialogResult = DialogResult.OK;
@@ -1203,7 +1208,7 @@ namespace daltavik.client
             // A width is refused if it goes past the image's right edge, if the locked-aspect
             // height breaks its bound, or, with a watermark on, if it is too narrow to hold the
             // watermark box. The old width is then written back.
-            if (Convert.ToInt32(txtAreaX.Value) + Convert.ToInt32(txtAreaWidth.Value) >  imageWidth || (myRectangle.IsRadioPaint && (myRectangle.Y + Convert.ToInt32(txtAreaWidth.Value) / myRectangle.RadioScaling) > imageHeight)
+            if (Convert.ToInt32(txtAreaX.Value) + Convert.ToInt32(txtAreaWidth.Value) >  imageWidth || (myRectangle.IsRadioPaint && (myRectangle.Y + Convert.ToInt32(txtAreaWidth.Value) / myRectangle.RadioScaling) > imageY + imageHeight)
                 || (IsAddWaterMark && myRectangle.X + Convert.ToInt32(txtAreaWidth.Value) <= myLittleRectangle.X + myLittleRectangle.Width)
                 || (IsAddWaterMark && myRectangle.IsRadioPaint && (myRectangle.Y + Convert.ToInt32(txtAreaWidth.Value) / myRectangle.RadioScaling) <= myLittleRectangle.Y + myLittleRectangle.Height))
             {
@@ -1233,9 +1238,9 @@ namespace daltavik.client
         private void txtAreaHeight_ValueChanged(object sender, EventArgs e)
         {
             if (Convert.ToInt32(txtAreaY.Value) + Convert.ToInt32(txtAreaHeight.Value) >  imageHeight
-               || (myRectangle.IsRadioPaint && ( myRectangle.X + Convert.ToInt32(txtAreaHeight.Value) * myRectangle.RadioScaling) > imageWidth)
+               || (myRectangle.IsRadioPaint && ( myRectangle.X + Convert.ToInt32(txtAreaHeight.Value) * myRectangle.RadioScaling) > imageX + imageWidth)
                || (IsAddWaterMark && myRectangle.Y + Convert.ToInt32(txtAreaHeight.Value) <= myLittleRectangle.Y + myLittleRectangle.Height)
-               || (IsAddWaterMark && myRectangle.IsRadioPaint && (myRectangle.X + Convert.ToInt32(txtAreaHeight.Value) * myRectangle.RadioScaling) <= myLittleRectangle.Y + myLittleRectangle.Height))
+               || (IsAddWaterMark && myRectangle.IsRadioPaint && (myRectangle.X + Convert.ToInt32(txtAreaHeight.Value) * myRectangle.RadioScaling) <= myLittleRectangle.X + myLittleRectangle.Width))
             {
                 txtAreaHeight.Value = myRectangle.Height;
                 return;
@@ -1299,7 +1304,7 @@ namespace daltavik.client
             // The width may not carry the watermark past the crop box's right side; with the
             // aspect locked, its derived height is checked as well.
             if (Convert.ToInt32(txtWaterMarkX.Value) + Convert.ToInt32(txtWaterMarkWidth.Value) > myRectangle.Width ||
-                (myLittleRectangle.IsRadioPaint && (myLittleRectangle.Y + Convert.ToInt32(txtWaterMarkWidth.Value) / myLittleRectangle.RadioScaling) > myRectangle.Height) )
+                (myLittleRectangle.IsRadioPaint && (myLittleRectangle.Y + Convert.ToInt32(txtWaterMarkWidth.Value) / myLittleRectangle.RadioScaling) > myRectangle.Y + myRectangle.Height) )
             {
                 txtWaterMarkWidth.Value = myLittleRectangle.Width;
                 return;
@@ -1324,7 +1329,7 @@ namespace daltavik.client
         private void txtWaterMarkHeight_ValueChanged(object sender, EventArgs e)
         {
             if (Convert.ToInt32(txtWaterMarkY.Value) + Convert.ToInt32(txtWaterMarkHeight.Value) > myRectangle.Height ||
-                (myLittleRectangle.IsRadioPaint && (myLittleRectangle.X + Convert.ToInt32(txtWaterMarkHeight.Value) * myLittleRectangle.RadioScaling) > myRectangle.Width))
+                (myLittleRectangle.IsRadioPaint && (myLittleRectangle.X + Convert.ToInt32(txtWaterMarkHeight.Value) * myLittleRectangle.RadioScaling) > myRectangle.X + myRectangle.Width))
             {
                 txtWaterMarkHeight.Value = myLittleRectangle.Height;
                 return;
@@ -1347,7 +1352,7 @@ namespace daltavik.client
             {
                 return;
             }
-            myRectangle.X = Convert.ToInt32(txtAreaX.Text);
+            myRectangle.X = Convert.ToInt32(txtAreaX.Text) + imageX;
             PicShow.Invalidate();
         }
 
@@ -1357,7 +1362,7 @@ namespace daltavik.client
             {
                 return;
             }
-            myRectangle.X = Convert.ToInt32(txtAreaX.Text);
+            myRectangle.X = Convert.ToInt32(txtAreaX.Text) + imageX;
             PicShow.Invalidate();
         }
 
@@ -1367,7 +1372,7 @@ namespace daltavik.client
             {
                 return;
             }
-            myRectangle.Y = Convert.ToInt32(txtAreaY.Text);
+            myRectangle.Y = Convert.ToInt32(txtAreaY.Text) + imageY;
             PicShow.Invalidate();
         }
 
@@ -1377,7 +1382,7 @@ namespace daltavik.client
             {
                 return;
             }
-            myRectangle.Y = Convert.ToInt32(txtAreaY.Text);
+            myRectangle.Y = Convert.ToInt32(txtAreaY.Text) + imageY;
             PicShow.Invalidate();
         }
 

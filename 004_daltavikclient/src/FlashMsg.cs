@@ -72,6 +72,8 @@ namespace daltavik.client
                 this.FlashProPerties_Label.Parent = this.MainImg;
                 this.Size_Lable.Parent = this.MainImg;
                 this.SizeValue_Lable.Parent = this.MainImg;
+                // PanelMsg lies over MainImg, so MainImg is raised to show the labels it now holds.
+                this.MainImg.BringToFront();
 
                 // Outline of the visible window, traced clockwise from the top-left. Width and
                 // Height are read only here, so a later resize keeps this outline until the Region
@@ -143,6 +145,7 @@ namespace daltavik.client
                 path.AddPolygon(pointsize);
                 // Pixels outside the polygon are neither drawn nor clickable.
                 this.Region = new Region(path);
+                path.Dispose();
 
             }
 

@@ -351,6 +351,9 @@ namespace daltavik.client
         /// </summary>
         private void DownLoad(object o)
         {
+            // Files held back by an earlier run that failed are not carried over.
+            list.Clear();
+            listFileName.Clear();
             int flag = 0;
             int j = 0;
             for (int i = 0; i < Swf_TreeView.Nodes.Count; i++)

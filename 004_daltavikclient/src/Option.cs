@@ -303,8 +303,10 @@ namespace daltavik.client
 
         private void SetPictureConfig()
         {
-            ParamLists.PicWidth = Convert.ToInt32(txtPictureWidth.Text);
-            ParamLists.PicHeight = Convert.ToInt32(txtPictureHeight.Text);
+            // Value, unlike Text, is the typed size checked against Minimum and Maximum; an
+            // emptied box keeps its last value.
+            ParamLists.PicWidth = Convert.ToInt32(txtPictureWidth.Value);
+            ParamLists.PicHeight = Convert.ToInt32(txtPictureHeight.Value);
             if (cbFrameRate.SelectedValue != null)
             {
                 ParamLists.PicFrameRate = cbFrameRate.SelectedValue.ToString().Trim();
@@ -314,6 +316,11 @@ namespace daltavik.client
                     // so 24 is stored as "24000". ShowProfilePicture divides by 1000 when reading
                     // it back.
                     ParamLists.PicFrameRate = $"{ParamLists.swfInfo.FrameRate * 1000u}";
+                }
+                else
+                {
+                    // A chosen rate is stored scaled the same way, so 10 is stored as "10000".
+                    ParamLists.PicFrameRate = $"{Convert.ToInt32(ParamLists.PicFrameRate) * 1000}";
                 }
             }
         }
@@ -653,7 +660,8 @@ namespace daltavik.client
 
         private void txtPictureWidth_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (char.IsNumber(e.KeyChar))
+            // Digits and Backspace pass; any other key is dropped.
+            if (char.IsNumber(e.KeyChar) || e.KeyChar == '\b')
             {
                 e.Handled = false;
             }
@@ -665,7 +673,7 @@ namespace daltavik.client
 
         private void txtPictureHeight_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (char.IsNumber(e.KeyChar))
+            if (char.IsNumber(e.KeyChar) || e.KeyChar == '\b')
             {
                 e.Handled = false;
             }
@@ -802,8 +810,9 @@ namespace daltavik.client
                             comboBox.DisplayMember = "StrName";
                             comboBox.DataSource = item.ListItems;
                             // The encoder is restored by index, not by value, because SetConfig
-                            // saves VideoEncoderIndex alongside the encoder string.
-                            comboBox.SelectedIndex = ParamLists.VideoEncoderIndex;
+                            // saves VideoEncoderIndex alongside the encoder string. An index past
+                            // this profile's list, saved for another profile, selects the first.
+                            comboBox.SelectedIndex = ParamLists.VideoEncoderIndex < item.ListItems.Count ? ParamLists.VideoEncoderIndex : 0;
                             break;
                         }
                     case "r":
@@ -848,10 +857,15 @@ namespace daltavik.client
                     comboBox2.DisplayMember = "StrName";
                     comboBox2.DataSource = item.ListItems;
                     // Clearing the selection first means a stored value that matches no item
-                    // leaves the box empty rather than on the list's first entry.
+                    // is seen, and the list's first entry is chosen instead of an empty box,
+                    // which SetConfig could not read.
                     comboBox2.SelectedIndex = -1;
                     _loaded = true;
                     cb.SelectedValue = value;
+                    if (cb.SelectedIndex < 0)
+                    {
+                        cb.SelectedIndex = 0;
+                    }
                     continue;
                 }
                 catch (Exception ex)

@@ -159,7 +159,7 @@ namespace daltavik.client
                 {
                     if (pt.Y <= 8)
                         m.Result = (IntPtr)Win32.WindowsMessages.HTTOPLEFT;
-                    else if (pt.Y > this.Height - 8)
+                    else if (pt.Y >= this.Height - 8)
                         m.Result = (IntPtr)Win32.WindowsMessages.HTBOTTOMLEFT;
                     else
                         m.Result = (IntPtr)Win32.WindowsMessages.HTLEFT;

@@ -98,7 +98,6 @@ namespace daltavik.client
             btn_option.Enabled = true;
             btn_convertType.Enabled = true;
             UpdateConvertBtn();
-            SetDefaultProfile();
             Crop_Btn.Enabled = true;
             Next_Btn.Enabled = true;
             objcrop.IsNewCrop = true;
@@ -111,6 +110,9 @@ namespace daltavik.client
             System.IntPtr fileNamePtr = new System.IntPtr(Marshal.SizeOf(typeof(char)));
             fileNamePtr = Marshal.StringToHGlobalUni(FileName);
             int err = XSwfPlayerforWin.NativeMethods.get_swf_info(fileNamePtr, ref ParamLists.swfInfo);//注意使用了MarshalAs参数，不能使用BSTR
+            Marshal.FreeHGlobal(fileNamePtr);
+            // The profile's defaults take the frame rate and size of this movie, just read.
+            SetDefaultProfile();
 
             if (err == 0)
             {
@@ -137,6 +139,11 @@ namespace daltavik.client
                 ParamLists.flashplayerParams.objInfo = ParamLists.swfInfo;
                 ParamLists.flashplayerParams.hwndParent = FlashPlayer_Panel.Handle;//播放窗体的句柄
                 int size = Marshal.SizeOf(ParamLists.flashplayerParams);
+                // The player was released above, so the previous movie's block is no longer used.
+                if (flashplayerParamsPtr != IntPtr.Zero)
+                {
+                    Marshal.FreeHGlobal(flashplayerParamsPtr);
+                }
                 flashplayerParamsPtr = Marshal.AllocHGlobal(size);
                 Marshal.StructureToPtr(ParamLists.flashplayerParams, flashplayerParamsPtr, true);
                 NewFlashPley = flashplayerParamsPtr;
@@ -785,15 +792,17 @@ namespace daltavik.client
                 case 0x0084:
                 case 0x0085:
                     break;
+                // These two keep the result set here from the base handler.
                 case 0x0086:
                     if (m.WParam == (IntPtr)0)
                     {
                         m.Result = (IntPtr)1;
+                        return;
                     }
                     break;
                 case 0xA3:
                     m.Result = IntPtr.Zero;
-                    break;
+                    return;
                 case 0x0608:
                     {
                         LanguageHelper fun = new LanguageHelper();
@@ -805,7 +814,6 @@ namespace daltavik.client
                     }
                     break;
                 default:
-                    base.WndProc(ref m);
                     break;
             }
             base.WndProc(ref m);
@@ -1101,6 +1109,8 @@ namespace daltavik.client
                 XSwfPlayerforWin.FlashStatus flashStatus = new XSwfPlayerforWin.FlashStatus();
                 int size = Marshal.SizeOf(typeof(XSwfPlayerforWin.FlashStatus));
                 IntPtr flashStatusPtr = Marshal.AllocHGlobal(size);
+                // The call may replace the pointer, so the block allocated here is kept to be freed.
+                IntPtr statusBlock = flashStatusPtr;
                 Marshal.StructureToPtr(flashStatus, flashStatusPtr, true);
                 XSwfPlayerforWin.NativeMethods.flashplayer_get_status(ref flashStatusPtr);
                 if (flashStatusPtr != System.IntPtr.Zero)
@@ -1109,6 +1119,7 @@ namespace daltavik.client
                     flashStatusNew = (XSwfPlayerforWin.FlashStatus)Marshal.PtrToStructure(flashStatusPtr, typeof(XSwfPlayerforWin.FlashStatus));
                     playProgressBar.Value = flashStatusNew.lFrameNum;
                 }
+                Marshal.FreeHGlobal(statusBlock);
             }
             catch (Exception ex)
             {
@@ -1170,10 +1181,14 @@ namespace daltavik.client
                     string fileMd5 = ParamLists.GetMD5(SysUp.tempUpdatePath + "\\" + SysUp.UpdateFile);
                     if (fileMd5 == SysUp.UpdateMD5)
                     {
-                        if (MsgBox.Show("Information", "Your current version is not the latest.\r\nUpdate now?",(int)MsgButtonState.Ok_Cancel))
+                        // The check runs on a pool thread; the question is asked on the UI thread.
+                        this.Invoke(new Action(() =>
                         {
-                            System.Diagnostics.Process.Start(SysUp.tempUpdatePath + "\\" + SysUp.UpdateFile);
-                        }
+                            if (MsgBox.Show("Information", "Your current version is not the latest.\r\nUpdate now?",(int)MsgButtonState.Ok_Cancel))
+                            {
+                                System.Diagnostics.Process.Start(SysUp.tempUpdatePath + "\\" + SysUp.UpdateFile);
+                            }
+                        }));
                         isCheckOver = true;
                         return;
                     }
@@ -1185,7 +1200,7 @@ namespace daltavik.client
                     if (p.ProcessName == Process.GetCurrentProcess().ProcessName)
                     {
                         string exeTempPath = Application.StartupPath + "\\LORMETO.Update.exe";//利用 shellEx 组件来打开程序
-                        APIWin32.ShellExecute(this.Handle, "open", exeTempPath, ParamLists.ReleaseURL, "nil", 1);
+                        this.Invoke(new Action(() => APIWin32.ShellExecute(this.Handle, "open", exeTempPath, ParamLists.ReleaseURL, "nil", 1)));
                     }
                 }
             }

@@ -44,6 +44,7 @@ namespace daltavik.client
         private int CurrStep = 1;
         private int count = 0;
         private bool isStartThread;
+        private object rotation;
         private Panel Step1_Pan;
         private Panel Step2_Pan;
         private Panel Step3_Pan;
@@ -110,8 +111,8 @@ namespace daltavik.client
             }
             CurrStep = int.Parse(btn.Tag.ToString());
             // Clearing the flag and waiting 20 ms, longer than the loop's 10 ms sleep, gives the
-            // running loop time to exit before a new one starts. Otherwise two loops would advance
-            // the steps.
+            // running loop time to exit before a new one starts. A loop held up longer, in its
+            // call to the UI thread, ends anyway once a newer loop has started (CommandStep).
             isStartThread = false;
             Thread.Sleep(20);
             SetControlVisible(CurrStep);
@@ -132,13 +133,15 @@ namespace daltavik.client
             }
             switch (Step)
             {
-                // Each case animates this step's panel and the panel of the step before it in the
-                // cycle. Step 1 pairs with step 3 because the cycle wraps.
+                // Each case shows this step's panel and hides the other two: first the panel of the
+                // step before it in the cycle (step 1 pairs with step 3 because the cycle wraps).
                 case 1:
 
                     Win32.AnimateWindow(Step1_Pan.Handle, 500, 1);
 
                     Win32.AnimateWindow(Step3_Pan.Handle, 500, 0x90000);
+                    // A step chosen out of turn hides the other panel as well.
+                    Win32.AnimateWindow(Step2_Pan.Handle, 500, 0x90000);
 
                     Step1_Button.Selected = true;
                     Step2_Button.Selected = false;
@@ -148,6 +151,7 @@ namespace daltavik.client
                 case 2:
                     Win32.AnimateWindow(Step2_Pan.Handle, 500, 1);
                     Win32.AnimateWindow(Step1_Pan.Handle, 500, 0x90000);
+                    Win32.AnimateWindow(Step3_Pan.Handle, 500, 0x90000);
 
                     Step2_Button.Selected = true;
                     Step1_Button.Selected = false;
@@ -156,6 +160,7 @@ namespace daltavik.client
                 case 3:
                     Win32.AnimateWindow(Step3_Pan.Handle, 500, 1);
                     Win32.AnimateWindow(Step2_Pan.Handle, 500, 0x90000);
+                    Win32.AnimateWindow(Step1_Pan.Handle, 500, 0x90000);
 
                     Step3_Button.Selected = true;
                     Step1_Button.Selected = false;
@@ -184,12 +189,12 @@ namespace daltavik.client
         /// <summary>
         /// Runs on the background thread and ticks about every 10 ms; 300 ticks (300 × 10 = 3000)
         /// make roughly three seconds before the next step shows. The loop ends once isStartThread
-        /// is cleared.
+        /// is cleared, or once a newer loop has started: o is this loop's own token.
         /// </summary>
         void CommandStep(Object o)
         {
 
-            while (isStartThread)
+            while (isStartThread && o == rotation)
             {
 
                 count++;
@@ -226,13 +231,16 @@ namespace daltavik.client
         void CreateNewThread()
         {
             isStartThread = true;
+            // Each chosen step is shown for a full three seconds.
+            count = 0;
+            rotation = new object();
             Thread thread = new Thread(CommandStep);
             thread.SetApartmentState(ApartmentState.STA);
             thread.Name = "InfraServiceThread";
             // Background, so a still-running loop does not keep the process alive.
             thread.IsBackground = true;
 
-            thread.Start();
+            thread.Start(rotation);
 
         }
 
