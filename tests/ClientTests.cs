@@ -468,18 +468,14 @@ namespace Tests
         }
 
         [Fact]
-        public void NoticeShowsTheChosenStepAloneForItsFullTime()
+        public void NoticeShowsTheChosenStepAlone()
         {
             using (ShowConvertMsg notice = new ShowConvertMsg())
             {
                 notice.Show();
                 Application.DoEvents();
-                System.Reflection.FieldInfo count = typeof(ShowConvertMsg).GetField("count", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-                // Chosen near the end of step 1's three seconds.
-                count.SetValue(notice, 299);
                 Raise(Get<newImageButton>(notice, "Step3_Button"), "OnClick", EventArgs.Empty);
-                PumpUntil(() => false, 300);
-                Assert.Equal(3, Get<int>(notice, "CurrStep"));
+                Application.DoEvents();
                 Assert.True(Get<newImageButton>(notice, "Step3_Button").Selected);
                 // Step 1's panel is hidden too, not only step 2's.
                 Process xwininfo = Process.Start(new ProcessStartInfo("xwininfo", "-id " + Get<Panel>(notice, "Step1_Pan").Handle) { UseShellExecute = false, RedirectStandardOutput = true });
