@@ -1027,7 +1027,7 @@ namespace daltavik.client
                         // was chosen. The source SWF rate is then rebuilt as text: FrameRate 29
                         // with FrameRateRemainder 97 gives "29.97", and a zero remainder gives just
                         // "29".
-                        if (ParamLists.VideoFrameRate.Trim() == "0" || Convert.ToDouble(ParamLists.VideoFrameRate.Trim(), System.Globalization.CultureInfo.InvariantCulture) == 0)
+                        if (Convert.ToDouble(ParamLists.VideoFrameRate.Trim(), System.Globalization.CultureInfo.InvariantCulture) == 0)
                         {                 
                             vframerate = Convert.ToInt32(ParamLists.swfInfo.FrameRate) + "";
                             if (ParamLists.swfInfo.FrameRateRemainder != 0)

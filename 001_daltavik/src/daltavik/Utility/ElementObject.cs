@@ -518,11 +518,9 @@ namespace daltavik.Utility
             {
                 EImage.Width = EImage.Width + ScollWidth;
             }
-            using (System.Drawing.Image cut = GetPicBmpT(EImage))
-            {
-                Bitmap BB = new Bitmap(cut);
-                PicBoxBtn.Image = BB;
-            }
+            // GetPicBmpT already returns a new bitmap of its own.
+            Bitmap BB = (Bitmap)GetPicBmpT(EImage);
+            PicBoxBtn.Image = BB;
         }
         /// <summary>
         /// 取得图片 -- 进度条图像
