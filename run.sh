@@ -4,7 +4,7 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 export LD_LIBRARY_PATH="$PWD/stubs/lib${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}" PATH="$PWD/stubs/bin:$PATH" FONTCONFIG_FILE="$PWD/fonts.conf" MONO_IOMAP=all
-app=004_daltavikclient/bin/Debug/daltavikclient.exe
+app=daltavik.client/bin/Debug/daltavikclient.exe
 # The update server stand-in, at the Url of the shipped UpdateList.xml.
 python3 -m http.server 18370 --bind 127.0.0.1 --directory stubs/update-server > /dev/null 2>&1 &
 server=$!
