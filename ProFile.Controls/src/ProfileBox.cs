@@ -196,13 +196,13 @@ namespace ProFile.Controls
         {
             // Counts existing items so the new one goes directly below them. With
             // Group_item_height 30 and two items already present, it lands at y = 61.
-            int num = 0;
+            int itemCount = 0;
 
             foreach (var v in parent.Controls)
             {
                 if (v is ProfileBoxItem)
                 {
-                    num += 1;
+                    itemCount += 1;
                 }
             }
 
@@ -211,7 +211,7 @@ namespace ProFile.Controls
             item.MouseOnImage = Group_mouseOnImage;
 
             // Offset past the colored left strip and its divider line at x = Group_pan_left.
-            item.Location = new Point(Group_pan_left + 1, num * Group_item_height + 1);
+            item.Location = new Point(Group_pan_left + 1, itemCount * Group_item_height + 1);
             item.Size = new Size(parent.Width - Group_pan_left - 1, Group_item_height);
 
             parent.Controls.Add(item);
@@ -533,9 +533,9 @@ namespace ProFile.Controls
         // Search in search terms.
         private void GetSearchResult(string[] keys_search, Control.ControlCollection groups, ref List<SearchItem> items_all)
         {
-            foreach (var map in groups)
+            foreach (var control in groups)
             {
-                ProfileBoxItem group = map as ProfileBoxItem;
+                ProfileBoxItem group = control as ProfileBoxItem;
 
                 // Only groups that own sub items, and whose first sub item's GroupID equals the
                 // group's ID, are searched. Format groups are visited before device groups.
@@ -555,7 +555,7 @@ namespace ProFile.Controls
                         for (int i = 0; i < keys_search.Length; i++)
                         {
                             // Where is the result match.
-                            bool b = false;
+                            bool matched = false;
 
                             // A word found in the title is not checked against the description, so
                             // each word adds at most 1 to the match count. int_type only rises, so
@@ -567,7 +567,7 @@ namespace ProFile.Controls
                                     int_type = 1;
                                 }
 
-                                b = true;
+                                matched = true;
                             }
                             else if (item.Description.ToLower().Contains(keys_search[i]))
                             {
@@ -576,10 +576,10 @@ namespace ProFile.Controls
                                     int_type = 0;
                                 }
 
-                                b = true;
+                                matched = true;
                             }
 
-                            if (b)
+                            if (matched)
                             {
                                 int_matchValue += 1;
 

@@ -70,11 +70,11 @@ namespace ProFile.Controls
         {
             if (_itemImages.ContainsKey(iconName))
             {
-                return (_itemImages[iconName] as ImageInfo).Image;
+                return _itemImages[iconName].Image;
             }
             if (_groupImages.ContainsKey(iconName))
             {
-                return (_groupImages[iconName] as ImageInfo).Image;
+                return _groupImages[iconName].Image;
             }
             return null;
         }
@@ -315,8 +315,7 @@ namespace ProFile.Controls
         {
             foreach (XmlNode node in xmlNodes)
             {
-                string statusName = node.LocalName;
-                switch (statusName)
+                switch (node.LocalName)
                 {
                     case "ID":
                         pfi.Id = Convert.ToInt32(node.InnerText);
@@ -403,26 +402,26 @@ namespace ProFile.Controls
                     {
                         // The cast assumes every child is an element. A comment or text node would
                         // throw here and cause InitInfo to skip the file.
-                        XmlElement item2 = (XmlElement)node;
-                        if (item2.LocalName == "Label" && item2.GetAttribute("lang") == "en_us")
+                        XmlElement child = (XmlElement)node;
+                        if (child.LocalName == "Label" && child.GetAttribute("lang") == "en_us")
                         {
-                            item.labels = item2.InnerText;
+                            item.labels = child.InnerText;
                         }
-                        if (item2.LocalName == "Description" && item2.GetAttribute("lang") == "en_us")
+                        if (child.LocalName == "Description" && child.GetAttribute("lang") == "en_us")
                         {
-                            item.desc = item2.InnerText;
+                            item.desc = child.InnerText;
                         }
-                        if (item2.LocalName == "DefaultValue")
+                        if (child.LocalName == "DefaultValue")
                         {
-                            item.defaultValue = item2.InnerText;
+                            item.defaultValue = child.InnerText;
                         }
-                        if (item2.LocalName == "ListItem")
+                        if (child.LocalName == "ListItem")
                         {
-                            strListItem = item2.InnerText;
+                            strListItem = child.InnerText;
                         }
-                        if (item2.LocalName == "ListValue")
+                        if (child.LocalName == "ListValue")
                         {
-                            strItemValue = item2.InnerText;
+                            strItemValue = child.InnerText;
                         }
                     }
                     item.ListItems = GetItemListValue(strListItem, strItemValue);
@@ -434,18 +433,18 @@ namespace ProFile.Controls
         /// <summary>
         /// Pairs the comma-separated names with the values at the same positions. For example,
         /// "Low,High" and "1, 2" give Low=1 and High=2. If there are fewer values than names,
-        /// values2[i] throws. Empty input gives one item with an empty name and an empty value.
+        /// itemValues[i] throws. Empty input gives one item with an empty name and an empty value.
         /// </summary>
         private List<TListItem> GetItemListValue(string listitem, string itemvalue)
         {
             List<TListItem> values = new List<TListItem>();
-            string[] values1 = listitem.Split(new char[] { ',' });
-            string[] values2 = itemvalue.Split(new char[] { ',' });
-            for (int i = 0; i < values1.Length; i++)
+            string[] names = listitem.Split(new char[] { ',' });
+            string[] itemValues = itemvalue.Split(new char[] { ',' });
+            for (int i = 0; i < names.Length; i++)
             {
                 TListItem item=new TListItem();
-                item.StrName = values1[i];
-                item.StrValue = values2[i].Trim();
+                item.StrName = names[i];
+                item.StrValue = itemValues[i].Trim();
                 values.Add(item);
             }
             return values;
@@ -751,84 +750,21 @@ namespace ProFile.Controls
         }
 
         /// <summary>
-        /// Backing field for CustomizeButtonClick. The add and remove accessors below update it
-        /// with a compare-and-swap loop, so concurrent subscribers do not lose each other's
-        /// changes.
-        /// </summary>
-        private EventHandler _customizeButtonClick;//_profileBox.CustomButtonClick 相关
-        /// <summary>
         /// 点击定制按钮
         /// </summary>
-        public event EventHandler CustomizeButtonClick
-        {
-            add
-            {
-                EventHandler handler2;
-                EventHandler current = this._customizeButtonClick;
-                // Retry until no other thread replaced the delegate between reading it and
-                // swapping in the combined one.
-                do
-                {
-                    handler2 = current;
-                    EventHandler handler3 = (EventHandler)System.Delegate.Combine(handler2, value);
-                    current = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this._customizeButtonClick, handler3, handler2);
-                }
-                while (((object)current) != (object)handler2);
-
-            }
-            remove
-            {
-                EventHandler handler2;
-                EventHandler current = this._customizeButtonClick;
-                do
-                {
-                    handler2 = current;
-                    EventHandler handler3 = (EventHandler)System.Delegate.Remove(handler2, value);
-                    current = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this._customizeButtonClick, handler3, handler2);
-                }
-                while (((object)current) != (object)handler2);
-            }
-        }
+        public event EventHandler CustomizeButtonClick;//_profileBox.CustomButtonClick 相关
 
         private void _profileBox_CustomButtonClick(object sender, EventArgs e)
         {
-            if (_customizeButtonClick != null)
+            if (CustomizeButtonClick != null)
             {
-                _customizeButtonClick(sender, e);
+                CustomizeButtonClick(sender, e);
             }
         }
-        private ProfileEventHandler _selectedItemChanged;
         /// <summary>
         /// 选择对象发生改变
         /// </summary>
-        public event ProfileEventHandler SelectedItemChanged
-        {
-            add
-            {
-                ProfileEventHandler handler2;
-                ProfileEventHandler current = this._selectedItemChanged;
-                do
-                {
-                    handler2 = current;
-                    ProfileEventHandler handler3 = (ProfileEventHandler)System.Delegate.Combine(handler2, (System.Delegate)value);
-                    current = System.Threading.Interlocked.CompareExchange<ProfileEventHandler>(ref this._selectedItemChanged, handler3, handler2);
-                }
-                while (((object)current) != (object)handler2);
-
-            }
-            remove
-            {
-                ProfileEventHandler handler2;
-                ProfileEventHandler current = this._selectedItemChanged;
-                do
-                {
-                    handler2 = current;
-                    ProfileEventHandler handler3 = (ProfileEventHandler)System.Delegate.Remove(handler2, (System.Delegate)value);
-                    current = System.Threading.Interlocked.CompareExchange<ProfileEventHandler>(ref this._selectedItemChanged, handler3, handler2);
-                }
-                while (((object)current) != (object)handler2);
-            }
-        }
+        public event ProfileEventHandler SelectedItemChanged;
 
         /// <summary>
         /// A selection change while the drop-down is hidden, such as the one Show makes before
@@ -855,14 +791,14 @@ namespace ProFile.Controls
         /// </summary>
         private void _profileTool_Closed(object sender, EventArgs e)
         {
-            if (_selectedItemChanged != null)
+            if (SelectedItemChanged != null)
             {
                 ProfileEventArgs args = new ProfileEventArgs();
                 if (_profileBox.SelectedSubItem != null)
                 {
                     args.Info = _profileBox.SelectedSubItem.Tag as ProfileInfo;
                 }
-                _selectedItemChanged(_profileBox, args);
+                SelectedItemChanged(_profileBox, args);
             }
             _profileBox.SelectedGroup = null;
             _profileBox.SelectedSubItem = null;
