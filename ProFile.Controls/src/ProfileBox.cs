@@ -867,14 +867,14 @@ namespace ProFile.Controls
 
         }
 
-        private Image GetFBmp(string p, ref int FWeight, ref int FHeight)
+        private Image GetFBmp(string text, ref int FWidth, ref int FHeight)
         {
             Graphics gg = this.CreateGraphics();
             Font font = new Font("Microsoft Sans Serif", 10, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
             Brush fbrush = new SolidBrush(Color.White);
-            SizeF FStringSize = gg.MeasureString(p, font);
+            SizeF FStringSize = gg.MeasureString(text, font);
             gg.Dispose();
-            FWeight = (int)FStringSize.Width;
+            FWidth = (int)FStringSize.Width;
             FHeight = (int)FStringSize.Height;
             // The bitmap is a square of the text width, so the text still fits after a quarter
             // turn.
@@ -885,14 +885,14 @@ namespace ProFile.Controls
             //旋转该图像
             g.TranslateTransform((int)FStringSize.Width / 2, (int)FStringSize.Width / 2);
             // A 270 degree turn about the square's center makes the text read bottom to top. Text
-            // drawn at (0,0) ends up in the left column, FHeight wide and FWeight tall.
+            // drawn at (0,0) ends up in the left column, FHeight wide and FWidth tall.
             g.RotateTransform(270);
             g.TranslateTransform(-(int)FStringSize.Width / 2, -(int)FStringSize.Width / 2);
             //绘制图像
             fbrush.Dispose();
             fbrush = new SolidBrush(System.Drawing.Color.Black);
             g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
-            g.DrawString(p, font, fbrush, new PointF(0, 0));
+            g.DrawString(text, font, fbrush, new PointF(0, 0));
             g.ResetTransform();
             g.Dispose();
             fbrush.Dispose();
