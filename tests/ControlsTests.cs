@@ -106,7 +106,7 @@ namespace Tests
         {
             ProgressBar bar = new ProgressBar { Width = 141, VideoSecond = 100 };
             int seeks = 0, seekTo = -1;
-            bar.ScollLactionChange += v => { seeks++; seekTo = v; };
+            bar.ScrollLocationChange += v => { seeks++; seekTo = v; };
             bar.CurrentSecond = 50;
             Paint(bar);
             Assert.Equal(50 * 131 / 100, bar.BtnRect.Left);

@@ -2,21 +2,21 @@ namespace daltavik.Controls
 {
     /// <summary>
     /// The Converter's seek bar: a TrackBarPic counting seconds. CurrentSecond and VideoSecond are
-    /// its CurrentValue and MaxNum. ScollLactionChange is raised only when the user lets go of the
+    /// its CurrentValue and MaxNum. ScrollLocationChange is raised only when the user lets go of the
     /// thumb after moving it (TrackMouseUp), never when the program sets CurrentSecond.
     /// </summary>
     public class ProgressBar : TrackBarPic
     {
-        public delegate void _ScollLactionChange(int currentValue);
+        public delegate void _ScrollLocationChange(int currentValue);
 
-        public event _ScollLactionChange ScollLactionChange;
+        public event _ScrollLocationChange ScrollLocationChange;
 
         public ProgressBar()
         {
             TrackMouseUp += value =>
             {
-                if (ScollLactionChange != null)
-                    ScollLactionChange(value);
+                if (ScrollLocationChange != null)
+                    ScrollLocationChange(value);
             };
         }
 

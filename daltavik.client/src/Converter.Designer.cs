@@ -237,7 +237,7 @@ namespace daltavik.client
             this.progressBar.Size = new System.Drawing.Size(93, 18);
             this.progressBar.TabIndex = 50;
             this.progressBar.VideoSecond = 0;
-            this.progressBar.ScollLactionChange += new daltavik.Controls.ProgressBar._ScollLactionChange(this.progressBar_ScollLactionChange);
+            this.progressBar.ScrollLocationChange += new daltavik.Controls.ProgressBar._ScrollLocationChange(this.progressBar_ScrollLocationChange);
             // 
             // Min_Btn
             // 

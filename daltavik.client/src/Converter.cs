@@ -609,7 +609,7 @@ namespace daltavik.client
 
 
 
-        private void progressBar_ScollLactionChange(int currentValue)
+        private void progressBar_ScrollLocationChange(int currentValue)
         {
                 NativeMethods.flashplayer_goto_frame(currentValue);
         }
