@@ -89,12 +89,12 @@ namespace daltavik.Controls
                     // is, and OnPaint tries again.
                     this._isInitSize = true;
                     Graphics graphics = base.CreateGraphics();
-                    SizeF ef = graphics.MeasureString(this.Text, this.Font);
+                    SizeF textSize = graphics.MeasureString(this.Text, this.Font);
                     graphics.Dispose();
                     // The measured size is rounded up and padding is added. For example, 40.3 x
                     // 12.1 with Padding 2 on every side gives 45 x 17.
-                    this.Width = ((int)Math.Ceiling((double)ef.Width)) + base.Padding.Left + base.Padding.Right;
-                    this.Height = ((int)Math.Ceiling((double)ef.Height)) + base.Padding.Top + base.Padding.Bottom;
+                    this.Width = ((int)Math.Ceiling(textSize.Width)) + base.Padding.Left + base.Padding.Right;
+                    this.Height = ((int)Math.Ceiling(textSize.Height)) + base.Padding.Top + base.Padding.Bottom;
                 }
             }
         }
@@ -111,12 +111,12 @@ namespace daltavik.Controls
                 {
                     this._isInitTextPoint = true;
                     Graphics graphics = base.CreateGraphics();
-                    SizeF ef = graphics.MeasureString(this.Text, this.Font);
+                    SizeF textSize = graphics.MeasureString(this.Text, this.Font);
                     graphics.Dispose();
                     // Text starts at x 1 when more than one pixel is spare, otherwise at 0. It is
                     // centred vertically, so Height 20 with a measured height of 12.4 gives y = 4.
-                    int x = (this.Width - ((int)(ef.Width + 0.5))) > 1 ? 1 : 0;
-                    int y = (this.Height - ((int)(ef.Height + 0.5))) / 2;
+                    int x = (this.Width - ((int)(textSize.Width + 0.5))) > 1 ? 1 : 0;
+                    int y = (this.Height - ((int)(textSize.Height + 0.5))) / 2;
                     this._textPoint = new Point(x, y);
                 }
             }

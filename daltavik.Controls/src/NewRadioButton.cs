@@ -9,7 +9,7 @@ namespace daltavik.Controls
 public   class NewRadioButton : System.Windows.Forms.RadioButton
 {
                   
-		#region Windows ногнд
+		#region Windows Form Designer generated code
 
 		/// <summary>
 		/// Required designer variable.
@@ -204,22 +204,20 @@ Point(0,(this.Height-NoBtn.Normal.Height)/2+1);
     // The text area starts 21 pixels in, so Width 100 leaves 79.
     Rectangle alphaRect = new Rectangle(21, (int)((this.Height - fullSize.Height) / 2),
           this.Width - 21, (int)fullSize.Height);
-    string sss = curString;
+    string shownText = curString;
    if (fullSize.Width > alphaRect.Width)
    {
      // Characters are dropped from the end until the text plus "..." fits or the text is empty.
-     while ((g.MeasureString(sss + "...", this.Font).Width > alphaRect.Width)
-        && (sss != ""))
-      sss = sss.Remove(sss.Length - 1);
+     while ((g.MeasureString(shownText + "...", this.Font).Width > alphaRect.Width)
+        && (shownText != ""))
+      shownText = shownText.Remove(shownText.Length - 1);
     
-    sss += "...";
+    shownText += "...";
 
  }
  g.Dispose();
- PointF pf = alphaRect.Location;
- float pfX = alphaRect.X;
  // The fill above erased the base text, so the (shortened) text is drawn here.
- pe.DrawString(sss, this.Font, brush, pf);
+ pe.DrawString(shownText, this.Font, brush, alphaRect.Location);
  brush.Dispose();
  }
 

@@ -42,17 +42,17 @@ namespace daltavik.Controls
         /// </summary>
         private bool MouDown;
         /// <summary>
-        /// DownPoint and TemBtnLeft keep the press position and the thumb's left edge at that
-        /// moment. Every drag position is TemBtnLeft plus the mouse's horizontal offset from
+        /// DownPoint and DownBtnLeft keep the press position and the thumb's left edge at that
+        /// moment. Every drag position is DownBtnLeft plus the mouse's horizontal offset from
         /// DownPoint.
         /// </summary>
         private Point DownPoint;
-        private int TemBtnLeft;
+        private int DownBtnLeft;
         /// <summary>
-        /// BtnStrar picks the thumb image in Paint: 0 normal, 1 hover, 2 pressed. Any other value
+        /// BtnState picks the thumb image in Paint: 0 normal, 1 hover, 2 pressed. Any other value
         /// draws no thumb.
         /// </summary>
-        int BtnStrar;
+        int BtnState;
         /// <summary>
         /// isMove marks that the value changed during the current press. MouseUp raises
         /// TrackMouseUp only when it is set, then clears it.
@@ -176,14 +176,7 @@ namespace daltavik.Controls
             BackColor = Color.Transparent;
             Height = 19;
             Width = 141;
-            Point p = new Point();
-            p.X = 0;
-            p.Y = 0;
-            Size size = new Size();
-            size.Width = 10;
-            size.Height = 19;
-
-            BtnRect = new Rectangle(p, size);
+            BtnRect = new Rectangle(0, 0, 10, 19);
 
             // Default images come from resources. Each one can be replaced through its property,
             // which repaints.
@@ -251,7 +244,7 @@ namespace daltavik.Controls
 
                 // The source rectangle is always PlanBtnNol's size, so the hover and pressed
                 // images are read at that size.
-                switch (BtnStrar)
+                switch (BtnState)
                 {
                     case 0:
                         g.DrawImage(
@@ -292,8 +285,8 @@ namespace daltavik.Controls
             {
                 DownPoint = new Point(e.X, e.Y);
                 MouDown = true;
-                TemBtnLeft = BtnRect.Left;
-                BtnStrar = 2;
+                DownBtnLeft = BtnRect.Left;
+                BtnState = 2;
                 Invalidate();
                 IsMove = false;
 
@@ -321,7 +314,7 @@ namespace daltavik.Controls
                 // by zero.
                 CurrentValue = (MaxNum * (Math.Abs(BtnRect.Left))) / (Width - BtnRect.Width);
 
-                if (TemBtnLeft != btnRect.Left)
+                if (DownBtnLeft != btnRect.Left)
                 {
                     Invalidate();
                 }
@@ -337,7 +330,7 @@ namespace daltavik.Controls
             if (MouDown)//判断是否是鼠标按下的状态
             {
                 MouDown = false;
-                BtnStrar = 1;
+                BtnState = 1;
                 Invalidate();
             }
             else
@@ -372,18 +365,18 @@ namespace daltavik.Controls
         {
             // Left edge and thumb image before this move. A change of either repaints, so the
             // hover image shows as soon as the mouse is over the thumb.
-            int i = btnRect.Left;
-            int state = BtnStrar;
+            int oldLeft = btnRect.Left;
+            int state = BtnState;
             try
             {
                 if (BtnRect.Contains(e.X, e.Y))
                 {
-                    BtnStrar = 1;//图片变换为指针被激活的图片
+                    BtnState = 1;//图片变换为指针被激活的图片
                     this.Cursor = Cursors.Hand;
                 }
                 else
                 {
-                    BtnStrar = 0;//指针没有被激活，图片为激活的图片
+                    BtnState = 0;//指针没有被激活，图片为激活的图片
                     this.Cursor = Cursors.Default;
                 }
 
@@ -392,7 +385,7 @@ namespace daltavik.Controls
                 // raising TrackValueChange on each move.
                 if (MouDown)
                 {
-                    Point p = new Point(TemBtnLeft + (e.X - DownPoint.X), BtnRect.Top);
+                    Point p = new Point(DownBtnLeft + (e.X - DownPoint.X), BtnRect.Top);
                     if (p.X < 0)
                     {
                         p.X = 0;
@@ -404,12 +397,12 @@ namespace daltavik.Controls
 
                     Size size = new Size(BtnRect.Width, BtnRect.Height);
                     BtnRect = new Rectangle(p, size);
-                    BtnStrar = 2;//鼠标点击，变化为被点击后的图片效果
+                    BtnState = 2;//鼠标点击，变化为被点击后的图片效果
                     CurrentValue = (MaxNum * (Math.Abs(BtnRect.Left))) / (Width - BtnRect.Width);
 
                     isMove = true;
                 }
-                if (i != btnRect.Left || state != BtnStrar)
+                if (oldLeft != btnRect.Left || state != BtnState)
                 {
                     Invalidate();
                 }
@@ -427,7 +420,7 @@ namespace daltavik.Controls
         /// </summary>
         private void TrackBarPic_MouseLeave(object sender, System.EventArgs e)
         {
-            BtnStrar = 0;
+            BtnState = 0;
             MouDown = false;
             Invalidate();
         }

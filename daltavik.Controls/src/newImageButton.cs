@@ -25,7 +25,6 @@ namespace daltavik.Controls
         /// <summary>
         /// 是否为当前选中状态
         /// </summary>
-        private bool _selected = false;
         /// <summary>
         /// 默认状态图片
         /// </summary>
@@ -83,7 +82,7 @@ namespace daltavik.Controls
                 // DefaultImage is the only image setter that reapplies the background. The other
                 // setters only raise ImageChanged, and the new image appears at the next state
                 // change.
-                SetBackgroudImage();
+                SetBackgroundImage();
                 OnImageChanged(new EventArgs());
             }
         }
@@ -174,7 +173,7 @@ namespace daltavik.Controls
                 }
                 else
                 {
-                    SetBackgroudImage();
+                    SetBackgroundImage();
                 }
             }
         }
@@ -217,7 +216,7 @@ namespace daltavik.Controls
             set
             {
                 _isMouseEnter = value;
-                SetBackgroudImage();
+                SetBackgroundImage();
             }
         }
         /// <summary>
@@ -229,7 +228,7 @@ namespace daltavik.Controls
             set
             {
                 _isMouseDown = value;
-                SetBackgroudImage();
+                SetBackgroundImage();
             }
         }
         /// <summary>
@@ -242,7 +241,7 @@ namespace daltavik.Controls
         /// <param name="e"></param>
         protected void OnSelectedChanged(EventArgs e)
         {
-            SetBackgroudImage();
+            SetBackgroundImage();
             if (SelectedChanged != null) SelectedChanged(this, e);
         }
         #endregion // Selected
@@ -308,7 +307,7 @@ namespace daltavik.Controls
         {
             // The image is chosen before the base raises EnabledChanged, so handlers already see
             // the new background.
-            SetBackgroudImage();
+            SetBackgroundImage();
             base.OnEnabledChanged(e);
         }
 
@@ -327,39 +326,39 @@ namespace daltavik.Controls
         /// <summary>
         /// 设置背景图片
         /// </summary>
-        private void SetBackgroudImage()
+        private void SetBackgroundImage()
         {
 
             // Priority is disabled, then selected, pressed, hover, default. A null image for the
             // winning state leaves no background image; it does not fall back to a lower state.
             if (!this.Enabled)
             {
-                SetBackgroudImage(DisabledImage);
+                SetBackgroundImage(DisabledImage);
                 return;
             }
             if (Selected)
             {
-                SetBackgroudImage(SelectedImage);
+                SetBackgroundImage(SelectedImage);
                 return;
             }
             if (IsMouseDown)
             {
-                SetBackgroudImage(MouseDownImage);
+                SetBackgroundImage(MouseDownImage);
                 return;
             }
             if (IsMouseEnter)
             {
-                SetBackgroudImage(MouseEnterImage);
+                SetBackgroundImage(MouseEnterImage);
                 return;
             }
-            SetBackgroudImage(DefaultImage);
+            SetBackgroundImage(DefaultImage);
 
         }
         /// <summary>
         /// 设置背景图片
         /// </summary>
         /// <param name="image"></param>
-        private void SetBackgroudImage(Image image)
+        private void SetBackgroundImage(Image image)
         {
             // Skips the assignment, and the repaint that goes with it, when the image is already
             // the background.
