@@ -9,7 +9,7 @@ namespace daltavik.Controls
     /// <summary>
     /// Seek bar with a draggable thumb. ValueTemp is the displayed position and Value is the
     /// committed one. During a drag only ValueTemp follows the mouse. Value is set on release, or
-    /// on every move when AlwayChangeValue is true.
+    /// on every move when AlwaysChangeValue is true.
     /// </summary>
     [DefaultEvent("DragValueChanged")]
     public class PlayProgressBar : UserControl
@@ -44,9 +44,9 @@ namespace daltavik.Controls
         private Bitmap _foreImage;
         private int _progressHeight;
         private int _progressWidth;
-        private bool _alwayShowProgressBtn;
+        private bool _alwaysShowProgressBtn;
         private bool _canChangeProgressByMouse = true;
-        private bool _alwayChangeValue;
+        private bool _alwaysChangeValue;
         private IContainer components;
 
         public PlayProgressBar()
@@ -370,15 +370,15 @@ namespace daltavik.Controls
             }
         }
 
-        public bool AlwayShowProgressBtn
+        public bool AlwaysShowProgressBtn
         {
             get
             {
-                return this._alwayShowProgressBtn;
+                return this._alwaysShowProgressBtn;
             }
             set
             {
-                this._alwayShowProgressBtn = value;
+                this._alwaysShowProgressBtn = value;
             }
         }
 
@@ -394,15 +394,15 @@ namespace daltavik.Controls
             }
         }
 
-        public bool AlwayChangeValue
+        public bool AlwaysChangeValue
         {
             get
             {
-                return this._alwayChangeValue;
+                return this._alwaysChangeValue;
             }
             set
             {
-                this._alwayChangeValue = value;
+                this._alwaysChangeValue = value;
             }
         }
 
@@ -477,7 +477,7 @@ namespace daltavik.Controls
             {
                 this.IsMouseDown_btn = false;
                 this._isMouseDown = false;
-                // Fires before Value is committed. Unless AlwayChangeValue is on, handlers still
+                // Fires before Value is committed. Unless AlwaysChangeValue is on, handlers still
                 // see the old Value alongside NewValue.
                 if (this.DragValueChanged != null)
                 {
@@ -522,7 +522,7 @@ namespace daltavik.Controls
                 // Movement is relative to the press point. For example, MaxValue 100,
                 // ProgressWidth 200 and a 50 pixel drag from 20 give 100 * 50 / 200 + 20 = 45.
                 this.ValueTemp = (this.MaxValue * (e.X - this._mouseDownLocationX)) / this.ProgressWidth + this._mouseDownValue;
-                if (this.AlwayChangeValue)
+                if (this.AlwaysChangeValue)
                 {
                     this.Value = this.ValueTemp;
                 }
@@ -596,8 +596,8 @@ namespace daltavik.Controls
                     e.Graphics.FillRectangle(brush, (float)this._elementOffset_x, (float)this._elementOffset_y, (float)((this.ProgressWidth * this.ValueTemp) / this.MaxValue), (float)this.ProgressHeight);
                 }
             }
-            // The thumb is drawn only while hovered, unless AlwayShowProgressBtn is set.
-            if (this.AlwayShowProgressBtn || this._isMouseEnter)
+            // The thumb is drawn only while hovered, unless AlwaysShowProgressBtn is set.
+            if (this.AlwaysShowProgressBtn || this._isMouseEnter)
             {
                 if (this.ValueBtnImage != null)
                 {

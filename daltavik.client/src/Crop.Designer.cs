@@ -825,8 +825,8 @@ namespace daltavik.client
             // 
             // pro_transparency
             // 
-            this.pro_transparency.AlwayChangeValue = true;
-            this.pro_transparency.AlwayShowProgressBtn = true;
+            this.pro_transparency.AlwaysChangeValue = true;
+            this.pro_transparency.AlwaysShowProgressBtn = true;
             this.pro_transparency.BackColor = System.Drawing.Color.Transparent;
             this.pro_transparency.CanChangeProgressByMouse = true;
             this.pro_transparency.ElementOffset_X = 9;

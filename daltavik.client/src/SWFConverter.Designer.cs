@@ -478,8 +478,8 @@ namespace daltavik.client {
             // 
             // playProgressBar
             // 
-            this.playProgressBar.AlwayChangeValue = false;
-            this.playProgressBar.AlwayShowProgressBtn = true;
+            this.playProgressBar.AlwaysChangeValue = false;
+            this.playProgressBar.AlwaysShowProgressBtn = true;
             this.playProgressBar.BackColor = System.Drawing.Color.Transparent;
             this.playProgressBar.CanChangeProgressByMouse = true;
             this.playProgressBar.ElementOffset_X = 7;
