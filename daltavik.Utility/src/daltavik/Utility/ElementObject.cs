@@ -21,7 +21,7 @@ namespace daltavik.Utility
         /// </summary>
         private const int BtnShowStatCount = 4;
         //加载语言文件模式
-        const string LangNameTital = "I18n_";
+        const string LangNamePrefix = "I18n_";
         // 转来的一揽子参数
         private XmlNodeList NodeList;
     
@@ -58,13 +58,13 @@ namespace daltavik.Utility
             public Color GridLineColor;
             public int StyleId;
         }
-        private bool ElementVisable;
+        private bool ElementVisible;
         private bool ElementEnable;
         private int PicGetTag;
         //--------
         private string XmlPath = "";
         private string FselSkin = "";
-        private RElement ParElementDefult = new RElement();
+        private RElement ParElementDefault = new RElement();
         private int ElementPicType;
         private string[] PicPathStr;
         private Bitmap[] PicArray;
@@ -138,21 +138,21 @@ namespace daltavik.Utility
             //加载资源文件皮肤文件
             XmlNode xkPicPath = Doc.SelectSingleNode(@"/Skin/Item/PicPath");
             XmlNodeList PicPathN = xkPicPath.ChildNodes;
-            int tig = 0;
+            int picId = 0;
             // Reads the first three children of PicPath by position, so PicPath must have at least
             // three element children. The slot filled is the child's position, not its Id. A child
             // whose Id is outside 1 to 3 leaves its slot as it was.
             for (int i = 0; i < PicPathStr.Length; i++)
             {
                 XmlElement xkPicN = (XmlElement)PicPathN.Item(i);
-                tig = Convert.ToInt32(xkPicN.GetAttribute("Id"));
-                if (tig < BtnShowStatCount && tig > 0)
+                picId = Convert.ToInt32(xkPicN.GetAttribute("Id"));
+                if (picId < BtnShowStatCount && picId > 0)
                 {
                     PicPathStr[i] = Path.Combine(Application.StartupPath, "skins", FselSkin, xkPicN.GetAttribute("path"));
                     ///如果是中文或者英文
-                    if (tig == 2 && !string.IsNullOrEmpty(CurrLangStr))
+                    if (picId == 2 && !string.IsNullOrEmpty(CurrLangStr))
                     {
-                        PicPathStr[i] = Path.Combine(Application.StartupPath, "skins", FselSkin, LangNameTital + CurrLangStr + "." + xkPicN.GetAttribute("Type"));
+                        PicPathStr[i] = Path.Combine(Application.StartupPath, "skins", FselSkin, LangNamePrefix + CurrLangStr + "." + xkPicN.GetAttribute("Type"));
                     }
                 }
             }
@@ -195,17 +195,17 @@ namespace daltavik.Utility
             // its children.
             for (int i = 0; i < FCurrentFrm.Controls.Count; i++)
             {
-                this.SetConSkinPro(FCurrentFrm.Controls[i], this.ParElementDefult);
+                this.SetConSkinPro(FCurrentFrm.Controls[i], this.ParElementDefault);
                 if (FCurrentFrm.Controls[i].HasChildren == true)
                 {
                     for (int j = 0; j < FCurrentFrm.Controls[i].Controls.Count; j++)
                     {
-                        this.SetConSkinPro(FCurrentFrm.Controls[i].Controls[j], this.ParElementDefult);
+                        this.SetConSkinPro(FCurrentFrm.Controls[i].Controls[j], this.ParElementDefault);
                     }
                 }
             }
         }
-        private void SetConSkinPro(Control control, RElement ParElementDefult)
+        private void SetConSkinPro(Control control, RElement ParElementDefault)
         {
             //控件属性类
             XmlNode SelNodeX = GetSelXmlN(control.Name);
@@ -223,7 +223,7 @@ namespace daltavik.Utility
             control.Left = ElementPos.left;
             control.Top = ElementPos.Top;
             control.Enabled = ElementEnable;
-            control.Visible = ElementVisable;
+            control.Visible = ElementVisible;
             SetConFontPro(control);
             // Transparent is the cleared default and means no colour was given; in that case the
             // control keeps its own back colour.
@@ -246,11 +246,11 @@ namespace daltavik.Utility
                     // Set after the style colour, so image buttons end up transparent whatever
                     // BackGroundColor says.
                     newBtn.BackColor = Color.Transparent;
-                    newBtn.NormalImage = (System.Drawing.Image)GetPicBmp(ENormal);
-                    newBtn.UpImage = (System.Drawing.Image)GetPicBmp(EMouseHover);
-                    newBtn.HoverImage = (System.Drawing.Image)GetPicBmp(EMouseHover);
-                    newBtn.DownImage = (System.Drawing.Image)GetPicBmp(EMouseDown);
-                    newBtn.DisabledImage = (System.Drawing.Image)GetPicBmp(EDisabled);
+                    newBtn.NormalImage = GetPicBmp(ENormal);
+                    newBtn.UpImage = GetPicBmp(EMouseHover);
+                    newBtn.HoverImage = GetPicBmp(EMouseHover);
+                    newBtn.DownImage = GetPicBmp(EMouseDown);
+                    newBtn.DisabledImage = GetPicBmp(EDisabled);
                 }
             }
             else
@@ -317,17 +317,17 @@ namespace daltavik.Utility
                                 else
                                 {
                                     //Check
-                                    NewCheckButton newRadioBtn = (NewCheckButton)control;
-                                    newRadioBtn.NoBtnNormal = GetPicBmp(ENormal, EImageR);
-                                    newRadioBtn.NoBtnMouseOn = GetPicBmp(EMouseHover, EImageR);
-                                    newRadioBtn.NoBtnMouseDown = GetPicBmp(EMouseDown, EImageR);
-                                    newRadioBtn.NoBtnDisabled = GetPicBmp(EDisabled, EImageR);
+                                    NewCheckButton newCheckBtn = (NewCheckButton)control;
+                                    newCheckBtn.NoBtnNormal = GetPicBmp(ENormal, EImageR);
+                                    newCheckBtn.NoBtnMouseOn = GetPicBmp(EMouseHover, EImageR);
+                                    newCheckBtn.NoBtnMouseDown = GetPicBmp(EMouseDown, EImageR);
+                                    newCheckBtn.NoBtnDisabled = GetPicBmp(EDisabled, EImageR);
 
                                     ///YesButton
-                                    newRadioBtn.YesBtnNormal = GetPicBmp(ENormal, EImage);
-                                    newRadioBtn.YesBtnMouseOn = GetPicBmp(EMouseHover, EImage);
-                                    newRadioBtn.YesBtnMouseDown = GetPicBmp(EMouseDown, EImage);
-                                    newRadioBtn.YesBtnDisabled = GetPicBmp(EDisabled, EImage);
+                                    newCheckBtn.YesBtnNormal = GetPicBmp(ENormal, EImage);
+                                    newCheckBtn.YesBtnMouseOn = GetPicBmp(EMouseHover, EImage);
+                                    newCheckBtn.YesBtnMouseDown = GetPicBmp(EMouseDown, EImage);
+                                    newCheckBtn.YesBtnDisabled = GetPicBmp(EDisabled, EImage);
                                 }
                             }
                             else
@@ -341,13 +341,13 @@ namespace daltavik.Utility
                                     }
                                     else
                                     {
-                                        PlayProgressBar myx = control as PlayProgressBar;
-                                        myx.ProgressBackImage = (Bitmap)GetPicBmpT(EImagePBack);
-                                        myx.ForeImage = (Bitmap)GetPicBmpT(EImagePFore);
-                                        myx.ValueImageBtnDefault = GetPicBmp(ENormal, EImagePBtn);
-                                        myx.ValueImageBtnOn = GetPicBmp(EMouseHover, EImagePBtn);
-                                        myx.ValueImageBtnDown = GetPicBmp(EMouseDown, EImagePBtn);
-                                        myx.ValueImageBtnDisabled = GetPicBmp(EDisabled, EImagePBtn);
+                                        PlayProgressBar progressBar = control as PlayProgressBar;
+                                        progressBar.ProgressBackImage = (Bitmap)GetPicBmpT(EImagePBack);
+                                        progressBar.ForeImage = (Bitmap)GetPicBmpT(EImagePFore);
+                                        progressBar.ValueImageBtnDefault = GetPicBmp(ENormal, EImagePBtn);
+                                        progressBar.ValueImageBtnOn = GetPicBmp(EMouseHover, EImagePBtn);
+                                        progressBar.ValueImageBtnDown = GetPicBmp(EMouseDown, EImagePBtn);
+                                        progressBar.ValueImageBtnDisabled = GetPicBmp(EDisabled, EImagePBtn);
                                     }
                                 }
                                 else
@@ -388,11 +388,11 @@ namespace daltavik.Utility
                                                 {
                                                     newImageButton newBtn = (newImageButton)control;
                                                     newBtn.BackColor = Color.Transparent;
-                                                    newBtn.DefaultImage = (System.Drawing.Image)GetPicBmp(ENormal);
-                                                    newBtn.MouseEnterImage = (System.Drawing.Image)GetPicBmp(EMouseHover);
-                                                    newBtn.MouseDownImage = (System.Drawing.Image)GetPicBmp(EMouseDown);
-                                                    newBtn.SelectedImage = (System.Drawing.Image)GetPicBmp(EMouseDown);
-                                                    newBtn.DisabledImage = (System.Drawing.Image)GetPicBmp(EDisabled);
+                                                    newBtn.DefaultImage = GetPicBmp(ENormal);
+                                                    newBtn.MouseEnterImage = GetPicBmp(EMouseHover);
+                                                    newBtn.MouseDownImage = GetPicBmp(EMouseDown);
+                                                    newBtn.SelectedImage = GetPicBmp(EMouseDown);
+                                                    newBtn.DisabledImage = GetPicBmp(EDisabled);
                                                 }
                                             }
                                         }
@@ -426,11 +426,11 @@ namespace daltavik.Utility
                     this.SetConFontPro(control);
                     // 取得各状态图
                     imgBtn.BackColor = Color.Transparent;
-                    imgBtn.NormalImage = (System.Drawing.Image)GetPicBmp(ENormal);
-                    imgBtn.UpImage = (System.Drawing.Image)GetPicBmp(ENormal);
-                    imgBtn.HoverImage = (System.Drawing.Image)GetPicBmp(EMouseHover);
-                    imgBtn.DownImage = (System.Drawing.Image)GetPicBmp(EMouseDown);
-                    imgBtn.DisabledImage = (System.Drawing.Image)GetPicBmp(EDisabled);
+                    imgBtn.NormalImage = GetPicBmp(ENormal);
+                    imgBtn.UpImage = GetPicBmp(ENormal);
+                    imgBtn.HoverImage = GetPicBmp(EMouseHover);
+                    imgBtn.DownImage = GetPicBmp(EMouseDown);
+                    imgBtn.DisabledImage = GetPicBmp(EDisabled);
                 }
                 else
                 {
@@ -445,30 +445,30 @@ namespace daltavik.Utility
                     this.SetConFontPro(control);
                     // 取得各状态图
                     imgBtn.BackColor = Color.Transparent;
-                    imgBtn.NormalImage = (System.Drawing.Image)GetPicBmp(ENormal);
-                    imgBtn.UpImage = (System.Drawing.Image)GetPicBmp(ENormal);
-                    imgBtn.HoverImage = (System.Drawing.Image)GetPicBmp(EMouseHover);
-                    imgBtn.DownImage = (System.Drawing.Image)GetPicBmp(EMouseDown);
-                    imgBtn.DisabledImage = (System.Drawing.Image)GetPicBmp(EDisabled);
+                    imgBtn.NormalImage = GetPicBmp(ENormal);
+                    imgBtn.UpImage = GetPicBmp(ENormal);
+                    imgBtn.HoverImage = GetPicBmp(EMouseHover);
+                    imgBtn.DownImage = GetPicBmp(EMouseDown);
+                    imgBtn.DisabledImage = GetPicBmp(EDisabled);
                 }
             }
         }
         /// <summary>
-        /// Skins a thumb button and then its track picture. ScollDirection must not be null, and
+        /// Skins a thumb button and then its track picture. ScrollDirection must not be null, and
         /// only exactly "Left" or "Right" shifts anything; any other value keeps the thumb's
-        /// current Left. Example: XML Left 100 with ScollWidth 20 puts the thumb at 80 for "Left"
+        /// current Left. Example: XML Left 100 with ScrollWidth 20 puts the thumb at 80 for "Left"
         /// and 120 for "Right".
         /// </summary>
-        public void SetTrackBarSkin(Control TrackBarUp, ButtonControl TrackBarScoll, string ScollDirection, int ScollWidth)
+        public void SetTrackBarSkin(Control TrackBarUp, ButtonControl TrackBarScroll, string ScrollDirection, int ScrollWidth)
         {
             if (!LoadXmlPro())
             {
                 return;
             }
-            ButtonControl BtnCon = (ButtonControl)TrackBarScoll;
+            ButtonControl BtnCon = TrackBarScroll;
             BtnCon.BackColor = Color.Transparent;
             //控件属性类
-            XmlNode SelNodeX = GetSelXmlN(TrackBarScoll.Name);
+            XmlNode SelNodeX = GetSelXmlN(TrackBarScroll.Name);
             if (SelNodeX == null)
             {
                 return;
@@ -480,19 +480,19 @@ namespace daltavik.Utility
             }
             else
             {
-                TrackBarScoll.Width = ElementPos.Width;
-                TrackBarScoll.Height = ElementPos.Height;
-                if (ScollDirection.Equals("Left"))
+                TrackBarScroll.Width = ElementPos.Width;
+                TrackBarScroll.Height = ElementPos.Height;
+                if (ScrollDirection.Equals("Left"))
                 {
-                    TrackBarScoll.Left = ElementPos.left - ScollWidth;
+                    TrackBarScroll.Left = ElementPos.left - ScrollWidth;
                 }
-                if (ScollDirection.Equals("Right"))
+                if (ScrollDirection.Equals("Right"))
                 {
-                    TrackBarScoll.Left = ElementPos.left + ScollWidth;
+                    TrackBarScroll.Left = ElementPos.left + ScrollWidth;
                 }
-                TrackBarScoll.Top = ElementPos.Top;
-                TrackBarScoll.Enabled = ElementEnable;
-                TrackBarScoll.Visible = ElementVisable;
+                TrackBarScroll.Top = ElementPos.Top;
+                TrackBarScroll.Enabled = ElementEnable;
+                TrackBarScroll.Visible = ElementVisible;
                 BtnCon.MouNormal = GetPicBmp(ENormal);
                 BtnCon.MouMouseOn = GetPicBmp(EMouseHover);
                 BtnCon.MouMouseDown = GetPicBmp(EMouseDown);
@@ -507,28 +507,27 @@ namespace daltavik.Utility
             // its entries are not read.
             PictureBox PicBoxBtn = (PictureBox)TrackBarUp;
 
-            // The track image narrows or widens by ScollWidth: a 200-pixel rectangle becomes 180
+            // The track image narrows or widens by ScrollWidth: a 200-pixel rectangle becomes 180
             // for "Left" and 220 for "Right". The change is made to EImage itself and lasts until
             // the next GetElementInfo.
-            if (ScollDirection.Equals("Left"))
+            if (ScrollDirection.Equals("Left"))
             {
-                EImage.Width = EImage.Width - ScollWidth;
+                EImage.Width = EImage.Width - ScrollWidth;
             }
-            if (ScollDirection.Equals("Right"))
+            if (ScrollDirection.Equals("Right"))
             {
-                EImage.Width = EImage.Width + ScollWidth;
+                EImage.Width = EImage.Width + ScrollWidth;
             }
             // GetPicBmpT already returns a new bitmap of its own.
-            Bitmap BB = (Bitmap)GetPicBmpT(EImage);
-            PicBoxBtn.Image = BB;
+            PicBoxBtn.Image = GetPicBmpT(EImage);
         }
         /// <summary>
         /// 取得图片 -- 进度条图像
         /// </summary>
-        /// <param name="ENormal">序号 Normal = 0 , MouseHover = 1 , MouseDown = 2 ,Disabled = 3</param>
+        /// <param name="state">序号 Normal = 0 , MouseHover = 1 , MouseDown = 2 ,Disabled = 3</param>
         /// <param name="Eimage">坐标结构</param>
         /// <returns></returns>
-        private Bitmap GetPicBmp(int ENormal, RElement Eimage)
+        private Bitmap GetPicBmp(int state, RElement Eimage)
         {
             // This is the same slicing for an explicit rectangle. The direction comes from
             // PicGetTag (non-zero means vertical), not from StyleId. The sheet is cut directly
@@ -538,18 +537,18 @@ namespace daltavik.Utility
             // PicName is 1-based, and only 1 to 3 select a loaded sheet. The 0 that ClearData
             // leaves when a node has no PicName indexes -1 and throws.
             currentPic = PicArray[ElementPicType - 1];
-            int tag = 0;
+            int frameSize = 0;
             if (Convert.ToBoolean(PicGetTag) == false)
             {
                 if (Eimage.Width % 4 == 0)
                 {
-                    tag = Eimage.Width / 4;
+                    frameSize = Eimage.Width / 4;
                 }
                 else
                 {
-                    tag = ElementPos.Width;
+                    frameSize = ElementPos.Width;
                 }
-                using (Bitmap cut = KiCut(currentPic, Eimage.left + ENormal * tag, Eimage.Top, tag, Eimage.Height))
+                using (Bitmap cut = KiCut(currentPic, Eimage.left + state * frameSize, Eimage.Top, frameSize, Eimage.Height))
                 {
                     return new Bitmap(cut);
                 }
@@ -558,13 +557,13 @@ namespace daltavik.Utility
             {
                 if (Eimage.Height % 4 == 0)
                 {
-                    tag = Eimage.Height / 4;
+                    frameSize = Eimage.Height / 4;
                 }
                 else
                 {
-                    tag = ElementPos.Height;
+                    frameSize = ElementPos.Height;
                 }
-                using (Bitmap cut = KiCut(currentPic, Eimage.left, Eimage.Top + ENormal * tag, Eimage.Width, tag))
+                using (Bitmap cut = KiCut(currentPic, Eimage.left, Eimage.Top + state * frameSize, Eimage.Width, frameSize))
                 {
                     return new Bitmap(cut);
                 }
@@ -591,24 +590,24 @@ namespace daltavik.Utility
         /// starts at x 90 and disabled (3) at x 250. With width 322 the frame is ElementPos.Width
         /// wide instead.
         /// </summary>
-        private Bitmap GetPicBmp(int ENormal)
+        private Bitmap GetPicBmp(int state)
         {
             Bitmap currentPic;
             currentPic = new Bitmap(PicArray[ElementPicType - 1]);
-            int tag = 0;
+            int frameSize = 0;
             if (ElementStyle.StyleId == 1)
             {
                 if (EImage.Height % 4 == 0)
                 {
-                    tag = EImage.Height / 4;
+                    frameSize = EImage.Height / 4;
                 }
                 else
                 {
-                    tag = ElementPos.Height;
+                    frameSize = ElementPos.Height;
                 }
                 // The sheet's copy and the cut are only needed until the frame is copied out.
                 using (currentPic)
-                using (Bitmap cut = KiCut(currentPic, EImage.left, EImage.Top + ENormal * tag, EImage.Width, tag))
+                using (Bitmap cut = KiCut(currentPic, EImage.left, EImage.Top + state * frameSize, EImage.Width, frameSize))
                 {
                     return new Bitmap(cut);
                 }
@@ -617,14 +616,14 @@ namespace daltavik.Utility
             {
                 if (EImage.Width % 4 == 0)
                 {
-                    tag = EImage.Width / 4;
+                    frameSize = EImage.Width / 4;
                 }
                 else
                 {
-                    tag = ElementPos.Width;
+                    frameSize = ElementPos.Width;
                 }
                 using (currentPic)
-                using (Bitmap cut = KiCut(currentPic, EImage.left + ENormal * tag, EImage.Top, tag, EImage.Height))
+                using (Bitmap cut = KiCut(currentPic, EImage.left + state * frameSize, EImage.Top, frameSize, EImage.Height))
                 {
                     return new Bitmap(cut);
                 }
@@ -724,7 +723,7 @@ namespace daltavik.Utility
                 else
                     if (ElName == "Visible")
                     {
-                        ElementVisable = Convert.ToBoolean(XElement.InnerText);
+                        ElementVisible = Convert.ToBoolean(XElement.InnerText);
                     }
                     else
                         if (ElName == "Left")
@@ -888,13 +887,13 @@ namespace daltavik.Utility
         {
             // Expects left,top,width,height, e.g. 0,40,200,12. Any other number of parts leaves
             // the rectangle unchanged; a non-numeric part throws.
-            string[] contentReplace = content.Split(new char[] { ',' });
-            if (contentReplace != null && contentReplace.Length == 4)
+            string[] parts = content.Split(new char[] { ',' });
+            if (parts != null && parts.Length == 4)
             {
-                element.left = Convert.ToInt32(contentReplace[0]);
-                element.Top = Convert.ToInt32(contentReplace[1]);
-                element.Width = Convert.ToInt32(contentReplace[2]);
-                element.Height = Convert.ToInt32(contentReplace[3]);
+                element.left = Convert.ToInt32(parts[0]);
+                element.Top = Convert.ToInt32(parts[1]);
+                element.Width = Convert.ToInt32(parts[2]);
+                element.Height = Convert.ToInt32(parts[3]);
             }
         }
         private void ClearData(bool p)
@@ -926,7 +925,7 @@ namespace daltavik.Utility
                 ElementStyle.GridLineColor = Color.Black;
                 ElementStyle.StyleId = 0;
                 // 其它数据归0
-                ElementVisable = ElementEnable = false;
+                ElementVisible = ElementEnable = false;
                 ElementPicType = 0;
                 // A StyleId and PicGetTag of 0 mean left-to-right strips in both slicers.
                 PicGetTag = 0;
@@ -934,15 +933,15 @@ namespace daltavik.Utility
         }
         private void InitElFont()
         {
-            ElementFont.EFontSize = (float)8.26;
+            ElementFont.EFontSize = 8.26f;
             ElementFont.EFontName = "Microsoft Sans Serif";
             ElementFont.EFontColor = Color.Black;
             ElementFont.EFontStyle = FontStyle.Regular;
             ElementFont.EFrameColor = Color.Black;
         }
-        private XmlNode GetSelXmlN(string p)
+        private XmlNode GetSelXmlN(string name)
         {
-            // Returns the first FileS element whose Name attribute equals p exactly, or null if
+            // Returns the first FileS element whose Name attribute equals name exactly, or null if
             // none matches. NodeList is filled only by LoadXmlPro, so a successful load must come
             // first.
             XmlNode SelNodeX = null;
@@ -951,7 +950,7 @@ namespace daltavik.Utility
                 XmlElement SelElement = SelNode as XmlElement;
                 if (SelElement != null)
                 {
-                    if (SelElement.GetAttribute("Name") == p)
+                    if (SelElement.GetAttribute("Name") == name)
                     {
                         SelNodeX = SelNode;
                         break;

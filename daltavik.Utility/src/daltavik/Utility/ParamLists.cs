@@ -22,7 +22,7 @@ namespace daltavik.Utility
 		public static ProFile.Controls.ProfileManager Profile;
 		public static string temporaryFilePath;
 		public static string bitDepth;
-		public static string ZommMode;
+		public static string ZoomMode;
         /// <summary>
         /// 照片图像大小
         /// </summary>
