@@ -132,7 +132,7 @@ namespace PublicUntility
         public static void CheckForUpdate()
         {
             string XMLuri = Application.StartupPath + "\\UpdateList.xml";
-            string downupdateUrl = string.Empty;
+            string downloadedListFile = string.Empty;
 
             try
             {
@@ -162,15 +162,15 @@ namespace PublicUntility
                 MessageBox.Show("Connection Timeout!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            downupdateUrl = tempUpdatePath + "UpdateList.xml";
+            downloadedListFile = tempUpdatePath + "UpdateList.xml";
             // A failed or empty download leaves no file, so isUpdate keeps its previous value. The
             // download first removes a list left over from an earlier run.
-            if (!File.Exists(downupdateUrl))
+            if (!File.Exists(downloadedListFile))
             {
                 return;
             }
-            int num = CheckForUpdate(downupdateUrl, XMLuri, out htUpdateList);
-            if (num > 0)
+            int updateCount = CheckForUpdate(downloadedListFile, XMLuri, out htUpdateList);
+            if (updateCount > 0)
             {
                 isUpdate = true;
             }
@@ -196,7 +196,7 @@ namespace PublicUntility
             XmlNodeList listServer = xmlServer.GetNodeList("AutoUpdater/Files");
             XmlNodeList listLocal = xmlLocal.GetNodeList("AutoUpdater/Files");
 
-            int num = 0;
+            int updateCount = 0;
 
             // arrLocal holds name/version pairs side by side, so a name sits at index i and its
             // version at i + 1.
@@ -220,17 +220,17 @@ namespace PublicUntility
                 if (index == -1)
                 {
                     listFile.Add(name);
-                    num++;
+                    updateCount++;
                     continue;
                 }
                 // Versions are compared as numbers, part by part: "1.10" is newer than "1.9".
                 if (index > -1 && CompareVersion(ver, arrLocal[index + 1].ToString()) > 0)
                 {
                     listFile.Add(name);
-                    num++;
+                    updateCount++;
                 }
             }
-            return num;
+            return updateCount;
         }
         /// <summary>
         /// Compares two versions such as 1.9 and 1.10 part by part as numbers. Text that is not
@@ -255,8 +255,8 @@ namespace PublicUntility
             {
                 Directory.CreateDirectory(downpath);
             }
-            string jsonpfile = downpath + "/UpdateList.xml";
-            File.Delete(jsonpfile);
+            string updateListFile = downpath + "/UpdateList.xml";
+            File.Delete(updateListFile);
             WebRequest wReq;
             WebResponse wResp;
 
@@ -275,7 +275,7 @@ namespace PublicUntility
                         {
                             using (WebClient wcDownload = new WebClient())
                             {
-                                wcDownload.DownloadFile(UpdateXMLUrl, jsonpfile);
+                                wcDownload.DownloadFile(UpdateXMLUrl, updateListFile);
                             }
                         }
                         catch
@@ -300,7 +300,7 @@ namespace PublicUntility
             // one wins.
             foreach (var item in vListA)
             {
-                UpdaterUrl = item.Value.ToString();
+                UpdaterUrl = item.Value;
             }
             UpdateXMLUrl = UpdaterUrl + "/UpdateList.xml";
 
@@ -322,7 +322,7 @@ namespace PublicUntility
             var vList = from ele1 in ele.Elements("Application") select ele1.Attribute("applicationId").Value;
             foreach (var item1 in vList)
             {
-                mainName = item1.ToString();
+                mainName = item1;
             }
             // This path differs from the one CheckForUpdate uses: here it is under
             // CommonApplicationData with no trailing separator.
@@ -395,23 +395,23 @@ namespace PublicUntility
             // than the local one, compared as numbers. An empty or unreachable server version
             // gives false. A missing local Version makes UpdateVersion null and throws.
             LoadUpdateXML();
-            bool jsonp = false;
+            bool needUpdate = false;
             if (!IsPingUpdateUrl)
             {
-                jsonp = false;
+                needUpdate = false;
             }
             if (!string.IsNullOrEmpty(AutoVersion))
             {
                 if (CompareVersion(AutoVersion.Trim(), UpdateVersion.Trim()) > 0 && IsPingUpdateUrl)
                 {
-                    jsonp = true;
+                    needUpdate = true;
                 }
             }
             else
             {
-                jsonp = false;
+                needUpdate = false;
             }
-            return jsonp;
+            return needUpdate;
         }
 
         #endregion
