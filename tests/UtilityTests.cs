@@ -214,7 +214,7 @@ namespace Tests
             fun.SetRangFrm(form);
             // No language is set, as for the Converter's re-skinned buttons: sheet 2 is its own file.
             new ElementObject().ActiveFrm = form;
-            fun.ChangLang(form, "xx_test");
+            fun.ChangeLang(form, "xx_test");
 
             Assert.Equal(new Size(300, 200), form.Size);
             Assert.NotNull(form.Region);
@@ -250,7 +250,7 @@ namespace Tests
             Button register = new Button { Name = "Register_Btn", Text = "Register_Btn" };
             Button other = new Button { Name = "NotInTheFile", Text = "kept" };
             form.Controls.AddRange(new Control[] { register, other });
-            new LanguageHelper().ChangLang(form, "");
+            new LanguageHelper().ChangeLang(form, "");
             Assert.Equal("Register", register.Text);
             Assert.Equal("kept", other.Text);
         }

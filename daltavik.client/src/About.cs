@@ -49,7 +49,7 @@ namespace daltavik.client
             ElementObject eo = new ElementObject();
             eo.CurrLangStr = "en_us";
             eo.ActiveFrm = this;
-            fun.ChangLang(this, "");
+            fun.ChangeLang(this, "");
             Icon = Icon.FromHandle(ParamLists.ExtractIcon(0, Application.ExecutablePath, 0));
             Version_Lable.Text = "Version:" + ParamLists.Version + "        Build " + ParamLists.CreateTime;
         }
@@ -134,7 +134,7 @@ namespace daltavik.client
                         ElementObject eo = new ElementObject();
                         eo.CurrLangStr = "en_us";
                         eo.ActiveFrm = this;
-                        f.ChangLang(this, "");
+                        f.ChangeLang(this, "");
                         break;
                     }
                 // WM_SIZE. wParam 1 is SIZE_MINIMIZED, which hides the form; any other size change

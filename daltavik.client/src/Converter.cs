@@ -379,7 +379,7 @@ namespace daltavik.client
                     pElemenObject.CurrLangStr = "en_us";
                     pElemenObject.ActiveFrm = this;
 
-                    newFun.ChangLang(this, "");
+                    newFun.ChangeLang(this, "");
                     break;
                 case 0x0005:         //判断窗口是否最小化消息
                     // For WM_SIZE, wParam 1 is SIZE_MINIMIZED, which hides the form by opacity.

@@ -126,7 +126,7 @@ namespace daltavik.client
             ElementObject elementObject = new ElementObject();
             elementObject.CurrLangStr = "en_us";
             elementObject.ActiveFrm = this;
-            fun.ChangLang(this, "");
+            fun.ChangeLang(this, "");
             this.Icon = System.Drawing.Icon.FromHandle(ParamLists.ExtractIcon(0, Application.ExecutablePath, 0));
             // The slider maximum is 255, so 255 means a fully opaque watermark.
             pro_transparency.Value = 255;          
@@ -921,7 +921,7 @@ namespace daltavik.client
                     ElementObject elementObject = new ElementObject();
                     elementObject.CurrLangStr = "en_us";
                     elementObject.ActiveFrm = this;
-                    fun.ChangLang(this, "");
+                    fun.ChangeLang(this, "");
                     return;
                 // wParam 1 is SIZE_MINIMIZED, which makes the form fully transparent. Any other
                 // size change starts timerOpacity, whose first tick sets Opacity back to 1.

@@ -55,7 +55,7 @@ namespace daltavik.client
                 ElementObject elementObject = new ElementObject();
                 elementObject.CurrLangStr = "en_us";
                 elementObject.ActiveFrm = this;
-                fun.ChangLang(this, "");
+                fun.ChangeLang(this, "");
 
                 this.Icon = Icon.FromHandle(ParamLists.ExtractIcon(0, Application.ExecutablePath, 0));
 

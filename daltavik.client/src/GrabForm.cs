@@ -38,7 +38,7 @@ namespace daltavik.client
             ElementObject ele = new ElementObject();
             ele.CurrLangStr = "en_us";
             ele.ActiveFrm = this;
-            fun.ChangLang(this, "");
+            fun.ChangeLang(this, "");
             this.Icon = Icon.FromHandle(ParamLists.ExtractIcon(0, Application.ExecutablePath, 0));
             DownLoad_Btn.Enabled = false;
             txtPath.Text = ParamLists.DownLoadFilePath;
@@ -101,7 +101,7 @@ namespace daltavik.client
                     ElementObject ele = new ElementObject();
                     ele.CurrLangStr = "en_us";
                     ele.ActiveFrm = this;
-                    fun.ChangLang(this, "");
+                    fun.ChangeLang(this, "");
                     break;
                 // WParam 1 hides the form; any other value starts timerOpacity, which makes it
                 // opaque on its first tick.

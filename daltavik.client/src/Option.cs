@@ -176,7 +176,7 @@ namespace daltavik.client
             ElementObject l = new ElementObject();
             l.CurrLangStr = "en_us";
             l.ActiveFrm = this;
-            h.ChangLang(this, "");
+            h.ChangeLang(this, "");
             txtOutPutFile.Text = ParamLists.ConvertPath;
             // Reparenting puts the icon and label on top of the profile button; their Location
             // values become relative to the button from here on.
@@ -451,7 +451,7 @@ namespace daltavik.client
                         ElementObject elementObject = new ElementObject();
                         elementObject.CurrLangStr = "en_us";
                         elementObject.ActiveFrm = this;
-                        languageHelper.ChangLang(this, "");
+                        languageHelper.ChangeLang(this, "");
                         break;
                     }
                 // A WParam of 1 keeps the form invisible at opacity 0. Any other value starts

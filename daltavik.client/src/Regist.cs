@@ -45,7 +45,7 @@ namespace daltavik.client
             ElementObject Element_list = new ElementObject();
             Element_list.CurrLangStr = "en_us";
             Element_list.ActiveFrm = this;
-            fun.ChangLang(this, "");
+            fun.ChangeLang(this, "");
             Icon = Icon.FromHandle(ParamLists.ExtractIcon(0, Application.ExecutablePath, 0));
         }
 
@@ -125,7 +125,7 @@ namespace daltavik.client
                     ElementObject Element_list = new ElementObject();
                     Element_list.CurrLangStr = "en_us";
                     Element_list.ActiveFrm = this;
-                    fun.ChangLang(this, "");
+                    fun.ChangeLang(this, "");
                     break;
 
                 // With no base handling, no non-client frame is calculated or drawn, so the client

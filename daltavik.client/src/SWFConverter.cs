@@ -35,7 +35,7 @@ namespace daltavik.client
             ElementObject objEle = new ElementObject();
             objEle.CurrLangStr = "en_us"; //当前语言资源
             objEle.ActiveFrm = this;
-            fun.ChangLang(this, "");
+            fun.ChangeLang(this, "");
 
             FlashPlayer_Panel.BringToFront();
             CheckFullView_Btn.Visible = false;
@@ -810,7 +810,7 @@ namespace daltavik.client
                         ElementObject objEle = new ElementObject();
                         objEle.CurrLangStr = "en_us"; //当前语言资源
                         objEle.ActiveFrm = this;
-                        fun.ChangLang(this, "");
+                        fun.ChangeLang(this, "");
                     }
                     break;
                 default:

@@ -70,7 +70,7 @@ namespace daltavik.client
             ElementObject eleobj = new ElementObject();
             eleobj.CurrLangStr = "en_us";
             eleobj.ActiveFrm = this;
-            fun.ChangLang(this, string.Empty);
+            fun.ChangeLang(this, string.Empty);
             CreateNewThread();
             // Reparented onto MainImage so their transparent backgrounds show the image rather
             // than the form.

@@ -270,7 +270,7 @@ namespace daltavik.Utility
         /// 改变语言
         /// </summary>
         /// <param name="SelFrm"></param>
-        public void ChangLang(Form SelFrm,string LanguageNameStr ="")
+        public void ChangeLang(Form SelFrm,string LanguageNameStr ="")
         {
             // An empty language name falls back to en_us, so Lang\en_us.lan has to exist for the
             // default call.
