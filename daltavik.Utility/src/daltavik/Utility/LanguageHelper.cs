@@ -150,7 +150,7 @@ namespace daltavik.Utility
                 }
                 // GraphicsPath.AddPolygon closes the figure back to the first point, so the
                 // outline does not repeat (0, 6) at the end.
-                Point[] myPointArray = (Point[])myPointList.ToArray();
+                Point[] myPointArray = myPointList.ToArray();
                 System.Drawing.Drawing2D.GraphicsPath gp = new System.Drawing.Drawing2D.GraphicsPath();
                 gp.AddPolygon(myPointArray);
                 // Setting Region clips both drawing and mouse input to the polygon, so the pixels

@@ -19,7 +19,7 @@ namespace daltavik.Utility
             /// Ten pointer-sized slots are stored inline, matching LANGCOUNT. When marshaling to
             /// native memory the array must hold exactly SizeConst elements, or marshaling throws.
             /// </summary>
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 10, ArraySubType = UnmanagedType.SysUInt)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = LANGCOUNT, ArraySubType = UnmanagedType.SysUInt)]
             public IntPtr[] m_strName;
 
             /// <summary>
@@ -50,11 +50,11 @@ namespace daltavik.Utility
             /// themselves always hold ten entries.
             /// </summary>
             public Int32 langCount;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 10, ArraySubType = UnmanagedType.SysUInt)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = LANGCOUNT, ArraySubType = UnmanagedType.SysUInt)]
             public IntPtr[] langName;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 10, ArraySubType = UnmanagedType.SysUInt)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = LANGCOUNT, ArraySubType = UnmanagedType.SysUInt)]
             public IntPtr[] displayName;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 10, ArraySubType = UnmanagedType.SysUInt)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = LANGCOUNT, ArraySubType = UnmanagedType.SysUInt)]
             public IntPtr[] desc;
             [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 128)]
             public string format;
@@ -66,7 +66,7 @@ namespace daltavik.Utility
 
             public Int32 groupId;
 
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 10, ArraySubType = UnmanagedType.SysUInt)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = LANGCOUNT, ArraySubType = UnmanagedType.SysUInt)]
             public IntPtr[] groupName;
             /// <summary>
             /// Points to configItemsNum contiguous tagConfigItem records. Read them with
@@ -87,10 +87,10 @@ namespace daltavik.Utility
             public Int32 readyOnly;
             public Int32 displayType;
             public Int32 valueType;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 10, ArraySubType = UnmanagedType.SysUInt)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = LANGCOUNT, ArraySubType = UnmanagedType.SysUInt)]
             public IntPtr[] label;
 
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 10, ArraySubType = UnmanagedType.SysUInt)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = LANGCOUNT, ArraySubType = UnmanagedType.SysUInt)]
             public IntPtr[] desc;
 
             /// <summary>
@@ -570,7 +570,7 @@ namespace daltavik.Utility
         public const int TTS_INPUT = 21;
         public const int TTS_CHECKBOX = 22;
         /// <summary>
-        /// Must equal the SizeConst of the per-language pointer arrays above.
+        /// The number of slots in the per-language pointer arrays above.
         /// </summary>
         public const int LANGCOUNT = 10;
         /// <summary>

@@ -256,13 +256,13 @@ namespace daltavik.Utility
 
             // The pointers in the struct are only valid while this message is being handled. Copy
             // the data out now and keep no reference to lpData.
-            COPYDATASTRUCT mystr = (COPYDATASTRUCT)m.GetLParam(typeof(COPYDATASTRUCT));
+            COPYDATASTRUCT copyData = (COPYDATASTRUCT)m.GetLParam(typeof(COPYDATASTRUCT));
             // dwData is pointer-sized, and ToInt32 throws on a 64-bit value outside the Int32
             // range. SendCopyData only ever puts an int into it.
-            dwData = ((IntPtr)mystr.dwData).ToInt32();
+            dwData = copyData.dwData.ToInt32();
             // A zero cbData gives an empty array and copies nothing.
-            lpdata = new byte[mystr.cbData];
-            Marshal.Copy(mystr.lpData, lpdata, 0, mystr.cbData);
+            lpdata = new byte[copyData.cbData];
+            Marshal.Copy(copyData.lpData, lpdata, 0, copyData.cbData);
             //返回一个值，指示你收到这一信息 
             m.Result = (IntPtr)0;             // Just signal that the message has been handled (ret 0)  
         }
