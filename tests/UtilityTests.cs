@@ -146,10 +146,10 @@ namespace Tests
         {
             WindowsSendMessage.TAGWINDOWSMESSAGE message = new WindowsSendMessage.TAGWINDOWSMESSAGE { FormName = "Option", ControlType = "Label", ControlName = "lab_title" };
             byte[] bytes = UtilityHelper.StructToBytes(message);
-            WindowsSendMessage.TAGWINDOWSMESSAGE back = (WindowsSendMessage.TAGWINDOWSMESSAGE)UtilityHelper.BytesToStuct(bytes, typeof(WindowsSendMessage.TAGWINDOWSMESSAGE));
+            WindowsSendMessage.TAGWINDOWSMESSAGE back = (WindowsSendMessage.TAGWINDOWSMESSAGE)UtilityHelper.BytesToStruct(bytes, typeof(WindowsSendMessage.TAGWINDOWSMESSAGE));
             Assert.Equal("lab_title", back.ControlName);
             Assert.Equal("Option", back.FormName);
-            Assert.Null(UtilityHelper.BytesToStuct(new byte[4], typeof(WindowsSendMessage.TAGWINDOWSMESSAGE)));
+            Assert.Null(UtilityHelper.BytesToStruct(new byte[4], typeof(WindowsSendMessage.TAGWINDOWSMESSAGE)));
 
             int size = Marshal.SizeOf(typeof(XSwfPlayerDef.swfinfo));
             IntPtr p = Marshal.AllocHGlobal(size * 2);

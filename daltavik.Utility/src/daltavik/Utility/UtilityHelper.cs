@@ -289,7 +289,7 @@ namespace daltavik.Utility
             public string buttonName;
 
             [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 256)]
-            public string linkURl;
+            public string linkURL;
         }
 
         public struct ProductList
@@ -459,7 +459,7 @@ namespace daltavik.Utility
             public Int32 optionItemNum;
         }
 
-        public struct GroupOPtion
+        public struct GroupOption
         {
             /// <summary>
             /// Points to number contiguous OptionValueList records.
@@ -538,7 +538,7 @@ namespace daltavik.Utility
 
 
         //结构体内的成员是基元类型，无参构造函数的类型为结构体，指定结构体类型，返回结构体obj，若字节数不足返回null
-        public static object BytesToStuct(Byte[] bytes, Type type)
+        public static object BytesToStruct(Byte[] bytes, Type type)
         {
             // Only the first size bytes are read. Any extra bytes in the array are ignored.
             Int32 size = Marshal.SizeOf(type);//结构体的大小

@@ -19,11 +19,11 @@ namespace daltavik.Utility
 
             public const int FLASHPLAYER_STATUS_PAUSE = 12;
 
-            public const int VIEW_STYLW_ORIGINAL = 0;
+            public const int VIEW_STYLE_ORIGINAL = 0;
 
-            public const int VIEW_STYLW_EFFECT = 1;
+            public const int VIEW_STYLE_EFFECT = 1;
 
-            public const int VIEW_STYLW_CODEC = 2;
+            public const int VIEW_STYLE_CODEC = 2;
         }
 
         public class NativeMethods
@@ -251,7 +251,7 @@ namespace daltavik.Utility
         /// <param name="m">metadata</param>
         /// <param name="dwData">消息附带的用户区数据</param>
         /// <param name="lpdata">收到的字节数据</param>
-        public static void ReceivCopyData(ref Message m, out int dwData, out byte[] lpdata)
+        public static void ReceiveCopyData(ref Message m, out int dwData, out byte[] lpdata)
         {
 
             // The pointers in the struct are only valid while this message is being handled. Copy

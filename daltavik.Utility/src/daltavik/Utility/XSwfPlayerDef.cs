@@ -12,14 +12,14 @@ namespace daltavik.Utility
             /// 1048576 is 1024 * 1024.
             /// </summary>
             public const Int32 MAX_AUDIO_BUFFER = 1048576;
-            public const Int32 SWF_STRAM_BASE = 128;
+            public const Int32 SWF_STREAM_BASE = 128;
             /// <summary>
             /// Stream codes are offsets from the base: begin 129, data 130, end 131. Changing the
             /// base moves all three.
             /// </summary>
-            public const Int32 SWF_STREAM_BEGIN = (SWF_STRAM_BASE + 1);
-            public const Int32 SWF_STREAM_DATA = (SWF_STRAM_BASE + 2);
-            public const Int32 SWF_STREAM_END = (SWF_STRAM_BASE + 3);
+            public const Int32 SWF_STREAM_BEGIN = (SWF_STREAM_BASE + 1);
+            public const Int32 SWF_STREAM_DATA = (SWF_STREAM_BASE + 2);
+            public const Int32 SWF_STREAM_END = (SWF_STREAM_BASE + 3);
 
             public const string EXPORT = "\"(type) extern \"C\" type\"";
             public const string GCONTEXT = "HDC";
