@@ -169,7 +169,7 @@ namespace Tests
             Handler(main, "WndProc", Message.Create(main.Handle, 0x0200, IntPtr.Zero, (IntPtr)0x00140014));
             Assert.Equal(1, moves);
 
-            main.CreatNewFlash(SwfFile("movie.swf", 240));
+            main.CreateNewFlash(SwfFile("movie.swf", 240));
             ImageButton split = main.objFlashMsg.Split_Btn;
             Color folded = ((Bitmap)split.NormalImage).GetPixel(5, 5);
             Handler(main, "Split_Btn_Click");
@@ -200,7 +200,7 @@ namespace Tests
 
             // A picture profile takes its size from the movie being opened.
             Handler(main, "Profile_SelectedItemChanged", new ProfileEventArgs { Info = ParamLists.Profile.GetProfileInfo(140) });
-            main.CreatNewFlash(SwfFile("small.swf", width: 200, height: 100));
+            main.CreateNewFlash(SwfFile("small.swf", width: 200, height: 100));
             Assert.Equal(new[] { 200, 100 }, new[] { ParamLists.PicWidth, ParamLists.PicHeight });
         }
 
@@ -248,7 +248,7 @@ namespace Tests
         public void OpeningASwfShowsItsPropertiesAndPlaysIt()
         {
             SWFConverter main = MainWindow();
-            main.CreatNewFlash(SwfFile("movie.swf", 48));
+            main.CreateNewFlash(SwfFile("movie.swf", 48));
             Assert.Equal("48 frame", main.objFlashMsg.TotalLengthValue_Lable.Text);
             Assert.Equal("24.0 fps", main.objFlashMsg.FrameRateValue_Lable.Text);
             Assert.Equal("10", main.objFlashMsg.VersionValue_Lable.Text);
@@ -261,18 +261,18 @@ namespace Tests
             Assert.True(ParamLists.IsFlash);
             Assert.Equal("MP4 Video(*.mp4)", Get<ImageButton>(main, "btn_convertType").Text);
 
-            main.CreatNewFlash(SwfFile("packed.swf", 30, true));
+            main.CreateNewFlash(SwfFile("packed.swf", 30, true));
             Assert.Equal("30 frame", main.objFlashMsg.TotalLengthValue_Lable.Text);
 
             File.WriteAllText(Path.Combine(dir, "not.swf"), "not a movie");
-            Assert.Equal(new[] { "Flash failed to play, try again." }, Answer(() => main.CreatNewFlash(Path.Combine(dir, "not.swf"))));
+            Assert.Equal(new[] { "Flash failed to play, try again." }, Answer(() => main.CreateNewFlash(Path.Combine(dir, "not.swf"))));
         }
 
         [Fact]
         public void PauseHoldsTheFrameAndSeekingMovesIt()
         {
             SWFConverter main = MainWindow();
-            main.CreatNewFlash(SwfFile("movie.swf", 240));
+            main.CreateNewFlash(SwfFile("movie.swf", 240));
             PlayProgressBar bar = Get<PlayProgressBar>(main, "playProgressBar");
             Assert.Equal(240, bar.MaxValue);
             Handler(main, "Pause_Btn_Click");
@@ -290,7 +290,7 @@ namespace Tests
         public void CropBoxResizesMovesKeepsItsAspectAndReachesThePlayer()
         {
             SWFConverter main = MainWindow();
-            main.CreatNewFlash(SwfFile("movie.swf", 240));
+            main.CreateNewFlash(SwfFile("movie.swf", 240));
             WithDialogs<Crop>(() => Handler(main, "Crop_Btn_Click"), crop =>
             {
                 PictureBox picture = Get<PictureBox>(crop, "PicShow");
@@ -350,7 +350,7 @@ namespace Tests
         public void WatermarkBoxesKeepToTheCropBoxAndCancelKeepsTheAcceptedWatermark()
         {
             SWFConverter main = MainWindow();
-            main.CreatNewFlash(SwfFile("movie.swf", 240));
+            main.CreateNewFlash(SwfFile("movie.swf", 240));
             string logo = Path.Combine(dir, "logo.png");
             Solid(Color.Red, 20, 40).Save(logo);
             WithDialogs<Crop>(() => Handler(main, "Crop_Btn_Click"), crop =>
@@ -409,7 +409,7 @@ namespace Tests
         public void OptionsRefuseACustomResolutionThatIsNotAMultipleOf4()
         {
             SWFConverter main = MainWindow();
-            main.CreatNewFlash(SwfFile("movie.swf", 240));
+            main.CreateNewFlash(SwfFile("movie.swf", 240));
             List<string> messages = null;
             WithDialogs<Option>(() => Handler(main, "btn_option_Click"), option =>
             {
@@ -432,7 +432,7 @@ namespace Tests
         {
             SWFConverter main = MainWindow();
             Handler(main, "Profile_SelectedItemChanged", new ProfileEventArgs { Info = ParamLists.Profile.GetProfileInfo(150) });
-            main.CreatNewFlash(SwfFile("movie.swf", 240));
+            main.CreateNewFlash(SwfFile("movie.swf", 240));
             // Values saved for another profile: its second encoder, and an audio codec this one lacks.
             ParamLists.VideoEncoderIndex = 1;
             ParamLists.AudioEncoder = "libvorbis";
@@ -450,7 +450,7 @@ namespace Tests
         {
             SWFConverter main = MainWindow();
             Handler(main, "Profile_SelectedItemChanged", new ProfileEventArgs { Info = ParamLists.Profile.GetProfileInfo(140) });
-            main.CreatNewFlash(SwfFile("movie.swf", 240));
+            main.CreateNewFlash(SwfFile("movie.swf", 240));
             WithDialogs<Option>(() => Handler(main, "btn_option_Click"), option =>
             {
                 Get<ComboBox>(option, "cbFrameRate").SelectedValue = "10";
@@ -488,7 +488,7 @@ namespace Tests
         {
             SWFConverter main = MainWindow();
             Handler(main, "Profile_SelectedItemChanged", new ProfileEventArgs { Info = ParamLists.Profile.GetProfileInfo(profileId) });
-            main.CreatNewFlash(swf);
+            main.CreateNewFlash(swf);
             Converter converter = new Converter();
             Assert.Single(Answer(() => converter.Show()));
             return converter;
@@ -507,7 +507,7 @@ namespace Tests
 
             // With no rate chosen, a source of 24.5 fps keeps its fraction.
             SWFConverter main = MainWindow();
-            main.CreatNewFlash(SwfFile("half.swf", rateFraction: 128));
+            main.CreateNewFlash(SwfFile("half.swf", rateFraction: 128));
             ParamLists.VideoFrameRate = "0";
             Converter converter = new Converter();
             Assert.Single(Answer(() => converter.Show()));
@@ -570,7 +570,7 @@ namespace Tests
                 string folder = ParamLists.DownLoadFilePath.TrimEnd('\\');
                 SWFConverter main = MainWindow();
                 // With a movie playing, a failure that closes Grab asks nothing on return.
-                main.CreatNewFlash(SwfFile("movie.swf"));
+                main.CreateNewFlash(SwfFile("movie.swf"));
                 List<Grab> grabs = WithDialogs<Grab>(() => Handler(main, "CrapFile_Btn_Click"), grab =>
                 {
                     TreeView list = Get<TreeView>(grab, "Swf_TreeView");
@@ -639,7 +639,7 @@ namespace Tests
         public void ConvertGoesThroughTheOptionsAndTheNoticeToTheConverter()
         {
             SWFConverter main = MainWindow();
-            main.CreatNewFlash(SwfFile("movie.swf", 240));
+            main.CreateNewFlash(SwfFile("movie.swf", 240));
             List<string> shown = new List<string>();
             WithDialogs<Form>(() => Handler(main, "Next_Btn_Click"), dialog =>
             {
@@ -667,7 +667,7 @@ namespace Tests
         public void BackInOptionsShownAgainAfterAnEarlierNextReturnsToTheMainWindow()
         {
             SWFConverter main = MainWindow();
-            main.CreatNewFlash(SwfFile("movie.swf"));
+            main.CreateNewFlash(SwfFile("movie.swf"));
             WithDialogs<Option>(() => Handler(main, "btn_option_Click"), option => Handler(option, "Next_Btn_Click"));
             List<string> shown = new List<string>();
             WithDialogs<Form>(() => Handler(main, "Next_Btn_Click"), dialog =>

@@ -210,11 +210,11 @@ namespace Tests
         {
             WriteTestSkin();
             SkinTestForm form = new SkinTestForm();
-            LanguageHelper fun = new LanguageHelper();
-            fun.SetRangFrm(form);
+            LanguageHelper langHelper = new LanguageHelper();
+            langHelper.SetRangFrm(form);
             // No language is set, as for the Converter's re-skinned buttons: sheet 2 is its own file.
             new ElementObject().ActiveFrm = form;
-            fun.ChangeLang(form, "xx_test");
+            langHelper.ChangeLang(form, "xx_test");
 
             Assert.Equal(new Size(300, 200), form.Size);
             Assert.NotNull(form.Region);
@@ -239,7 +239,7 @@ namespace Tests
             Assert.Equal("deep", form.Deepest.Text);
 
             // The same helper on a form with no skin leaves the skinned form's paint as it was.
-            fun.SetRangFrm(new Form { Name = "NoSkinForm" });
+            langHelper.SetRangFrm(new Form { Name = "NoSkinForm" });
             Assert.Equal(Color.Purple.ToArgb(), Paint(form).GetPixel(150, 30).ToArgb());
         }
 

@@ -43,13 +43,13 @@ namespace daltavik.client
                     }
                 }
             }
-            MouseDown += From_MouseDown;
-            LanguageHelper fun = new LanguageHelper();
-            fun.SetRangFrm(this);
+            MouseDown += Form_MouseDown;
+            LanguageHelper langHelper = new LanguageHelper();
+            langHelper.SetRangFrm(this);
             ElementObject eo = new ElementObject();
             eo.CurrLangStr = "en_us";
             eo.ActiveFrm = this;
-            fun.ChangeLang(this, "");
+            langHelper.ChangeLang(this, "");
             Icon = Icon.FromHandle(ParamLists.ExtractIcon(0, Application.ExecutablePath, 0));
             Version_Lable.Text = "Version:" + ParamLists.Version + "        Build " + ParamLists.CreateTime;
         }
@@ -81,7 +81,7 @@ namespace daltavik.client
 
             }
         }
-        private void From_MouseDown(object sender, MouseEventArgs e)
+        private void Form_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Right)
             {
@@ -104,7 +104,7 @@ namespace daltavik.client
             {
                 // WM_NCLBUTTONDBLCLK. Hit tests below answer HTCAPTION, so double-clicks land here
                 // and never reach the default caption handling.
-                case 0xA3:
+                case Win32.WM_NCLBUTTONDBLCLK:
                     {
                         //消息不往下传递，不让系统处理标题栏
                         m.Result = IntPtr.Zero;
@@ -112,7 +112,7 @@ namespace daltavik.client
                     }
                 // WM_NCACTIVATE. On deactivation (wParam zero) TRUE lets it proceed, and returning
                 // early skips the default frame repaint either way.
-                case 0x86:
+                case (int)Win32.WindowsMessages.WM_NCACTIVATE:
                     {
                         if (m.WParam == IntPtr.Zero)
                             m.Result = new IntPtr(1);
@@ -120,12 +120,12 @@ namespace daltavik.client
                     }
                 // The result is always set in WM_NCHITTEST, so the system never runs its own hit
                 // test.
-                case 0x84:
+                case Win32.WM_NCHITTEST:
                     {//WM_NCHITTEST
                         WM_NCHITTEST(ref m);
                         break;
                     }
-                case 0x608://切换语言
+                case WindowsSendMessage.WM_USER://切换语言
                     {
                         // Same steps as the constructor, so an open form is relabelled when the
                         // language changes.
@@ -155,8 +155,8 @@ namespace daltavik.client
                     }
                 // WM_NCCALCSIZE and WM_NCPAINT are swallowed, so no non-client area is sized or
                 // painted.
-                case 0x83:
-                case 0x85:
+                case (int)Win32.WindowsMessages.WM_NCCALCSIZE:
+                case (int)Win32.WindowsMessages.WM_NCPAINT:
                     break;
                 default:
                     base.WndProc(ref m);

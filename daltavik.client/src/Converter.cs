@@ -95,7 +95,7 @@ namespace daltavik.client
                     }
                 }
             }
-            this.MouseDown += new MouseEventHandler(From_MouseDown);
+            this.MouseDown += new MouseEventHandler(Form_MouseDown);
             // These limits are set before the size calculations below, so WinForms clamps those
             // Width and Height values between 548x425 and the primary working area.
             this.MaximumSize = new Size(Screen.PrimaryScreen.WorkingArea.Width, Screen.PrimaryScreen.WorkingArea.Height);//指定窗口大小
@@ -333,7 +333,7 @@ namespace daltavik.client
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void From_MouseDown(object sender, MouseEventArgs e)
+        private void Form_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Right)
             {
@@ -357,7 +357,7 @@ namespace daltavik.client
             switch (m.Msg)
             {
 
-                case 0x86://禁用非激活状态标题栏
+                case (int)Win32.WindowsMessages.WM_NCACTIVATE://禁用非激活状态标题栏
                     // On WM_NCACTIVATE with wParam 0 the window is losing activation. Returning 1
                     // without base processing lets that proceed but skips the default repaint of
                     // the frame in its inactive look.
@@ -370,7 +370,7 @@ namespace daltavik.client
                 case Win32.WM_NCHITTEST:
                     WM_NCHITTEST(ref m);
                     break;
-                case 0x0608://切换语言
+                case WindowsSendMessage.WM_USER://切换语言
 
                     LanguageHelper newFun = new LanguageHelper();
                     newFun.SetRangFrm(this);
@@ -381,7 +381,7 @@ namespace daltavik.client
 
                     newFun.ChangeLang(this, "");
                     break;
-                case 0x0005:         //判断窗口是否最小化消息
+                case WindowsSendMessage.WM_SIZE:         //判断窗口是否最小化消息
                     // For WM_SIZE, wParam 1 is SIZE_MINIMIZED, which hides the form by opacity.
                     // Any other size event starts timerOpacity, whose first tick sets opacity to
                     // 1. Because the constructor starts at opacity 0, this is what first shows the
@@ -434,9 +434,9 @@ namespace daltavik.client
                 // WM_NCCALCSIZE and WM_NCPAINT are swallowed, so Windows computes and paints no
                 // frame. m.Result stays 0, which makes the client area cover the whole window, and
                 // OnPaint draws the border instead.
-                case 0x0083:
+                case (int)Win32.WindowsMessages.WM_NCCALCSIZE:
                     break;
-                case 0x0085:
+                case (int)Win32.WindowsMessages.WM_NCPAINT:
                     break;
                 default:
                     base.WndProc(ref m);

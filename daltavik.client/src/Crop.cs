@@ -119,14 +119,14 @@ namespace daltavik.client
                     }
                 }
             }
-            this.MouseDown += new MouseEventHandler(From_MouseDown);
+            this.MouseDown += new MouseEventHandler(Form_MouseDown);
             //更换语言
-            LanguageHelper fun = new LanguageHelper();
-            fun.SetRangFrm(this);
+            LanguageHelper langHelper = new LanguageHelper();
+            langHelper.SetRangFrm(this);
             ElementObject elementObject = new ElementObject();
             elementObject.CurrLangStr = "en_us";
             elementObject.ActiveFrm = this;
-            fun.ChangeLang(this, "");
+            langHelper.ChangeLang(this, "");
             this.Icon = System.Drawing.Icon.FromHandle(ParamLists.ExtractIcon(0, Application.ExecutablePath, 0));
             // The slider maximum is 255, so 255 means a fully opaque watermark.
             pro_transparency.Value = 255;          
@@ -858,7 +858,7 @@ namespace daltavik.client
             e.DrawImage(barImage, rect, 0, 0, barImage.Width, barImage.Height, GraphicsUnit.Pixel, imageAttributes); 
         }
 
-        private void From_MouseDown(object sender, MouseEventArgs e)
+        private void Form_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Right)
             {
@@ -879,7 +879,7 @@ namespace daltavik.client
         {
             if (e.Button == MouseButtons.Right)
             {
-                // Same message as From_MouseDown, plus the clicked control's type and name.
+                // Same message as Form_MouseDown, plus the clicked control's type and name.
                 string controlType = sender.GetType().Name;
                 string controlName = string.Empty;
                 LanguageHelper.getControlInfo(controlType, sender, out controlName);
@@ -916,12 +916,12 @@ namespace daltavik.client
                 // Application-defined message; on receipt the language texts are applied to this
                 // form again.
                 case SHOWWINDOWTOTOP:
-                    LanguageHelper fun = new LanguageHelper();
-                    fun.SetRangFrm(this);
+                    LanguageHelper langHelper = new LanguageHelper();
+                    langHelper.SetRangFrm(this);
                     ElementObject elementObject = new ElementObject();
                     elementObject.CurrLangStr = "en_us";
                     elementObject.ActiveFrm = this;
-                    fun.ChangeLang(this, "");
+                    langHelper.ChangeLang(this, "");
                     return;
                 // wParam 1 is SIZE_MINIMIZED, which makes the form fully transparent. Any other
                 // size change starts timerOpacity, whose first tick sets Opacity back to 1.

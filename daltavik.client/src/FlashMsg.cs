@@ -49,13 +49,13 @@ namespace daltavik.client
         {
             this.InitializeComponent();
 
-                LanguageHelper fun = new LanguageHelper();
-                fun.SetRangFrm(this);
+                LanguageHelper langHelper = new LanguageHelper();
+                langHelper.SetRangFrm(this);
 
                 ElementObject elementObject = new ElementObject();
                 elementObject.CurrLangStr = "en_us";
                 elementObject.ActiveFrm = this;
-                fun.ChangeLang(this, "");
+                langHelper.ChangeLang(this, "");
 
                 this.Icon = Icon.FromHandle(ParamLists.ExtractIcon(0, Application.ExecutablePath, 0));
 

@@ -32,13 +32,13 @@ namespace daltavik.client
             CheckForIllegalCrossThreadCalls = false;
             // The form starts fully transparent and only becomes visible once timerOpacity ticks.
             this.Opacity = 0;
-            LanguageHelper fun = new LanguageHelper();
-            this.MouseDown += new  MouseEventHandler(From_MouseDown);
-            fun.SetRangFrm(this);
+            LanguageHelper langHelper = new LanguageHelper();
+            this.MouseDown += new  MouseEventHandler(Form_MouseDown);
+            langHelper.SetRangFrm(this);
             ElementObject ele = new ElementObject();
             ele.CurrLangStr = "en_us";
             ele.ActiveFrm = this;
-            fun.ChangeLang(this, "");
+            langHelper.ChangeLang(this, "");
             this.Icon = Icon.FromHandle(ParamLists.ExtractIcon(0, Application.ExecutablePath, 0));
             DownLoad_Btn.Enabled = false;
             txtPath.Text = ParamLists.DownLoadFilePath;
@@ -58,7 +58,7 @@ namespace daltavik.client
         /// On right-click, sends this form's title and handle, with code 1900, to the window titled
         /// "SetSkinMainFrm". The handle is found by title, so the title has to be unique.
         /// </summary>
-        private void From_MouseDown(object sender, MouseEventArgs e)
+        private void Form_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Right)
             {
@@ -82,26 +82,26 @@ namespace daltavik.client
             {
                 // The whole form answers as caption, so this swallows the title-bar double-click
                 // that would otherwise maximize it.
-                case (int)Win32.WM_NCLBUTTONDBLCLK:
+                case Win32.WM_NCLBUTTONDBLCLK:
                     m.Result = IntPtr.Zero;
                     break;
-                case 0x86: // WM_NCACTIVATE
+                case (int)Win32.WindowsMessages.WM_NCACTIVATE:
                     // Returning 1 on deactivation lets it go ahead without the default frame being
                     // repainted as inactive.
                     if (m.WParam == IntPtr.Zero)
                         m.Result = (IntPtr)1;
                     break;
-                case (int)Win32.WM_NCHITTEST:
+                case Win32.WM_NCHITTEST:
                     WM_NCHITTEST(ref m);
                     break;
                 // Re-runs the same language setup as the constructor.
-                case 0x608:
-                    LanguageHelper fun = new LanguageHelper();
-                    fun.SetRangFrm(this);
+                case WindowsSendMessage.WM_USER:
+                    LanguageHelper langHelper = new LanguageHelper();
+                    langHelper.SetRangFrm(this);
                     ElementObject ele = new ElementObject();
                     ele.CurrLangStr = "en_us";
                     ele.ActiveFrm = this;
-                    fun.ChangeLang(this, "");
+                    langHelper.ChangeLang(this, "");
                     break;
                 // WParam 1 hides the form; any other value starts timerOpacity, which makes it
                 // opaque on its first tick.
@@ -118,9 +118,9 @@ namespace daltavik.client
                     }
                     break;
                 // With no border, no non-client area is calculated or painted.
-                case 0x83: // WM_NCCALCSIZE
+                case (int)Win32.WindowsMessages.WM_NCCALCSIZE:
                     break;
-                case 0x85: // WM_NCPAINT
+                case (int)Win32.WindowsMessages.WM_NCPAINT:
                     break;
                 default:
                     base.WndProc(ref m);

@@ -170,7 +170,7 @@ namespace daltavik.client
                     }
                 }
             }
-            base.MouseDown += new MouseEventHandler(From_MouseDown);
+            base.MouseDown += new MouseEventHandler(Form_MouseDown);
             LanguageHelper h = new LanguageHelper();
             h.SetRangFrm(this);
             ElementObject l = new ElementObject();
@@ -413,7 +413,7 @@ namespace daltavik.client
         /// This is the same report as c_MouseDown, but with null control fields so the receiver
         /// knows the form itself was clicked.
         /// </summary>
-        private void From_MouseDown(object sender, MouseEventArgs e)
+        private void Form_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Right)
             {

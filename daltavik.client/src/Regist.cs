@@ -39,13 +39,13 @@ namespace daltavik.client
                     }
                 }
             }
-            this.MouseDown += new MouseEventHandler(From_MouseDown);
-            LanguageHelper fun = new LanguageHelper();
-            fun.SetRangFrm(this);
+            this.MouseDown += new MouseEventHandler(Form_MouseDown);
+            LanguageHelper langHelper = new LanguageHelper();
+            langHelper.SetRangFrm(this);
             ElementObject Element_list = new ElementObject();
             Element_list.CurrLangStr = "en_us";
             Element_list.ActiveFrm = this;
-            fun.ChangeLang(this, "");
+            langHelper.ChangeLang(this, "");
             Icon = Icon.FromHandle(ParamLists.ExtractIcon(0, Application.ExecutablePath, 0));
         }
 
@@ -82,7 +82,7 @@ namespace daltavik.client
             }
         }
 
-        private void From_MouseDown(object sender, MouseEventArgs e)
+        private void Form_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Right)
             {
@@ -120,12 +120,12 @@ namespace daltavik.client
 
                 // This reruns the same language setup as the constructor; keep the two in step.
                 case 1544:
-                    LanguageHelper fun = new LanguageHelper();
-                    fun.SetRangFrm(this);
+                    LanguageHelper langHelper = new LanguageHelper();
+                    langHelper.SetRangFrm(this);
                     ElementObject Element_list = new ElementObject();
                     Element_list.CurrLangStr = "en_us";
                     Element_list.ActiveFrm = this;
-                    fun.ChangeLang(this, "");
+                    langHelper.ChangeLang(this, "");
                     break;
 
                 // With no base handling, no non-client frame is calculated or drawn, so the client

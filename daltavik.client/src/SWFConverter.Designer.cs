@@ -862,7 +862,7 @@ namespace daltavik.client {
         public daltavik.Controls.ImageButton Regeist_IB;
         public daltavik.Controls.ImageButton Buy_IB;
         private System.IntPtr flashplayerParamsPtr;
-        public System.IntPtr NewFlashPley;
+        public System.IntPtr NewFlashPlay;
         public daltavik.Controls.LORMETOLabel lab_flashVersion_txt;
         private daltavik.Controls.LORMETOLabel lab_flashVersion;
         public daltavik.Controls.LORMETOLabel lab_totalTime_txt;

@@ -29,18 +29,18 @@ namespace daltavik.client
             SetStyle(ControlStyles.AllPaintingInWmPaint, true);
             UpdateStyles();
 
-            LanguageHelper fun = new LanguageHelper();
-            this.MouseDown += new MouseEventHandler(From_MouseDown);
-            fun.SetRangFrm(this);
+            LanguageHelper langHelper = new LanguageHelper();
+            this.MouseDown += new MouseEventHandler(Form_MouseDown);
+            langHelper.SetRangFrm(this);
             ElementObject objEle = new ElementObject();
             objEle.CurrLangStr = "en_us"; //当前语言资源
             objEle.ActiveFrm = this;
-            fun.ChangeLang(this, "");
+            langHelper.ChangeLang(this, "");
 
             FlashPlayer_Panel.BringToFront();
             CheckFullView_Btn.Visible = false;
             CheckFullView_Label.Visible = false;
-            isEnble();
+            SetEnable();
 
             ParamLists.Profile = new ProfileManager();
             ParamLists.Profile.InitControl();
@@ -81,7 +81,7 @@ namespace daltavik.client
             {
                 FileName = dlg.FileName;
                 // 异步然后才能显示
-                this.BeginInvoke(new Action<string>(CreatNewFlash), FileName);
+                this.BeginInvoke(new Action<string>(CreateNewFlash), FileName);
             }
         }
 
@@ -89,7 +89,7 @@ namespace daltavik.client
         /// 创建新的Flash并播放
         /// </summary>
         /// <param name="FileName">swf文件路径</param>
-        public void CreatNewFlash(string FileName) {
+        public void CreateNewFlash(string FileName) {
             FlashPlayer_Panel.Visible = true;//文件没有播放，挡板播放
             ParamLists.FlashFileName = FileName;
 
@@ -107,8 +107,7 @@ namespace daltavik.client
             XSwfPlayerforWin.NativeMethods.flashplayer_release();
             ParamLists.flashplayerParams = new XSwfPlayerforWin.FLASHPLAYERPARAMS();
             ParamLists.swfInfo = new XSwfPlayerDef.swfinfo();
-            System.IntPtr fileNamePtr = new System.IntPtr(Marshal.SizeOf(typeof(char)));
-            fileNamePtr = Marshal.StringToHGlobalUni(FileName);
+            System.IntPtr fileNamePtr = Marshal.StringToHGlobalUni(FileName);
             int err = XSwfPlayerforWin.NativeMethods.get_swf_info(fileNamePtr, ref ParamLists.swfInfo);//注意使用了MarshalAs参数，不能使用BSTR
             Marshal.FreeHGlobal(fileNamePtr);
             // The profile's defaults take the frame rate and size of this movie, just read.
@@ -146,7 +145,7 @@ namespace daltavik.client
                 }
                 flashplayerParamsPtr = Marshal.AllocHGlobal(size);
                 Marshal.StructureToPtr(ParamLists.flashplayerParams, flashplayerParamsPtr, true);
-                NewFlashPley = flashplayerParamsPtr;
+                NewFlashPlay = flashplayerParamsPtr;
                 int err_flash = XSwfPlayerforWin.NativeMethods.flashplayer_new(flashplayerParamsPtr);  //传递一个指针改变
                 if (err_flash != 0)
                 {
@@ -305,7 +304,7 @@ namespace daltavik.client
         /// 上面三个Label都设置他的Parent为图片，这样能在图片上显示文字
         /// </summary>
         /// <param name="MainImg"></param>
-        private void setLabeT(PictureBox MainImg) {
+        private void setLabelParent(PictureBox MainImg) {
             this.Profile_Lab.Parent = MainImg;
             this.OutPath_Lab.Parent = MainImg;
         }
@@ -316,16 +315,16 @@ namespace daltavik.client
         /// </summary>
         /// <param name="sender">源对象</param>
         /// <param name="e">事件</param>
-        private void From_MouseDown(object sender, MouseEventArgs e)
+        private void Form_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Right) {
-                WindowsSendMessage.TAGWINDOWSMESSAGE TAGWINDOWSMESSAGE;
-                TAGWINDOWSMESSAGE.ControlName = null;
-                TAGWINDOWSMESSAGE.ControlType = null;
-                TAGWINDOWSMESSAGE.FormName = this.Text;
-                TAGWINDOWSMESSAGE.FormHandle = WindowsSendMessage.FindWindow(null, this.Text);
+                WindowsSendMessage.TAGWINDOWSMESSAGE info;
+                info.ControlName = null;
+                info.ControlType = null;
+                info.FormName = this.Text;
+                info.FormHandle = WindowsSendMessage.FindWindow(null, this.Text);
 
-                WindowsSendMessage.SendCopyData(WindowsSendMessage.FindWindow(null, "SetSkinMainFrm"), 1900, UtilityHelper.StructToBytes(TAGWINDOWSMESSAGE));
+                WindowsSendMessage.SendCopyData(WindowsSendMessage.FindWindow(null, "SetSkinMainFrm"), 1900, UtilityHelper.StructToBytes(info));
             }
         }
 
@@ -396,11 +395,11 @@ namespace daltavik.client
                     //隐藏播放暂停按钮
                     Play_Btn.Visible = false;
                     Pause_Btn.Visible = true;
-                    NewFlashPley = newflashplayerParamsPtr;
+                    NewFlashPlay = newflashplayerParamsPtr;
                 }
                 else
                 {//创建新的Flash
-                    CreatNewFlash(ParamLists.FlashFileName);
+                    CreateNewFlash(ParamLists.FlashFileName);
                 }
             }
             Scoll_timer.Start();
@@ -529,7 +528,7 @@ namespace daltavik.client
                 }
             }
 
-            isEnble();
+            SetEnable();
             AfterShowSubWindow(DialogResult.Cancel);
         }
         #endregion
@@ -666,7 +665,7 @@ namespace daltavik.client
             form.imageList1.Images.Clear();
             int imageIndex = 0;
             foreach (ProfileGroup g in profile.AllGroups) {
-                if (g.id == 1000) {
+                if (g.id == ProfileManager.RecentId) {
                     specialGroup = g;
                     continue;
                 }
@@ -758,13 +757,13 @@ namespace daltavik.client
                 string ctrName = String.Empty;
                 LanguageHelper.getControlInfo(ctrType, sender, out ctrName);
 
-                WindowsSendMessage.TAGWINDOWSMESSAGE TAGWINDOWSMESSAGE;
-                TAGWINDOWSMESSAGE.ControlName = ctrName;
-                TAGWINDOWSMESSAGE.ControlType = ctrType;
-                TAGWINDOWSMESSAGE.FormName = this.Text;
-                TAGWINDOWSMESSAGE.FormHandle = WindowsSendMessage.FindWindow(null, this.Text);
+                WindowsSendMessage.TAGWINDOWSMESSAGE info;
+                info.ControlName = ctrName;
+                info.ControlType = ctrType;
+                info.FormName = this.Text;
+                info.FormHandle = WindowsSendMessage.FindWindow(null, this.Text);
 
-                WindowsSendMessage.SendCopyData(WindowsSendMessage.FindWindow(null, "SetSkinMainFrm"), 1900, UtilityHelper.StructToBytes(TAGWINDOWSMESSAGE));
+                WindowsSendMessage.SendCopyData(WindowsSendMessage.FindWindow(null, "SetSkinMainFrm"), 1900, UtilityHelper.StructToBytes(info));
             }
         }
 
@@ -776,7 +775,7 @@ namespace daltavik.client
         {
             switch (m.Msg)
             {
-                case 0x0005:
+                case WindowsSendMessage.WM_SIZE:
                     System.IntPtr lptr = m.WParam;
                     int i = lptr.ToInt32();
                     if (i == 1)
@@ -788,29 +787,29 @@ namespace daltavik.client
                         Scoll_timer.Start();
                     }
                     break;
-                case 0x0083:
-                case 0x0084:
-                case 0x0085:
+                case (int)Win32.WindowsMessages.WM_NCCALCSIZE:
+                case Win32.WM_NCHITTEST:
+                case (int)Win32.WindowsMessages.WM_NCPAINT:
                     break;
                 // These two keep the result set here from the base handler.
-                case 0x0086:
+                case (int)Win32.WindowsMessages.WM_NCACTIVATE:
                     if (m.WParam == (IntPtr)0)
                     {
                         m.Result = (IntPtr)1;
                         return;
                     }
                     break;
-                case 0xA3:
+                case Win32.WM_NCLBUTTONDBLCLK:
                     m.Result = IntPtr.Zero;
                     return;
-                case 0x0608:
+                case WindowsSendMessage.WM_USER:
                     {
-                        LanguageHelper fun = new LanguageHelper();
-                        fun.SetRangFrm(this);
+                        LanguageHelper langHelper = new LanguageHelper();
+                        langHelper.SetRangFrm(this);
                         ElementObject objEle = new ElementObject();
                         objEle.CurrLangStr = "en_us"; //当前语言资源
                         objEle.ActiveFrm = this;
-                        fun.ChangeLang(this, "");
+                        langHelper.ChangeLang(this, "");
                     }
                     break;
                 default:
@@ -980,7 +979,7 @@ namespace daltavik.client
             }
         }
 
-        public void isEnble()
+        public void SetEnable()
         {
             if (ParamLists.VersionType.Equals("Std"))
             {
@@ -999,7 +998,7 @@ namespace daltavik.client
                 CheckFullView_Btn.Visible = false;
                 CheckFullView_Label.Visible = false;
                 XSwfPlayerforWin.NativeMethods.flashplayer_release();
-                int err_flash = XSwfPlayerforWin.NativeMethods.flashplayer_new(NewFlashPley);  //传递一个指针改变
+                int err_flash = XSwfPlayerforWin.NativeMethods.flashplayer_new(NewFlashPlay);  //传递一个指针改变
                 if (err_flash != 0)
                 {
                     MsgBox.Show("Information", "Flash failed to play, try again.");

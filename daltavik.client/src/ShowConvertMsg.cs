@@ -65,12 +65,12 @@ namespace daltavik.client
             SetStyle(System.Windows.Forms.ControlStyles.DoubleBuffer, true);
             SetStyle(System.Windows.Forms.ControlStyles.UserPaint, true);
             SetStyle(System.Windows.Forms.ControlStyles.AllPaintingInWmPaint, true);
-            LanguageHelper fun = new LanguageHelper();
-            fun.SetRangFrm(this);
+            LanguageHelper langHelper = new LanguageHelper();
+            langHelper.SetRangFrm(this);
             ElementObject eleobj = new ElementObject();
             eleobj.CurrLangStr = "en_us";
             eleobj.ActiveFrm = this;
-            fun.ChangeLang(this, string.Empty);
+            langHelper.ChangeLang(this, string.Empty);
             CreateNewThread();
             // Reparented onto MainImage so their transparent backgrounds show the image rather
             // than the form.
