@@ -129,21 +129,19 @@ namespace daltavik.client
                     {
                         // Same steps as the constructor, so an open form is relabelled when the
                         // language changes.
-                        LanguageHelper f = new LanguageHelper();
-                        f.SetRangFrm(this);
+                        LanguageHelper langHelper = new LanguageHelper();
+                        langHelper.SetRangFrm(this);
                         ElementObject eo = new ElementObject();
                         eo.CurrLangStr = "en_us";
                         eo.ActiveFrm = this;
-                        f.ChangeLang(this, "");
+                        langHelper.ChangeLang(this, "");
                         break;
                     }
                 // WM_SIZE. wParam 1 is SIZE_MINIMIZED, which hides the form; any other size change
                 // shows it again on the next timer tick.
-                case 5:
+                case WindowsSendMessage.WM_SIZE:
                     {
-                        IntPtr ptr = m.WParam;
-                        int id = ptr.ToInt32();
-                        if (id == 1)
+                        if (m.WParam.ToInt32() == 1)
                         {
                             Opacity = 0.0D;
                         }

@@ -372,23 +372,21 @@ namespace daltavik.client
                     break;
                 case WindowsSendMessage.WM_USER://切换语言
 
-                    LanguageHelper newFun = new LanguageHelper();
-                    newFun.SetRangFrm(this);
+                    LanguageHelper langHelper = new LanguageHelper();
+                    langHelper.SetRangFrm(this);
 
                     ElementObject pElemenObject = new ElementObject();
                     pElemenObject.CurrLangStr = "en_us";
                     pElemenObject.ActiveFrm = this;
 
-                    newFun.ChangeLang(this, "");
+                    langHelper.ChangeLang(this, "");
                     break;
                 case WindowsSendMessage.WM_SIZE:         //判断窗口是否最小化消息
                     // For WM_SIZE, wParam 1 is SIZE_MINIMIZED, which hides the form by opacity.
                     // Any other size event starts timerOpacity, whose first tick sets opacity to
                     // 1. Because the constructor starts at opacity 0, this is what first shows the
                     // form.
-                    IntPtr WParam = m.WParam;
-                    int Wi = WParam.ToInt32();
-                    if (Wi == 1)
+                    if (m.WParam.ToInt32() == 1)
                     {
                         this.Opacity = 0;//渐变最小化
                     }
@@ -630,8 +628,7 @@ namespace daltavik.client
             NativeMethods.flashplayer_get_status(ref flashStatusPtr);
             if (flashStatusPtr != IntPtr.Zero)
             {
-                FlashStatus vFlashStatus1 = new FlashStatus();
-                vFlashStatus1 = (FlashStatus)Marshal.PtrToStructure(flashStatusPtr, typeof(FlashStatus));
+                FlashStatus vFlashStatus1 = (FlashStatus)Marshal.PtrToStructure(flashStatusPtr, typeof(FlashStatus));
                 // lFrameNum is a frame index and the bar's VideoSecond is set to FrameCount, so
                 // the bar runs in frames despite its property names.
                 this.progressBar.CurrentSecond = vFlashStatus1.lFrameNum;

@@ -926,9 +926,7 @@ namespace daltavik.client
                 // wParam 1 is SIZE_MINIMIZED, which makes the form fully transparent. Any other
                 // size change starts timerOpacity, whose first tick sets Opacity back to 1.
                 case WM_SIZE:
-                    IntPtr wpprm = m.WParam;
-                    int flag = wpprm.ToInt32();
-                    if (flag == 1)
+                    if (m.WParam.ToInt32() == 1)
                     {
                         this.Opacity = 0;                     
                     }
@@ -1543,10 +1541,10 @@ namespace daltavik.client
             if (SuoDing_Btn.ButtonState == "Normal" || SuoDing_Btn.ButtonState == null)
             {
                 SuoDing_Btn.ButtonState = "Change";
-                ElementObject js = new ElementObject();
-                js.IsChange = true;
-                js.ActiveFrm = this;
-                js.SetConSkinProChange(SuoDing_Btn);
+                ElementObject elementObject = new ElementObject();
+                elementObject.IsChange = true;
+                elementObject.ActiveFrm = this;
+                elementObject.SetConSkinProChange(SuoDing_Btn);
                 myRectangle.IsRadioPaint = true;
                 // Locking captures the current width-to-height ratio. Example: 198 x 74 gives
                 // about 2.676. A height of 0 gives an infinite ratio rather than an exception.
@@ -1555,10 +1553,10 @@ namespace daltavik.client
             else
             {
                 SuoDing_Btn.ButtonState = "Normal";
-                ElementObject js = new ElementObject();
-                js.IsChange = true;
-                js.ActiveFrm = this;
-                js.SetConSkinProChange(SuoDing_Btn);
+                ElementObject elementObject = new ElementObject();
+                elementObject.IsChange = true;
+                elementObject.ActiveFrm = this;
+                elementObject.SetConSkinProChange(SuoDing_Btn);
                 myRectangle.IsRadioPaint = false;
             }
             
@@ -1569,10 +1567,10 @@ namespace daltavik.client
             if (SuoDingWater_Btn.ButtonState == "Normal" || SuoDingWater_Btn.ButtonState == null)
             {
                 SuoDingWater_Btn.ButtonState = "Change";
-                ElementObject js = new ElementObject();
-                js.IsChange = true;
-                js.ActiveFrm = this;
-                js.SetConSkinProChange(SuoDingWater_Btn);
+                ElementObject elementObject = new ElementObject();
+                elementObject.IsChange = true;
+                elementObject.ActiveFrm = this;
+                elementObject.SetConSkinProChange(SuoDingWater_Btn);
                 myLittleRectangle.IsRadioPaint = true;
                 // With an empty width box, the previous RadioScaling is kept.
                 if (!string.IsNullOrEmpty(txtWaterMarkWidth.Text))
@@ -1581,10 +1579,10 @@ namespace daltavik.client
             else
             {
                 SuoDingWater_Btn.ButtonState = "Normal";
-                ElementObject js = new ElementObject();
-                js.IsChange = true;
-                js.ActiveFrm = this;
-                js.SetConSkinProChange(SuoDingWater_Btn);
+                ElementObject elementObject = new ElementObject();
+                elementObject.IsChange = true;
+                elementObject.ActiveFrm = this;
+                elementObject.SetConSkinProChange(SuoDingWater_Btn);
                 myLittleRectangle.IsRadioPaint = false;
             }
             

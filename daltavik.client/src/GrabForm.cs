@@ -105,10 +105,8 @@ namespace daltavik.client
                     break;
                 // WParam 1 hides the form; any other value starts timerOpacity, which makes it
                 // opaque on its first tick.
-                case 5:
-                    IntPtr plugin = m.WParam;
-                    int plu = plugin.ToInt32();
-                    if (plu == 1)
+                case WindowsSendMessage.WM_SIZE:
+                    if (m.WParam.ToInt32() == 1)
                     {
                         this.Opacity = 0;
                     }

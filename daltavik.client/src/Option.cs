@@ -171,12 +171,12 @@ namespace daltavik.client
                 }
             }
             base.MouseDown += new MouseEventHandler(Form_MouseDown);
-            LanguageHelper h = new LanguageHelper();
-            h.SetRangFrm(this);
-            ElementObject l = new ElementObject();
-            l.CurrLangStr = "en_us";
-            l.ActiveFrm = this;
-            h.ChangeLang(this, "");
+            LanguageHelper langHelper = new LanguageHelper();
+            langHelper.SetRangFrm(this);
+            ElementObject elementObject = new ElementObject();
+            elementObject.CurrLangStr = "en_us";
+            elementObject.ActiveFrm = this;
+            langHelper.ChangeLang(this, "");
             txtOutPutFile.Text = ParamLists.ConvertPath;
             // Reparenting puts the icon and label on top of the profile button; their Location
             // values become relative to the button from here on.
@@ -432,19 +432,19 @@ namespace daltavik.client
             // base.WndProc swallow their message.
             switch (m.Msg)
             {
-                case 163:
+                case Win32.WM_NCLBUTTONDBLCLK:
                     m.Result = IntPtr.Zero;
                     break;
-                case 134:
+                case (int)Win32.WindowsMessages.WM_NCACTIVATE:
                     if (m.WParam == (IntPtr)0)
                     {
                         m.Result = (IntPtr)1;
                     }
                     break;
-                case 132:
+                case Win32.WM_NCHITTEST:
                     WM_NCHITTEST(ref m);
                     break;
-                case 1544:
+                case WindowsSendMessage.WM_USER:
                     {
                         LanguageHelper languageHelper = new LanguageHelper();
                         languageHelper.SetRangFrm(this);
@@ -456,11 +456,9 @@ namespace daltavik.client
                     }
                 // A WParam of 1 keeps the form invisible at opacity 0. Any other value starts
                 // timerOpacity, whose tick makes the form opaque again.
-                case 5:
+                case WindowsSendMessage.WM_SIZE:
                     {
-                        IntPtr res = m.WParam;
-                        int Return = res.ToInt32();
-                        if (Return == 1)
+                        if (m.WParam.ToInt32() == 1)
                         {
                             base.Opacity = 0.0;
                         }
@@ -474,8 +472,8 @@ namespace daltavik.client
                     base.WndProc(ref m);
                     break;
                 // These two messages are swallowed and never reach base.WndProc.
-                case 131:
-                case 133:
+                case (int)Win32.WindowsMessages.WM_NCCALCSIZE:
+                case (int)Win32.WindowsMessages.WM_NCPAINT:
                     break;
             }
         }

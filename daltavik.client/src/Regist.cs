@@ -119,7 +119,7 @@ namespace daltavik.client
                     break;
 
                 // This reruns the same language setup as the constructor; keep the two in step.
-                case 1544:
+                case WindowsSendMessage.WM_USER:
                     LanguageHelper langHelper = new LanguageHelper();
                     langHelper.SetRangFrm(this);
                     ElementObject Element_list = new ElementObject();

@@ -776,9 +776,7 @@ namespace daltavik.client
             switch (m.Msg)
             {
                 case WindowsSendMessage.WM_SIZE:
-                    System.IntPtr lptr = m.WParam;
-                    int i = lptr.ToInt32();
-                    if (i == 1)
+                    if (m.WParam.ToInt32() == 1)
                     {
                         Opacity = 0;
                     }
@@ -1114,8 +1112,7 @@ namespace daltavik.client
                 XSwfPlayerforWin.NativeMethods.flashplayer_get_status(ref flashStatusPtr);
                 if (flashStatusPtr != System.IntPtr.Zero)
                 {
-                    XSwfPlayerforWin.FlashStatus flashStatusNew = new XSwfPlayerforWin.FlashStatus();
-                    flashStatusNew = (XSwfPlayerforWin.FlashStatus)Marshal.PtrToStructure(flashStatusPtr, typeof(XSwfPlayerforWin.FlashStatus));
+                    XSwfPlayerforWin.FlashStatus flashStatusNew = (XSwfPlayerforWin.FlashStatus)Marshal.PtrToStructure(flashStatusPtr, typeof(XSwfPlayerforWin.FlashStatus));
                     playProgressBar.Value = flashStatusNew.lFrameNum;
                 }
                 Marshal.FreeHGlobal(statusBlock);
