@@ -59,9 +59,9 @@ namespace daltavik.client
 
         private Image imgBottomLeft;
 
-        private Image imgBottonRight;
+        private Image imgBottomRight;
 
-        private Image imgBottonmMiddle;
+        private Image imgBottomMiddle;
 
         private Image imgLeft;
 
@@ -104,11 +104,10 @@ namespace daltavik.client
             this.Height = 425;
 
 
-           new LanguageHelper();
             {
-                ElementObject pElemenObject = new ElementObject();
-                pElemenObject.CurrLangStr = "en_us";
-                pElemenObject.ActiveFrm = this;
+                ElementObject pElementObj = new ElementObject();
+                pElementObj.CurrLangStr = "en_us";
+                pElementObj.ActiveFrm = this;
                 //窗体初始化样式
                 this.Icon = Icon.FromHandle(ParamLists.ExtractIcon(0, Application.ExecutablePath, 0));
 
@@ -116,12 +115,11 @@ namespace daltavik.client
                 //窗口样式设置
                 this.FlashPlayer_Panel.Visible = true;
                 this.FlashPlayer_Panel.Size = new Size(546, 307);
-                this.FlashPlayer_Panel.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Bottom)
-                                | AnchorStyles.Left) | AnchorStyles.Right));
+                this.FlashPlayer_Panel.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 
-                this.Min_Btn.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)));
-                this.Max_Btn.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)));
-                this.Exit_Btn.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)));
+                this.Min_Btn.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+                this.Max_Btn.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+                this.Exit_Btn.Anchor = AnchorStyles.Top | AnchorStyles.Right;
                 this.CheckFullView_Btn.Visible = false;
                 this.CheckFullView_Label.Visible = false;
                 // Turns on the edge resize bands in WM_NCHITTEST.
@@ -190,8 +188,8 @@ namespace daltavik.client
                 this.imgTopRight = System.Drawing.Image.FromFile(path + "rightTop.png");
                 this.imgTopMiddle = System.Drawing.Image.FromFile(path + "top.png");
                 this.imgBottomLeft = System.Drawing.Image.FromFile(path + "leftButtom.png");
-                this.imgBottonRight = System.Drawing.Image.FromFile(path + "rightButtom.png");
-                this.imgBottonmMiddle = System.Drawing.Image.FromFile(path + "buttom.png");
+                this.imgBottomRight = System.Drawing.Image.FromFile(path + "rightButtom.png");
+                this.imgBottomMiddle = System.Drawing.Image.FromFile(path + "buttom.png");
                 this.imgLeft = System.Drawing.Image.FromFile(path + "left.png");
                 this.imgRight = System.Drawing.Image.FromFile(path + "right.png");
 
@@ -202,8 +200,8 @@ namespace daltavik.client
                 this.imgTopRight = Properties.Resources.rightTop;
                 this.imgTopMiddle = Properties.Resources.top;
                 this.imgBottomLeft = Properties.Resources.leftButtom;
-                this.imgBottonRight = Properties.Resources.rightButtom;
-                this.imgBottonmMiddle = Properties.Resources.buttom;
+                this.imgBottomRight = Properties.Resources.rightButtom;
+                this.imgBottomMiddle = Properties.Resources.buttom;
                 this.imgLeft = Properties.Resources.left;
                 this.imgRight = Properties.Resources.right;
             }
@@ -310,17 +308,17 @@ namespace daltavik.client
             if (e.Button == MouseButtons.Right)
             {
 
-                // On a right-click, the control type and the text returned by LanguageHelper are
+                // On a right-click, the control type and the name returned by LanguageHelper are
                 // sent with id 1900 to the window titled "SetSkinMainFrm".
-                string ContrlName = sender.GetType().Name;
-                string TagText = string.Empty;
+                string ctrType = sender.GetType().Name;
+                string ctrName = string.Empty;
 
-                LanguageHelper.getControlInfo(ContrlName, sender, out TagText);
+                LanguageHelper.getControlInfo(ctrType, sender, out ctrName);
 
 
                 WindowsSendMessage.TAGWINDOWSMESSAGE WMessage = new WindowsSendMessage.TAGWINDOWSMESSAGE();
-                WMessage.ControlName = TagText;
-                WMessage.ControlType = ContrlName;
+                WMessage.ControlName = ctrName;
+                WMessage.ControlType = ctrType;
                 WMessage.FormName = this.Text;
                 WMessage.FormHandle = WindowsSendMessage.FindWindow(null, this.Text);
                 WindowsSendMessage.SendCopyData(WindowsSendMessage.FindWindow(null, "SetSkinMainFrm"), 1900, UtilityHelper.StructToBytes(WMessage));
@@ -375,9 +373,9 @@ namespace daltavik.client
                     LanguageHelper langHelper = new LanguageHelper();
                     langHelper.SetRangFrm(this);
 
-                    ElementObject pElemenObject = new ElementObject();
-                    pElemenObject.CurrLangStr = "en_us";
-                    pElemenObject.ActiveFrm = this;
+                    ElementObject pElementObj = new ElementObject();
+                    pElementObj.CurrLangStr = "en_us";
+                    pElementObj.ActiveFrm = this;
 
                     langHelper.ChangeLang(this, "");
                     break;
@@ -794,16 +792,16 @@ namespace daltavik.client
             //绘制下边框
             g.DrawImage(imgBottomLeft, 0, this.Height - imgBottomLeft.Height, imgBottomLeft.Width, imgBottomLeft.Height);
 
-            g.DrawImage(imgBottonRight, this.Width - imgBottonRight.Width, this.Height - imgBottonRight.Height, imgBottonRight.Width, imgBottonRight.Height);
+            g.DrawImage(imgBottomRight, this.Width - imgBottomRight.Width, this.Height - imgBottomRight.Height, imgBottomRight.Width, imgBottomRight.Height);
 
-            TextureBrush myBTbrush = new TextureBrush(imgBottonmMiddle);
-            Rectangle rectButtom = new Rectangle(imgBottomLeft.Width, this.Height - imgBottonmMiddle.Height, this.Width - imgBottonRight.Width - imgBottomLeft.Width, imgBottonmMiddle.Height);
+            TextureBrush myBTbrush = new TextureBrush(imgBottomMiddle);
+            Rectangle rectBottom = new Rectangle(imgBottomLeft.Width, this.Height - imgBottomMiddle.Height, this.Width - imgBottomRight.Width - imgBottomLeft.Width, imgBottomMiddle.Height);
 
-            Bitmap buttomMdi = new Bitmap(rectButtom.Width, rectButtom.Height);
+            Bitmap buttomMdi = new Bitmap(rectBottom.Width, rectBottom.Height);
             Graphics buttomGra = Graphics.FromImage(buttomMdi);
             buttomGra.FillRectangle(myBTbrush, new Rectangle(0, 0, buttomMdi.Width, buttomMdi.Height));
 
-            g.DrawImage(buttomMdi, rectButtom, new Rectangle(0, 0, buttomMdi.Width, buttomMdi.Height), GraphicsUnit.Pixel);
+            g.DrawImage(buttomMdi, rectBottom, new Rectangle(0, 0, buttomMdi.Width, buttomMdi.Height), GraphicsUnit.Pixel);
 
             buttomGra.Dispose();
             buttomMdi.Dispose();
