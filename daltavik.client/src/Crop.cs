@@ -24,13 +24,13 @@ namespace daltavik.client
 
         private const int HTCAPTION = 2;
 
-        public bool isScoll;
+        public bool isScroll;
 
         public bool IsNewCrop = true;
 
-        private Point ScollStart = new Point(134, 369);
+        private Point ScrollStart = new Point(134, 369);
 
-        private Point ScollEnd = new Point(226, 369);
+        private Point ScrollEnd = new Point(226, 369);
 
         public string MouseDes;
 
@@ -74,7 +74,7 @@ namespace daltavik.client
         //小框改变大小
         private bool changeSizeModeLittle;
 
-        public bool isMoveLitle = true; 
+        public bool isMoveLittle = true; 
 
         public Image CropImage;
 
@@ -341,16 +341,16 @@ namespace daltavik.client
                         // The crop box may not shrink below the watermark box.
                         myRectangle.MinHeight = myLittleRectangle.Height;
                         myRectangle.MinWidth = myLittleRectangle.Width;
-                        Rectangle tmp = new Rectangle(myRectangle.X,myRectangle.Y, myRectangle.Width, myRectangle.Height);
-                        Rectangle tmp1 = new Rectangle(myLittleRectangle.X, myLittleRectangle.Y, myLittleRectangle.Width, myLittleRectangle.Height);
+                        Rectangle cropBox = new Rectangle(myRectangle.X,myRectangle.Y, myRectangle.Width, myRectangle.Height);
+                        Rectangle waterBox = new Rectangle(myLittleRectangle.X, myLittleRectangle.Y, myLittleRectangle.Width, myLittleRectangle.Height);
                         // If the watermark already sticks out of the crop box, resizing is
                         // refused.
-                        if (ParamLists.ImageWaterMarkPath != null && !tmp.Contains(tmp1))
+                        if (ParamLists.ImageWaterMarkPath != null && !cropBox.Contains(waterBox))
                         {
                             return;
                         }
-                        int tmpW = myRectangle.Width;
-                        int tmpH = myRectangle.Height;
+                        int oldWidth = myRectangle.Width;
+                        int oldHeight = myRectangle.Height;
                         myRectangle.ChangeSizeRadio(e, imageRect);
                         // After the resize, the watermark is pulled to the crop box's left and top
                         // edges. If it would stick out right or bottom, the old width or height is
@@ -365,11 +365,11 @@ namespace daltavik.client
                         }
                         if (myLittleRectangle.X + myLittleRectangle.Width >= myRectangle.X + myRectangle.Width)
                         {
-                            myRectangle.Width = tmpW;
+                            myRectangle.Width = oldWidth;
                         }
                         if (myLittleRectangle.Y + myLittleRectangle.Height >= myRectangle.Y + myRectangle.Height)
                         {
-                            myRectangle.Height = tmpH;
+                            myRectangle.Height = oldHeight;
                         }
                         PicShow.Invalidate();
                     }
@@ -599,12 +599,12 @@ namespace daltavik.client
                     }
                     else
                     {
-                        list.Add(openFileDialog.FileName.ToString());
+                        list.Add(openFileDialog.FileName);
                     }
                 }
                 catch
                 {
-                    list.Add(openFileDialog.FileName.ToString());
+                    list.Add(openFileDialog.FileName);
                 }
                 string mess = "";
                 if (list.Count > 0)
@@ -623,16 +623,14 @@ namespace daltavik.client
 
                 pro_transparency.Value = 255;
                 ParamLists.ImageWaterMarkTrans = Math.Abs(pro_transparency.Value) / 255F;
-                int tmpX = myRectangle.X;
-                int tmpY = myRectangle.Y;
                 // The default watermark box sits at the crop box's top-left corner and is at most
                 // 80x80. Example: a 150x60 crop gives 80x60.
-                int tmpW = myRectangle.Width > 80 ? 80 : myRectangle.Width;
-                int tmpH = myRectangle.Height > 80 ? 80 : myRectangle.Height;
-                myLittleRectangle.Initialize(tmpX, tmpY, tmpW, tmpH);
+                int waterWidth = myRectangle.Width > 80 ? 80 : myRectangle.Width;
+                int waterHeight = myRectangle.Height > 80 ? 80 : myRectangle.Height;
+                myLittleRectangle.Initialize(myRectangle.X, myRectangle.Y, waterWidth, waterHeight);
                 // While resizing, the crop box may not shrink below this size.
-                myRectangle.MinHeight = tmpH;
-                myRectangle.MinWidth = tmpW;
+                myRectangle.MinHeight = waterHeight;
+                myRectangle.MinWidth = waterWidth;
                 txtWaterMarkHeight.Enabled = !string.IsNullOrEmpty(ParamLists.ImageWaterMarkPath);
                 txtWaterMarkWidth.Enabled = !string.IsNullOrEmpty(ParamLists.ImageWaterMarkPath);
                 txtWaterMarkX.Enabled = !string.IsNullOrEmpty(ParamLists.ImageWaterMarkPath);
@@ -686,9 +684,9 @@ namespace daltavik.client
         private bool CheckSelectImageScopeLittle(MouseEventArgs e)
         {
             bool ret = true;
-            int tmpX = myLittleRectangle.X + e.X - moveModeDownPointLittle.X;
-            int tmpY = myLittleRectangle.Y + e.Y - moveModeDownPointLittle.Y;
-            Rectangle temp = new Rectangle(tmpX, tmpY, myLittleRectangle.Width, myLittleRectangle.Height);
+            int newX = myLittleRectangle.X + e.X - moveModeDownPointLittle.X;
+            int newY = myLittleRectangle.Y + e.Y - moveModeDownPointLittle.Y;
+            Rectangle moved = new Rectangle(newX, newY, myLittleRectangle.Width, myLittleRectangle.Height);
             // Nothing can move when the watermark box already equals the crop box.
             if (myLittleRectangle.X == myRectangle.X && myLittleRectangle.Y == myRectangle.Y &&
                             myLittleRectangle.Width == myRectangle.Width && myLittleRectangle.Height == myRectangle.Height)
@@ -698,7 +696,7 @@ namespace daltavik.client
             }
             // A move that would take the watermark outside the crop box is refused as a whole, not
             // clamped.
-            if (!myRectangle.Rect.Contains(temp))
+            if (!myRectangle.Rect.Contains(moved))
             {
                 ret = false;
                 return ret;
@@ -717,9 +715,9 @@ namespace daltavik.client
         private bool CheckSelectImageScope(MouseEventArgs e)
         {
             bool ret = true;
-            int tmpX = myRectangle.X + e.X - moveModeDownPoint.X;
-            int tmpY = myRectangle.Y + e.Y - moveModeDownPoint.Y;
-            Rectangle temp = new Rectangle(tmpX, tmpY, myRectangle.Width, myRectangle.Height);
+            int newX = myRectangle.X + e.X - moveModeDownPoint.X;
+            int newY = myRectangle.Y + e.Y - moveModeDownPoint.Y;
+            Rectangle moved = new Rectangle(newX, newY, myRectangle.Width, myRectangle.Height);
             // Nothing can move when the crop box covers the whole image, and a move leaving
             // imageRect is refused as a whole. Example: anchor (50,40) and mouse at (53,38) shift
             // the box by +3, -2.
@@ -729,7 +727,7 @@ namespace daltavik.client
                 ret = false;
                 return ret;
             }
-            if (!imageRect.Contains(temp))
+            if (!imageRect.Contains(moved))
             {
                 ret = false;
                 return ret;
@@ -954,7 +952,7 @@ namespace daltavik.client
             // lParam packs screen coordinates in its low and high words. They are converted to
             // client coordinates before being compared with the 8-pixel edge bands.
             int lParam = (int)m.LParam;
-            Point pt = new Point((int)Win32.LOWORD(lParam), (int)Win32.HIWORD(lParam));
+            Point pt = new Point(Win32.LOWORD(lParam), Win32.HIWORD(lParam));
             pt = this.PointToClient(pt);
             // With resizing off, every point reports HTCAPTION, so the window can be dragged from
             // any spot not covered by a child control.
@@ -1018,8 +1016,8 @@ namespace daltavik.client
             // Needs imageWidth and imageHeight non-zero, which holds only when CropImage was
             // assigned before Load; otherwise the integer divisions below throw
             // DivideByZeroException.
-            int SWFWidth = (int)Convert.ToInt32(ParamLists.swfInfo.FrameXmax);
-            int SWFHeight = (int)Convert.ToInt32(ParamLists.swfInfo.FrameYmax);
+            int SWFWidth = Convert.ToInt32(ParamLists.swfInfo.FrameXmax);
+            int SWFHeight = Convert.ToInt32(ParamLists.swfInfo.FrameYmax);
             // Converts preview pixels to SWF frame units: the offset from the image origin is
             // scaled by frame size over preview size, multiplying before dividing so only the
             // final integer division truncates. Example: a 550-wide frame, a 198-wide preview and
@@ -1141,7 +1139,7 @@ namespace daltavik.client
             ParamLists.CropAreaHeight = ParamLists.flashplayerParams.crop_height == 0 ?
                 Convert.ToInt32(ParamLists.swfInfo.FrameYmax) : ParamLists.flashplayerParams.crop_height;
             //取消操作，水印区域数据
-            pro_transparency.Value = (int)ParamLists.flashplayerParams.logo_alpha;
+            pro_transparency.Value = ParamLists.flashplayerParams.logo_alpha;
             ParamLists.ImageWaterMarkPath = ParamLists.flashplayerParams.logo_file;
             ParamLists.ImageWaterMarkHeight = ParamLists.flashplayerParams.logo_height;
             ParamLists.ImageWaterMarkWidth = ParamLists.flashplayerParams.logo_width;
