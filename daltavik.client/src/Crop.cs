@@ -1629,7 +1629,7 @@ namespace daltavik.client
         private string GetMessageByError(List<string> list, string Message)
         {
             string str = Message;
-            int tmp = 0;
+            int remainder = 0;
             for (int i = 0; i < list.Count; i++)
             {
                 // Paths are split into short lines joined with \n\r. Paths under 25 characters
@@ -1639,12 +1639,12 @@ namespace daltavik.client
                 // last 22.
                 if (list[i].Length < 25)
                 {
-                    str = str + list[i].ToString() + "\n\r";
+                    str = str + list[i] + "\n\r";
                 }
                 else
                 {
-                    tmp = list[i].Length % 25;
-                    if (tmp == 0)
+                    remainder = list[i].Length % 25;
+                    if (remainder == 0)
                     {
                         for (int j = 0; j < list[i].Length / 25; j++)
                         {
@@ -1657,7 +1657,7 @@ namespace daltavik.client
                         {
                             str = str + list[i].Substring((j == 0 ? j * 20 : j * 20), 20) + "\n\r";
                         }
-                        str = str + list[i].Substring(list[i].Length - tmp, tmp) + "\n\r";
+                        str = str + list[i].Substring(list[i].Length - remainder, remainder) + "\n\r";
                     }
                 }
             }

@@ -141,7 +141,7 @@ namespace daltavik.client
 
         private bool _loaded;
 
-        private bool isSeleteProfile;
+        private bool isSelectProfile;
 
         private int profileID_tmp;
 
@@ -338,10 +338,10 @@ namespace daltavik.client
             }
             else
             {
-                int num = Convert.ToInt32(profileInfo.Type);
+                int type = Convert.ToInt32(profileInfo.Type);
                 // A profile type of 2 defaults to no sound; every other type defaults to
                 // recording.
-                rdoNoSound.Checked = (num == 2);
+                rdoNoSound.Checked = (type == 2);
                 rdoRecord.Checked = !rdoNoSound.Checked;
                 foreach (TagConfigItem item in profileInfo.CusConfigList)
                 {
@@ -697,7 +697,7 @@ namespace daltavik.client
             // selection actually changes.
             profileID_tmp = ParamLists.ProfileID;
             // The flag keeps the handler from being added again on every click.
-            if (!isSeleteProfile)
+            if (!isSelectProfile)
             {
                 ParamLists.Profile.SelectedItemChanged += delegate (object obj, ProfileEventArgs arg)
                {
@@ -706,7 +706,7 @@ namespace daltavik.client
                        BindDataControl();
                    }
                };
-                isSeleteProfile = true;
+                isSelectProfile = true;
             }
             Point point = PointToScreen(SelectProfile_Btn.Location);
             // The profile list opens above the button by offsetting its top by the list's height.
