@@ -201,7 +201,7 @@ namespace daltavik.client
                 return;
             }
 
-            // Download stays disabled until UpdateC(true) reports a successful load.
+            // Download stays disabled until UpdateLoaded(true) reports a successful load.
             DownLoad_Btn.Enabled = false;
             Swf_TreeView.Visible = true;
             DownLoadIco_Pic.Image = Properties.Resources.loadin;
@@ -209,13 +209,13 @@ namespace daltavik.client
             DownLoadIng_Lable.Visible = true;
             DownLoadIco_Pic.Visible = true;
             OK_Btn.Enabled = false;
-            WaitCallback PayCallback = GrabSwf;
-            ThreadPool.QueueUserWorkItem(PayCallback);
+            WaitCallback callback = GrabSwf;
+            ThreadPool.QueueUserWorkItem(callback);
         }
 
-        private void UpdateC(bool isC)
+        private void UpdateLoaded(bool loaded)
         {
-            if (isC)
+            if (loaded)
             {
                 DownLoad_Btn.Enabled = true;
                 DownLoadIco_Pic.Image = Properties.Resources.Correct;
@@ -239,13 +239,11 @@ namespace daltavik.client
             string errors = string.Empty;
             try
             {
-                string rULR = URL;          //获取HTML          
-
                 Regex reHref = new Regex(@"http://([\w-]+\.)+[\w-]+(/[\w- ./?%&=]*)*\.swf", RegexOptions.IgnoreCase | RegexOptions.Multiline);
 
                 System.Net.WebClient MyWebClient = new System.Net.WebClient();
 
-                byte[] pageData = MyWebClient.DownloadData(rULR);
+                byte[] pageData = MyWebClient.DownloadData(URL);
 
                 string strWebData = Encoding.UTF8.GetString(pageData);  //获取网站页面HTML代码           
 
@@ -266,9 +264,9 @@ namespace daltavik.client
                 errors = ex.Message;
             }
             if (!string.IsNullOrEmpty(errors) || (Swf_TreeView.Nodes.Count == 0))
-                Invoke(new UpdateControl(UpdateC), false);
+                Invoke(new UpdateControl(UpdateLoaded), false);
             else
-                Invoke(new UpdateControl(UpdateC), true);
+                Invoke(new UpdateControl(UpdateLoaded), true);
         }
 
         private delegate int MyGrabSwfDelegate(TreeNode tn);
@@ -337,8 +335,8 @@ namespace daltavik.client
         {
             DownLoadIco_Pic.Image = Properties.Resources.loadin;
             DownLoadIng_Lable.Text = "Downloading．．．";
-            WaitCallback PayCallback = DownLoad;
-            ThreadPool.QueueUserWorkItem(PayCallback);
+            WaitCallback callback = DownLoad;
+            ThreadPool.QueueUserWorkItem(callback);
         }
 
         /// <summary>
@@ -361,11 +359,11 @@ namespace daltavik.client
                     string fileName = ParamLists.DownLoadFilePath + "swf" + r.Next(0, 100000) + ".swf";
                     if (Swf_TreeView.Nodes[i].ForeColor == Color.Blue)
                     {
-                        list.Add(Swf_TreeView.Nodes[i].Text.ToString());
+                        list.Add(Swf_TreeView.Nodes[i].Text);
                         listFileName.Add(fileName);
                         continue;
                     }
-                    int k = APIWin32.URLDownloadToFile(null, Swf_TreeView.Nodes[i].Text.ToString(), fileName, 0, IntPtr.Zero);
+                    int k = APIWin32.URLDownloadToFile(null, Swf_TreeView.Nodes[i].Text, fileName, 0, IntPtr.Zero);
                     if (k == 0)
                     {
                         continue;
