@@ -760,7 +760,7 @@ namespace daltavik.client {
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "SWF Video Converter";
             this.Load += new System.EventHandler(this.SWFConverter_Load);
-            this.Shown += new System.EventHandler(this.FrequencyVideo_Shown);
+            this.Shown += new System.EventHandler(this.SWFConverter_Shown);
             this.LocationChanged += new System.EventHandler(this.SWFConverter_LocationChanged);
             this.SizeChanged += new System.EventHandler(this.SWFConverter_SizeChanged);
             this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.SWFConverter_MouseDown);

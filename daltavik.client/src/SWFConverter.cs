@@ -283,7 +283,7 @@ namespace daltavik.client
         /// <param name="e">事件</param>
         #region 显示主窗口和魔术消息窗口
 
-        private void FrequencyVideo_Shown(object sender, EventArgs e)
+        private void SWFConverter_Shown(object sender, EventArgs e)
         {
             last_left = this.Left;
             last_top = this.Top;
